@@ -57,7 +57,7 @@ public class CustomXslContext : XsltContext
 
     private class EqualsFunction : IXsltContextFunction
     {
-        public const string Namespace = "http://acb.local/";
+        public const string Namespace = "http://zenlalia.local/";
         public const string FunctionName = "equals";
 
         /// <summary>

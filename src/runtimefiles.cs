@@ -17,7 +17,7 @@ namespace Advanced_Library
     public RuntimeFiles()
     {
       Doc = Util.CreateEmptyXml();
-      DocCtx = new CustomXslContext(Doc.NameTable);
+      DocCtx = new CustomXslContext((NameTable)Doc.NameTable);
       DocCtx.AddNamespace("a", "http://zenlalia.local/");
     }
 
@@ -43,7 +43,7 @@ namespace Advanced_Library
       {
         Doc = Util.CreateEmptyXml();
       }
-      DocCtx = new CustomXslContext(Doc.NameTable);
+      DocCtx = new CustomXslContext((NameTable)Doc.NameTable);
       DocCtx.AddNamespace("a", "http://zenlalia.local/");
     }
 

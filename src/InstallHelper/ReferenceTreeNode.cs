@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Xml;
-using Advanced_Library.Base.Types;
 
 namespace Advanced_Library.InstallHelper
 {
