@@ -38,16 +38,25 @@ namespace  Advanced_Library
 			Process_Id = thisProcess.Id;
 			Process_String = Process_Prefix + "." +Process_Id.ToString ();
 
+			// The watchers below need the settings and indexer folders to exist.
+			if (!Directory.Exists (Util.SettingsPath))
+				Directory.CreateDirectory (Util.SettingsPath);
+			if (!Directory.Exists (Util.IndexerPath))
+				Directory.CreateDirectory (Util.IndexerPath);
+
 			FileInfo BackgroundIndexerSettingsLocation = new FileInfo (Util.SettingsPath+BIS.SettingsFile);
 			BackgroundIndexerSettingsWatch = new FileSystemWatcher (BackgroundIndexerSettingsLocation.DirectoryName, BackgroundIndexerSettingsLocation.Name);
 			BackgroundIndexerSettingsWatch.IncludeSubdirectories = false;
 			BackgroundIndexerSettingsWatch.Changed += new FileSystemEventHandler (BackgroundIndexerSettingsWatch_Changed);
+			BackgroundIndexerSettingsWatch.SynchronizingObject = this;
+			BackgroundIndexerSettingsWatch.EnableRaisingEvents = true;
 
 			BackgroundIndexerWorkWatch = new FileSystemWatcher (Util.IndexerPath);
 			BackgroundIndexerWorkWatch.IncludeSubdirectories = false;
 			BackgroundIndexerWorkWatch.Changed += new FileSystemEventHandler (BackgroundIndexerWorkWatch_Event);
 			BackgroundIndexerWorkWatch.Created += new FileSystemEventHandler (BackgroundIndexerWorkWatch_Event);
 			BackgroundIndexerWorkWatch.Deleted += new FileSystemEventHandler (BackgroundIndexerWorkWatch_Event);
+			BackgroundIndexerWorkWatch.SynchronizingObject = this;
 			BackgroundIndexerWorkWatch.EnableRaisingEvents = true;
 
 			// clean older process files
@@ -100,6 +109,7 @@ namespace  Advanced_Library
 				fileSystemWatcher.Created += new FileSystemEventHandler (fileSystemWatcher_Created);
 				fileSystemWatcher.Deleted += new FileSystemEventHandler (fileSystemWatcher_Deleted);
 				fileSystemWatcher.Renamed += new RenamedEventHandler (fileSystemWatcher_Renamed);
+				fileSystemWatcher.SynchronizingObject = this;
 				// Raising starts before IncludeSubdirectories and NotifyFilter are set, so the
 				// first events may use the default filter.
 				fileSystemWatcher.EnableRaisingEvents = true;
@@ -137,9 +147,10 @@ namespace  Advanced_Library
 						// move it, so we have not to reindex
 						FI.MoveFolder (fifDeleted.Path, e.FullPath);
 						SaveIndex ();
+						fifDeleted = null;
+						return;
 					}
 					fifDeleted = null;
-					return;
 				}
 				else
 				{
@@ -211,6 +222,8 @@ namespace  Advanced_Library
 					// time before exiting, so the message stays visible.
 					notifyIcon1.ShowBalloonTip (5000, "Indexer Exiting", "Background indexer exiting, because another indexer started", ToolTipIcon.Info);
 					Thread.Sleep (5000);
+					notifyIcon1.Visible = false;
+					notifyIcon1.Dispose ();
 					Application.Exit ();
 				}
 				else if (e.Name.StartsWith ("AdvancedLibrary"))
@@ -250,6 +263,8 @@ namespace  Advanced_Library
 			catch
 			{
 			}
+			notifyIcon1.Visible = false;
+			notifyIcon1.Dispose ();
 			Application.Exit ();
 		}
 

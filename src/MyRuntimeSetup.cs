@@ -356,6 +356,14 @@ namespace Advanced_Library
             SaveExcludeSettings();
         }
 
+        private void btnExcludeAdd_Click(object sender, EventArgs e)
+        {
+            if (folderBrowserDialog1.ShowDialog() != DialogResult.OK || folderBrowserDialog1.SelectedPath.Length == 0)
+                return;
+            UpdateExcludeList(new List<string>(new string[] { folderBrowserDialog1.SelectedPath }));
+            SaveExcludeSettings();
+        }
+
         #endregion
 
         #region Component Designer generated code
@@ -536,6 +544,7 @@ namespace Advanced_Library
             this.btnExcludeAdd.TabIndex = 1;
             this.btnExcludeAdd.Text = "+";
             this.btnExcludeAdd.UseVisualStyleBackColor = true;
+            this.btnExcludeAdd.Click += new System.EventHandler(this.btnExcludeAdd_Click);
             // 
             // btnExcludeRemove
             // 

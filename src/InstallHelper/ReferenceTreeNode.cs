@@ -252,10 +252,14 @@ namespace Advanced_Library.InstallHelper
 		public string GetPathToRoot()
 		{
 			ReferenceTreeNode rtn = this;
+			Stack<string> filenames = new Stack<string>();
 			// Find the nearest common folder, stack the filenames
 			while (rtn.Type != ReferenceType.Folder)
+			{
+				if (rtn.Type == ReferenceType.File)
+					filenames.Push(rtn.Text);
 				rtn = rtn.Parent;
-			Stack<string> filenames = new Stack<string>();
+			}
 			while (rtn.Path == null)
 			{   // Could end at root! (but shouldn't)
 				filenames.Push(rtn.Text);
@@ -303,7 +307,12 @@ namespace Advanced_Library.InstallHelper
 		{
 			if (Nodes.Count == 0)
 				return;
-			CheckVisibilityRecursive();
+			// The root has no TreeNode of its own; its children are the top-level nodes.
+			if (_TreeNode == null)
+				foreach (ReferenceTreeNode rtn in Nodes)
+					rtn.CheckVisibilityRecursive();
+			else
+				CheckVisibilityRecursive();
 		}
 
 		public bool Visible
