@@ -353,7 +353,7 @@ namespace Advanced_Library {
 			this.sctbKeyboardShortcutNew.Shift = false;
 			this.sctbKeyboardShortcutNew.Size = new Size(170, 20);
 			this.sctbKeyboardShortcutNew.TabIndex = 2;
-			this.sctbKeyboardShortcutNew.OnTextChanged += new SetShortcut.ShortcutTextbox.TextChanged(this.sctbKeyboardShortcutNew_OnTextChanged);
+			this.sctbKeyboardShortcutNew.OnTextChanged += new ShortcutTextbox.TextChanged(this.sctbKeyboardShortcutNew_OnTextChanged);
 
 			this.sctbKeyboardShortcutCurrent.Alt = false;
 			this.sctbKeyboardShortcutCurrent.CheckAltControlShiftOnly = false;

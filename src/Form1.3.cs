@@ -181,7 +181,7 @@ namespace Advanced_Library {
 			cPose = Util.ImportColor("cPose", Color.Red);
 			cProp = Util.ImportColor("cProp", Color.Green);
 			cScene = Util.ImportColor("cScene", Color.Olive);
-			cImage = Util.ImportColor("cScene", Color.FloralWhite);
+			cImage = Util.ImportColor("cImage", Color.FloralWhite);
 			cStudio = Util.ImportColor("cStudio", Color.Indigo);
 			cUserDefined = Util.ImportColor("cUserDefined", Color.CornflowerBlue);
 			
@@ -218,8 +218,8 @@ namespace Advanced_Library {
 
 			iHistoryEntries = Util.ImportInt("iHistoryEntries", 25);
 			
-			iPrpcPort = Util.ImportUShort("", 49160);
-			iDrpcPort = Util.ImportUShort("", 49160);
+			iPrpcPort = Util.ImportUShort("iPrpcPort", 49160);
+			iDrpcPort = Util.ImportUShort("iDrpcPort", 49160);
 			
 			//
 			//  explorer - drive letters
@@ -257,11 +257,12 @@ namespace Advanced_Library {
 			try {
 				sPoserPath = milBrowser.sPoserPath = Advanced_Library.Properties.Settings.Default.sPoserPath;
 			} catch {
-				strPoserPath = milBrowser.sPoserPath = "";
+				sPoserPath = milBrowser.sPoserPath = "";
 			}
 			
 			bPRPCdScriptExecution = Util.ImportBool("bPRPCdScriptExecution");
 			bPRPCdAutorun = Util.ImportBool("bPRPCdAutorun");
+			bPRPCdScriptByShortcut = Util.ImportBool("bPRPCdScriptByShortcut");
 			try {
 				sPRPCdScriptPath = Advanced_Library.Properties.Settings.Default.sPRPCdScriptPath;
 			} catch {
@@ -407,6 +408,7 @@ namespace Advanced_Library {
 			bEnablePoser8 = Util.ImportBool("bEnablePoser8");
 			bUseQueue = Util.ImportBool("bUseQueue", true);
 			bAutoMagnetize = Util.ImportBool("bAutoMagnetize");
+			bMorphScale = Util.ImportBool("bMorphScale", true);
 			
 			bEnablePRPC = Util.ImportBool("bEnablePRPC");
 

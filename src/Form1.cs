@@ -7,6 +7,7 @@ using System.IO;
 using System.Resources;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
+using System.Xml;
 using Shell32;
 
 using System.DirectoryServices;
@@ -630,5 +631,2255 @@ namespace Advanced_Library
         private ToolStripMenuItem tsmiShowUntagged;
         private CheckBox cbIgnoreHiddenFolders;
         #endregion Controls
+
+        #region Construction and start
+
+        private System.ComponentModel.IContainer components = null;
+        private bool bIsInitializing = false;
+        private bool IsChildForm = false;
+        private bool bPreload = false;
+        private Shell32.Shell shell = new Shell32.ShellClass();
+        private ImageMapper ImageMap;
+        private FileIndexer FileIndex;
+        private NodeRefs References = new NodeRefs();
+
+        public Form1()
+        {
+            Util.CreateSettingsFolders();
+            string version = Advanced_Library.Properties.Settings.Default._SettingsVersion;
+            InitializeComponent();
+            Init();
+        }
+
+        /// <summary>
+        /// Child window that shows one node of the library of its parent window
+        /// </summary>
+        internal Form1(MyLibraryTreeNode node, FileIndexer index)
+        {
+            IsChildForm = true;
+            FileIndex = index;
+            InitializeComponent();
+            tvSettings.Nodes.Add(new MyTreeNode("Library"));
+            Init();
+            tvLibrary.Nodes.Add(node);
+            tvUSLibrary.Nodes.Add(node.Clone());
+            bSyncedLibrary = Util.ImportBool("bSyncedLibrary");
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #endregion
+
+        #region Settings
+
+        private bool _bCategoriesSorted;
+        private int _iDisplayLines;
+        private int _iTreeImageSize;
+        private double _dOpacity;
+        private int _iItemBorderWidth;
+        private int _iItemSpacing;
+        private int _iTreeIndent;
+        private int _iTreeItemHeight;
+        private int _iImageDimension;
+        private bool _bShowHoverImage;
+        private Size _MaxHoverImageSize;
+        private bool _bSort;
+        private int _iHistoryEntries;
+        private ushort _iPrpcPort;
+        private ushort _iDrpcPort;
+        private bool _bAutoSubdir;
+        private bool _bAutoClear;
+        private bool _bShowFilenames;
+        private bool _bAlwaysontop;
+        private string _sPoserPath;
+        private bool _bPRPCdScriptExecution;
+        private bool _bPRPCdAutorun;
+        private bool _bPRPCdScriptByShortcut;
+        private string _sPRPCdScriptPath;
+        private string _sRuntimeFolder1;
+        private string _sRuntimeFolder2;
+        private string _sRuntimeFolder3;
+        private string _sRuntimeFolder4;
+        private bool _bRuntimeFolder1ShortCut;
+        private bool _bRuntimeFolder2ShortCut;
+        private bool _bRuntimeFolder3ShortCut;
+        private bool _bRuntimeFolder4ShortCut;
+        private bool _bEnableFolder;
+        private bool _bShowStatusBar;
+        private bool _bShowToolStripAutoConform;
+        private bool _bShowToolStripItemInfo;
+        private bool _bShowToolStripSave;
+        private int _iLibraryDisplayLayout;
+        private int _iLibraryTaglistLayout;
+        private bool _bShowInTrayOnly;
+        private bool _bCollapseOnLostFocus;
+        private bool _bEnableClipboard;
+        private bool _bUseP7ContentCollectionTools;
+        private bool _bLoadViaContentCollection;
+        private string _sPoserContentCollectionVersion;
+        private bool _bUsePythonTab;
+        private bool _bRunPythonViaPRPC;
+        private bool _bCarraraFileImport;
+        private bool _bCarraraImportPose;
+        private bool _bCarraraImportCloth;
+        private Keys _kCarraraSCImportChar;
+        private bool _bCarraraSCImportAlt;
+        private bool _bCarraraSCImportCtrl;
+        private bool _bCarraraSCImportShift;
+        private Point _pCarraraPoseButton;
+        private bool _bShowHiddenFolders;
+        private bool _bEnableDAZStudio;
+        private Keys _kDAZSCImportChar;
+        private bool _bDAZSCImportAlt;
+        private bool _bDAZSCImportCtrl;
+        private bool _bDAZSCImportShift;
+        private bool _bEnableDRPC;
+        private Keys _kCarrara6ImportFileType1;
+        private Keys _kCarrara6ImportFileType2;
+        private Keys _kCarrara6ImportFileType3;
+        private Keys _kCarrara6ImportButtonRegular;
+        private Keys _kCarrara6ImportButtonClip;
+        private Keys _kCarrara6ImportShortcut;
+        private bool _bCarrara6ImportFileType1;
+        private bool _bCarrara6ImportFileType2;
+        private bool _bCarrara6ImportFileType3;
+        private bool _bCarrara6ImportButtonRegular;
+        private bool _bCarrara6ImportButtonClip;
+        private Point _pCarrara6ButtonLocation;
+        private bool _bAutostartBackgroundIndexer;
+        private bool _bFolderEntryForBackgroundIndexer;
+        private bool _bEnablePoser8;
+        private bool _bUseQueue;
+        private bool _bAutoMagnetize;
+        private bool _bMorphScale;
+        private bool _bEnablePRPC;
+        private int _iDefaultActionLoad;
+        private int _iDefaultActionCarrara;
+        private bool _bSyncedLibrary;
+
+        private bool bCategoriesSorted
+        {
+            get { return _bCategoriesSorted; }
+            set { _bCategoriesSorted = value; cbCategoriesSorted.Checked = value; tvSettings.Sorted = tvLibrary.Sorted = tvUSLibrary.Sorted = value; Util.Export("bSortCategories", value); }
+        }
+
+        private Color cDisplayBackground
+        {
+            get { return colDisplayBackground; }
+            set { colDisplayBackground = value; milBrowser.cDisplayBackground = value; Util.Export("cDisplayBackground", value); }
+        }
+
+        private Color cDisplayFont
+        {
+            get { return colDisplayFont; }
+            set { colDisplayFont = value; milBrowser.cDisplayFont = value; Util.Export("cDisplayFont", value); }
+        }
+
+        private Font fntDisplay
+        {
+            get { return fontDisplay; }
+            set { fontDisplay = value; milBrowser.fntLabel = value; Util.Export("fontDisplay", value); }
+        }
+
+        private int iDisplayLines
+        {
+            get { return _iDisplayLines; }
+            set { _iDisplayLines = value; nudDisplayLines.Value = value; milBrowser.iDisplayLines = value; Util.Export("intDisplayLines", value); }
+        }
+
+        private Font fntTrees
+        {
+            get { return fontTrees; }
+            set { fontTrees = value; ApplyTreeLayout(); Util.Export("fontTrees", value); }
+        }
+
+        private Color cTrees
+        {
+            get { return colTrees; }
+            set { colTrees = value; ApplyTreeLayout(); Util.Export("cTrees", value); }
+        }
+
+        private Color cTreesBackground
+        {
+            get { return colTreesBackground; }
+            set { colTreesBackground = value; ApplyTreeLayout(); Util.Export("cTreesBackground", value); }
+        }
+
+        private int iTreeImageSize
+        {
+            get { return _iTreeImageSize; }
+            set { _iTreeImageSize = value; SetTreeImageSize(value); Util.Export("iTreeImageSize", value); }
+        }
+
+        private Color cContentAreaBackground
+        {
+            get { return colContentAreaBackground; }
+            set { colContentAreaBackground = value; milBrowser.cContentAreaBackground = value; Util.Export("cContentAreaBackground", value); }
+        }
+
+        private Color cReferenced
+        {
+            get { return colReferenced; }
+            set { colReferenced = value; ColorCategoryNodes(tvSettings.Nodes); Util.Export("cReferenced", value); }
+        }
+
+        private Color cReferences
+        {
+            get { return colReferences; }
+            set { colReferences = value; ColorCategoryNodes(tvSettings.Nodes); Util.Export("cReferences", value); }
+        }
+
+        private Color cCamera
+        {
+            get { return colCamera; }
+            set { colCamera = value; SetBorderColor(btCamera, value, ".cm2", ".cmz"); Util.Export("cCamera", value); }
+        }
+
+        private Color cCharacter
+        {
+            get { return colCharacter; }
+            set { colCharacter = value; SetBorderColor(btCharacter, value, ".cr2", ".crz"); Util.Export("cCharacter", value); }
+        }
+
+        private Color cFace
+        {
+            get { return colFace; }
+            set { colFace = value; SetBorderColor(btFace, value, ".fc2", ".fcz"); Util.Export("cFace", value); }
+        }
+
+        private Color cHair
+        {
+            get { return colHair; }
+            set { colHair = value; SetBorderColor(btHair, value, ".hr2", ".hrz"); Util.Export("cHair", value); }
+        }
+
+        private Color cHand
+        {
+            get { return colHand; }
+            set { colHand = value; SetBorderColor(btHand, value, ".hd2", ".hdz"); Util.Export("cHand", value); }
+        }
+
+        private Color cLight
+        {
+            get { return colLight; }
+            set { colLight = value; SetBorderColor(btLight, value, ".lt2", ".ltz"); Util.Export("cLight", value); }
+        }
+
+        private Color cMaterial
+        {
+            get { return colMaterial; }
+            set { colMaterial = value; SetBorderColor(btMaterials, value, ".mt5", ".mz5", ".mc6", ".mcz"); Util.Export("cMaterial", value); }
+        }
+
+        private Color cPose
+        {
+            get { return colPose; }
+            set { colPose = value; SetBorderColor(btPose, value, ".pz2", ".p2z"); Util.Export("cPose", value); }
+        }
+
+        private Color cProp
+        {
+            get { return colProp; }
+            set { colProp = value; SetBorderColor(btProps, value, ".pp2", ".ppz"); Util.Export("cProp", value); }
+        }
+
+        private Color cScene
+        {
+            get { return colScene; }
+            set { colScene = value; SetBorderColor(btScene, value, ".pz3", ".pzz"); Util.Export("cScene", value); }
+        }
+
+        private Color cImage
+        {
+            get { return colImage; }
+            set { colImage = value; SetBorderColor(btImage, value, ".jpg", ".avi"); Util.Export("cImage", value); }
+        }
+
+        private Color cStudio
+        {
+            get { return colStudio; }
+            set { colStudio = value; SetBorderColor(btStudio, value, ".daz", ".ds", ".dsb", ".dsa", ".dse", ".dae", ".dsf", ".gfa"); Util.Export("cStudio", value); }
+        }
+
+        private Color cUserDefined
+        {
+            get { return colUserDefined; }
+            set { colUserDefined = value; SetBorderColor(btUserDefined, value, UserDefinedExtensions()); Util.Export("cUserDefined", value); }
+        }
+
+        private Color cSelectedImage
+        {
+            get { return colSelectedImage; }
+            set { colSelectedImage = value; btSelection.BackColor = value; milBrowser.colorSelectedImage = value; Util.Export("cSelectedImage", value); }
+        }
+
+        private double dOpacity
+        {
+            get { return _dOpacity; }
+            set { _dOpacity = value; tbarOpacity.Value = (int)(value * 100); Opacity = value; Util.Export("dOpacity", value); }
+        }
+
+        private int iItemBorderWidth
+        {
+            get { return _iItemBorderWidth; }
+            set { _iItemBorderWidth = value; nudWidth.Value = value; milBrowser.iItemBorderWidth = value; Util.Export("intItemBorderWidth", value); }
+        }
+
+        private int iItemSpacing
+        {
+            get { return _iItemSpacing; }
+            set { _iItemSpacing = value; nudSpacing.Value = value; milBrowser.iItemSpacing = value; Util.Export("intItemSpacing", value); }
+        }
+
+        private int iTreeIndent
+        {
+            get { return _iTreeIndent; }
+            set { _iTreeIndent = value; nudTreeIndent.Value = value; ApplyTreeLayout(); Util.Export("iTreeIndent", value); }
+        }
+
+        private int iTreeItemHeight
+        {
+            get { return _iTreeItemHeight; }
+            set { _iTreeItemHeight = value; nudTreeItemHeight.Value = value; ApplyTreeLayout(); Util.Export("iTreeItemHeight", value); }
+        }
+
+        private int iImageDimension
+        {
+            get { return _iImageDimension; }
+            set { _iImageDimension = value; nudDimension.Value = value; milBrowser.iImageDimension = value; Util.Export("iImageDimension", value); }
+        }
+
+        private bool bShowHoverImage
+        {
+            get { return _bShowHoverImage; }
+            set { _bShowHoverImage = value; cbHoverImageEnabled.Checked = tsmiShowHoverImage.Checked = value; Util.Export("bShowHoverImage", value); }
+        }
+
+        private Size MaxHoverImageSize
+        {
+            get { return _MaxHoverImageSize; }
+            set { _MaxHoverImageSize = value; nudHoverImageWidth.Value = value.Width; nudHoverImageHeight.Value = value.Height; Util.Export("sizeMaxHoverImageSize", value); }
+        }
+
+        private bool bSort
+        {
+            get { return _bSort; }
+            set { _bSort = value; tsmiSort.Checked = value; milBrowser.bSort = value; Util.Export("bSort", value); }
+        }
+
+        private int iHistoryEntries
+        {
+            get { return _iHistoryEntries; }
+            set { _iHistoryEntries = value; nudHistoryEntries.Value = value; milBrowser.iHistoryEntries = value; Util.Export("iHistoryEntries", value); }
+        }
+
+        private ushort iPrpcPort
+        {
+            get { return _iPrpcPort; }
+            set { _iPrpcPort = value; nudPrpcPort.Value = value; Util.Export("iPrpcPort", value); }
+        }
+
+        private ushort iDrpcPort
+        {
+            get { return _iDrpcPort; }
+            set { _iDrpcPort = value; nudDrpcPort.Value = value; Util.Export("iDrpcPort", value); }
+        }
+
+        private bool bAutoSubdir
+        {
+            get { return _bAutoSubdir; }
+            set { _bAutoSubdir = value; tsmiAutoSubfolder.Checked = tsmiAutoSubfolderLibrary.Checked = value; Util.Export("bAutoSubdir", value); }
+        }
+
+        private bool bAutoClear
+        {
+            get { return _bAutoClear; }
+            set { _bAutoClear = value; tsmiAutoClearDisplay.Checked = tsmiAutoClearDisplayLibrary.Checked = value; Util.Export("bAutoClear", value); }
+        }
+
+        private bool bShowFilenames
+        {
+            get { return _bShowFilenames; }
+            set { _bShowFilenames = value; tsmiShowFilenames.Checked = tsmiShowFilenamesLibrary.Checked = value; milBrowser.ShowFilenames = value; Util.Export("bShowFilenames", value); }
+        }
+
+        private bool bAlwaysontop
+        {
+            get { return _bAlwaysontop; }
+            set { _bAlwaysontop = value; tsmiAlwaysOnTop.Checked = tsmiAlwaysOnTopLibrary.Checked = value; TopMost = value; Util.Export("bAlwaysontop", value); }
+        }
+
+        private string sPoserPath
+        {
+            get { return _sPoserPath; }
+            set { _sPoserPath = value; tbPoserLocation.Text = milBrowser.sPoserPath = value; Util.Export("sPoserPath", value); }
+        }
+
+        private bool bPRPCdScriptExecution
+        {
+            get { return _bPRPCdScriptExecution; }
+            set { _bPRPCdScriptExecution = value; cbPRPCdScriptExecution.Checked = tsmiPRPCdScriptExecution.Visible = tsmiPRPCdScriptExecutionLibrary.Visible = value; Util.Export("bPRPCdScriptExecution", value); }
+        }
+
+        private bool bPRPCdAutorun
+        {
+            get { return _bPRPCdAutorun; }
+            set { _bPRPCdAutorun = value; cbPRPCdAutorun.Checked = value; Util.Export("bPRPCdAutorun", value); }
+        }
+
+        private bool bPRPCdScriptByShortcut
+        {
+            get { return _bPRPCdScriptByShortcut; }
+            set { _bPRPCdScriptByShortcut = value; cbPRPCdScriptByShortcut.Checked = value; Util.Export("bPRPCdScriptByShortcut", value); }
+        }
+
+        private string sPRPCdScriptPath
+        {
+            get { return _sPRPCdScriptPath; }
+            set { _sPRPCdScriptPath = value; tbPRPCdScriptPath.Text = value; Util.Export("sPRPCdScriptPath", value); }
+        }
+
+        private string sRuntimeFolder1
+        {
+            get { return _sRuntimeFolder1; }
+            set { _sRuntimeFolder1 = value; tbRuntimeFolder1.Text = value; Util.Export("sRuntimeFolder1", value); }
+        }
+
+        private string sRuntimeFolder2
+        {
+            get { return _sRuntimeFolder2; }
+            set { _sRuntimeFolder2 = value; tbRuntimeFolder2.Text = value; Util.Export("sRuntimeFolder2", value); }
+        }
+
+        private string sRuntimeFolder3
+        {
+            get { return _sRuntimeFolder3; }
+            set { _sRuntimeFolder3 = value; tbRuntimeFolder3.Text = value; Util.Export("sRuntimeFolder3", value); }
+        }
+
+        private string sRuntimeFolder4
+        {
+            get { return _sRuntimeFolder4; }
+            set { _sRuntimeFolder4 = value; tbRuntimeFolder4.Text = value; Util.Export("sRuntimeFolder4", value); }
+        }
+
+        private bool bRuntimeFolder1ShortCut
+        {
+            get { return _bRuntimeFolder1ShortCut; }
+            set { _bRuntimeFolder1ShortCut = value; cbRuntimeFolderShortcut1.Checked = value; Util.Export("bRuntimeFolder1ShortCut", value); }
+        }
+
+        private bool bRuntimeFolder2ShortCut
+        {
+            get { return _bRuntimeFolder2ShortCut; }
+            set { _bRuntimeFolder2ShortCut = value; cbRuntimeFolderShortcut2.Checked = value; Util.Export("bRuntimeFolder2ShortCut", value); }
+        }
+
+        private bool bRuntimeFolder3ShortCut
+        {
+            get { return _bRuntimeFolder3ShortCut; }
+            set { _bRuntimeFolder3ShortCut = value; cbRuntimeFolderShortcut3.Checked = value; Util.Export("bRuntimeFolder3ShortCut", value); }
+        }
+
+        private bool bRuntimeFolder4ShortCut
+        {
+            get { return _bRuntimeFolder4ShortCut; }
+            set { _bRuntimeFolder4ShortCut = value; cbRuntimeFolderShortcut4.Checked = value; Util.Export("bRuntimeFolder4ShortCut", value); }
+        }
+
+        private bool bEnableFolder
+        {
+            get { return _bEnableFolder; }
+            set { _bEnableFolder = value; cbEnableFolders.Checked = value; CheckLoadApplication(); Util.Export("bEnableFolder", value); }
+        }
+
+        private bool bShowStatusBar
+        {
+            get { return _bShowStatusBar; }
+            set { _bShowStatusBar = value; cbShowStatusBar.Checked = tsStatus.Visible = value; Util.Export("bShowStatusBar", value); }
+        }
+
+        private bool bShowToolStripAutoConform
+        {
+            get { return _bShowToolStripAutoConform; }
+            set { _bShowToolStripAutoConform = value; cbShowToolStripAutoConform.Checked = tsAutoConform.Visible = value; Util.Export("bShowToolStripAutoConform", value); }
+        }
+
+        private bool bShowToolStripItemInfo
+        {
+            get { return _bShowToolStripItemInfo; }
+            set { _bShowToolStripItemInfo = value; cbShowToolStripItemInfo.Checked = tsItemInfo.Visible = value; Util.Export("bShowToolStripItemInfo", value); }
+        }
+
+        private bool bShowToolStripSave
+        {
+            get { return _bShowToolStripSave; }
+            set { _bShowToolStripSave = value; cbShowToolStripSave.Checked = tsSave.Visible = value; Util.Export("bShowToolStripSave", value); }
+        }
+
+        private int iLibraryDisplayLayout
+        {
+            get { return _iLibraryDisplayLayout; }
+            set { _iLibraryDisplayLayout = value; arbLibraryDisplayLayout[value].Checked = true; ArrangeLayout(); Util.Export("iLibraryDisplayLayout", value); }
+        }
+
+        private int iLibraryTaglistLayout
+        {
+            get { return _iLibraryTaglistLayout; }
+            set { _iLibraryTaglistLayout = value; arbLibraryTaglistLayout[value].Checked = true; ArrangeLayout(); Util.Export("iLibraryTaglistLayout", value); }
+        }
+
+        private bool bShowInTrayOnly
+        {
+            get { return _bShowInTrayOnly; }
+            set { _bShowInTrayOnly = value; cbUseTrayIcon.Checked = notifyIcon1.Visible = value; ShowInTaskbar = !value; Util.Export("bShowInTrayOnly", value); }
+        }
+
+        private bool bCollapseOnLostFocus
+        {
+            get { return _bCollapseOnLostFocus; }
+            set { _bCollapseOnLostFocus = value; cbCollapseWhenNotFocused.Checked = value; Util.Export("bCollapseOnLostFocus", value); }
+        }
+
+        private bool bEnableClipboard
+        {
+            get { return _bEnableClipboard; }
+            set { _bEnableClipboard = value; cbEnableClipboard.Checked = value; CheckLoadApplication(); Util.Export("bEnableClipboard", value); }
+        }
+
+        private bool bUseP7ContentCollectionTools
+        {
+            get { return _bUseP7ContentCollectionTools; }
+            set { _bUseP7ContentCollectionTools = value; cbUseP7ContentCollectionTools.Checked = value; CheckLoadApplication(); Util.Export("bUseP7ContentCollectionTools", value); }
+        }
+
+        private bool bLoadViaContentCollection
+        {
+            get { return _bLoadViaContentCollection; }
+            set { _bLoadViaContentCollection = value; cbLoadViaContentCollection.Checked = value; CheckLoadApplication(); Util.Export("bLoadViaContentCollection", value); }
+        }
+
+        private string sPoserContentCollectionVersion
+        {
+            get { return _sPoserContentCollectionVersion; }
+            set { _sPoserContentCollectionVersion = value; tbPoserContentCollectionVersion.Text = value; CheckLoadApplication(); Util.Export("sPoserContentCollectionVersion", value); }
+        }
+
+        private bool bUsePythonTab
+        {
+            get { return _bUsePythonTab; }
+            set { _bUsePythonTab = value; cbUsePythonTab.Checked = value; ShowPythonTab(value); Util.Export("bUsePythonTab", value); }
+        }
+
+        private bool bRunPythonViaPRPC
+        {
+            get { return _bRunPythonViaPRPC; }
+            set { _bRunPythonViaPRPC = value; cbRunPythonViaPRPC.Checked = value; Util.Export("bRunPythonViaPRPC", value); }
+        }
+
+        private bool bCarraraFileImport
+        {
+            get { return _bCarraraFileImport; }
+            set { _bCarraraFileImport = value; cbCarraraFileImport.Checked = value; CheckLoadApplication(); Util.Export("bCarraraFileImport", value); }
+        }
+
+        private bool bCarraraImportPose
+        {
+            get { return _bCarraraImportPose; }
+            set { _bCarraraImportPose = value; cbCarraraImportPose.Checked = value; CheckLoadApplication(); Util.Export("bCarraraImportPose", value); }
+        }
+
+        private bool bCarraraImportCloth
+        {
+            get { return _bCarraraImportCloth; }
+            set { _bCarraraImportCloth = value; cbCarraraImportCloth.Checked = value; CheckLoadApplication(); Util.Export("bCarraraImportCloth", value); }
+        }
+
+        private Keys kCarraraSCImportChar
+        {
+            get { return _kCarraraSCImportChar; }
+            set { _kCarraraSCImportChar = value; sctbCarraraSCImportChar.Keys = value; Util.Export("iCarraraSCImportChar", (int)value); }
+        }
+
+        private bool bCarraraSCImportAlt
+        {
+            get { return _bCarraraSCImportAlt; }
+            set { _bCarraraSCImportAlt = value; Util.Export("bCarraraSCImportAlt", value); }
+        }
+
+        private bool bCarraraSCImportCtrl
+        {
+            get { return _bCarraraSCImportCtrl; }
+            set { _bCarraraSCImportCtrl = value; Util.Export("bCarraraSCImportCtrl", value); }
+        }
+
+        private bool bCarraraSCImportShift
+        {
+            get { return _bCarraraSCImportShift; }
+            set { _bCarraraSCImportShift = value; Util.Export("bCarraraSCImportShift", value); }
+        }
+
+        private Point pCarraraPoseButton
+        {
+            get { return _pCarraraPoseButton; }
+            set { _pCarraraPoseButton = value; Util.Export("pCarraraPoseButton", value); }
+        }
+
+        private bool bShowHiddenFolders
+        {
+            get { return _bShowHiddenFolders; }
+            set { _bShowHiddenFolders = value; cbIgnoreHiddenFolders.Checked = !value; Util.ShowHiddenFolders = value; Util.Export("bShowHiddenFolders", value); }
+        }
+
+        private bool bEnableDAZStudio
+        {
+            get { return _bEnableDAZStudio; }
+            set { _bEnableDAZStudio = value; cbEnableDAZStudio.Checked = value; CheckLoadApplication(); Util.Export("bEnableDAZStudio", value); }
+        }
+
+        private Keys kDAZSCImportChar
+        {
+            get { return _kDAZSCImportChar; }
+            set { _kDAZSCImportChar = value; sctbDAZSCImportChar.Keys = value; Util.Export("iDAZSCImportChar", (int)value); }
+        }
+
+        private bool bDAZSCImportAlt
+        {
+            get { return _bDAZSCImportAlt; }
+            set { _bDAZSCImportAlt = value; Util.Export("bDAZSCImportAlt", value); }
+        }
+
+        private bool bDAZSCImportCtrl
+        {
+            get { return _bDAZSCImportCtrl; }
+            set { _bDAZSCImportCtrl = value; Util.Export("bDAZSCImportCtrl", value); }
+        }
+
+        private bool bDAZSCImportShift
+        {
+            get { return _bDAZSCImportShift; }
+            set { _bDAZSCImportShift = value; Util.Export("bDAZSCImportShift", value); }
+        }
+
+        private bool bEnableDRPC
+        {
+            get { return _bEnableDRPC; }
+            set { _bEnableDRPC = value; cbEnableDRPC.Checked = value; CheckLoadApplication(); Util.Export("bEnableDRPC", value); }
+        }
+
+        private Keys kCarrara6ImportFileType1
+        {
+            get { return _kCarrara6ImportFileType1; }
+            set { _kCarrara6ImportFileType1 = value; sctbCarrara6ImportFileType1.Keys = value; Util.Export("kCarrara6ImportFileType1", value); }
+        }
+
+        private Keys kCarrara6ImportFileType2
+        {
+            get { return _kCarrara6ImportFileType2; }
+            set { _kCarrara6ImportFileType2 = value; sctbCarrara6ImportFileType2.Keys = value; Util.Export("kCarrara6ImportFileType2", value); }
+        }
+
+        private Keys kCarrara6ImportFileType3
+        {
+            get { return _kCarrara6ImportFileType3; }
+            set { _kCarrara6ImportFileType3 = value; sctbCarrara6ImportFileType3.Keys = value; Util.Export("kCarrara6ImportFileType3", value); }
+        }
+
+        private Keys kCarrara6ImportButtonRegular
+        {
+            get { return _kCarrara6ImportButtonRegular; }
+            set { _kCarrara6ImportButtonRegular = value; sctbCarrara6ImportButtonRegular.Keys = value; Util.Export("kCarrara6ImportButtonRegular", value); }
+        }
+
+        private Keys kCarrara6ImportButtonClip
+        {
+            get { return _kCarrara6ImportButtonClip; }
+            set { _kCarrara6ImportButtonClip = value; sctbCarrara6ImportButtonClip.Keys = value; Util.Export("kCarrara6ImportButtonClip", value); }
+        }
+
+        private Keys kCarrara6ImportShortcut
+        {
+            get { return _kCarrara6ImportShortcut; }
+            set { _kCarrara6ImportShortcut = value; sctbCarrara6ImportShortcut.Keys = value; CheckLoadApplication(); Util.Export("kCarrara6ImportShortcut", value); }
+        }
+
+        private bool bCarrara6ImportFileType1
+        {
+            get { return _bCarrara6ImportFileType1; }
+            set { _bCarrara6ImportFileType1 = value; cbCarrara6ImportFileType1.Checked = value; Util.Export("bCarrara6ImportFileType1", value); }
+        }
+
+        private bool bCarrara6ImportFileType2
+        {
+            get { return _bCarrara6ImportFileType2; }
+            set { _bCarrara6ImportFileType2 = value; cbCarrara6ImportFileType2.Checked = value; Util.Export("bCarrara6ImportFileType2", value); }
+        }
+
+        private bool bCarrara6ImportFileType3
+        {
+            get { return _bCarrara6ImportFileType3; }
+            set { _bCarrara6ImportFileType3 = value; cbCarrara6ImportFileType3.Checked = value; Util.Export("bCarrara6ImportFileType3", value); }
+        }
+
+        private bool bCarrara6ImportButtonRegular
+        {
+            get { return _bCarrara6ImportButtonRegular; }
+            set { _bCarrara6ImportButtonRegular = value; cbCarrara6ImportButtonRegular.Checked = value; Util.Export("bCarrara6ImportButtonRegular", value); }
+        }
+
+        private bool bCarrara6ImportButtonClip
+        {
+            get { return _bCarrara6ImportButtonClip; }
+            set { _bCarrara6ImportButtonClip = value; cbCarrara6ImportButtonClip.Checked = value; Util.Export("bCarrara6ImportButtonClip", value); }
+        }
+
+        private Point pCarrara6ButtonLocation
+        {
+            get { return _pCarrara6ButtonLocation; }
+            set { _pCarrara6ButtonLocation = value; Util.Export("pCarrara6ButtonLocation", value); }
+        }
+
+        private bool bAutostartBackgroundIndexer
+        {
+            get { return _bAutostartBackgroundIndexer; }
+            set { _bAutostartBackgroundIndexer = value; cbAutostartBackgroundIndexer.Checked = value; Util.Export("bAutostartBackgroundIndexer", value); }
+        }
+
+        private bool bFolderEntryForBackgroundIndexer
+        {
+            get { return _bFolderEntryForBackgroundIndexer; }
+            set { _bFolderEntryForBackgroundIndexer = value; cbFolderEntryForBackgroundIndexer.Checked = value; Util.Export("bFolderEntryForBackgroundIndexer", value); }
+        }
+
+        private bool bEnablePoser8
+        {
+            get { return _bEnablePoser8; }
+            set { _bEnablePoser8 = value; cbEnablePoser8.Checked = value; CheckLoadApplication(); Util.Export("bEnablePoser8", value); }
+        }
+
+        private bool bUseQueue
+        {
+            get { return _bUseQueue; }
+            set { _bUseQueue = value; tsmiUseQueue.Checked = milBrowser.UseQueue = value; Util.Export("bUseQueue", value); }
+        }
+
+        private bool bAutoMagnetize
+        {
+            get { return _bAutoMagnetize; }
+            set { _bAutoMagnetize = value; tsmiAutoMagnetize.Checked = tsbAutoMagnetize.Checked = value; Util.Export("bAutoMagnetize", value); }
+        }
+
+        private bool bMorphScale
+        {
+            get { return _bMorphScale; }
+            set { _bMorphScale = value; tsmiMorphScale.Checked = tsbMorphScale.Checked = value; Util.Export("bMorphScale", value); }
+        }
+
+        private bool bEnablePRPC
+        {
+            get { return _bEnablePRPC; }
+            set { _bEnablePRPC = value; cbEnablePRPC.Checked = value; CheckLoadApplication(); Util.Export("bEnablePRPC", value); }
+        }
+
+        private int iDefaultActionLoad
+        {
+            get { return _iDefaultActionLoad; }
+            set { _iDefaultActionLoad = value; CheckLoadApplication(); Util.Export("iDefaultActionLoad", value); }
+        }
+
+        private int iDefaultActionCarrara
+        {
+            get { return _iDefaultActionCarrara; }
+            set { _iDefaultActionCarrara = value; CheckLoadApplication(); Util.Export("iDefaultActionCarrara", value); }
+        }
+
+        private bool bSyncedLibrary
+        {
+            get { return _bSyncedLibrary; }
+            set { _bSyncedLibrary = value; tvLibrary.Visible = tsmiUseSyncedLibrary.Checked = tsmiUseSyncedLibraryLibrary.Checked = value; tvUSLibrary.Visible = !value; Util.Export("bSyncedLibrary", value); }
+        }
+        private void SetBorderColor(Button bt, Color c, params string[] Extensions)
+        {
+            bt.BackColor = c;
+            foreach (string ext in Extensions)
+            {
+                int i = alPoserFiles.IndexOf(ext);
+                if (i >= 0)
+                    alBorderColor[i] = c;
+            }
+            milBrowser.Invalidate();
+        }
+
+        private string[] UserDefinedExtensions()
+        {
+            List<string> l = new List<string>();
+            foreach (string ext in lbUserDefinedExtensions.Items)
+                l.Add("." + ext);
+            return l.ToArray();
+        }
+
+        private void ApplyTreeLayout()
+        {
+            foreach (TreeView tv in new TreeView[] { tvLibrary, tvUSLibrary, tvExplorer, tvSettings, tvKeyboardShortcuts, myPythonTree.tvPython })
+            {
+                if (fntTrees != null) tv.Font = fntTrees;
+                tv.ForeColor = cTrees;
+                tv.BackColor = cTreesBackground;
+                if (iTreeIndent > 0) tv.Indent = iTreeIndent;
+                if (iTreeItemHeight > 0) tv.ItemHeight = iTreeItemHeight;
+            }
+            foreach (MenuEditTree met in new MenuEditTree[] { metContent, metLibrary })
+            {
+                if (fntTrees != null) met.TreeFont = fntTrees;
+                met.TreeForeColor = cTrees;
+                met.TreeBackColor = cTreesBackground;
+                if (iTreeIndent > 0) met.TreeIndent = iTreeIndent;
+                if (iTreeItemHeight > 0) met.TreeItemHeight = iTreeItemHeight;
+            }
+            if (fntTrees != null) myTagTree.Font = myTagAccessTree.Font = fntTrees;
+            myTagTree.ForeColor = myTagAccessTree.ForeColor = cTrees;
+            myTagTree.BackColor = myTagAccessTree.BackColor = cTreesBackground;
+        }
+
+        private void SetTreeImageSize(int size)
+        {
+            rbTreeIconsNone.Checked = size == 0;
+            rbTreeIcons16.Checked = size == 16;
+            rbTreeIcons32.Checked = size == 32;
+            rbTreeIcons48.Checked = size == 48;
+            rbTreeIcons64.Checked = size == 64;
+            ilTrees.Images.Clear();
+            if (size > 0)
+                ilTrees.ImageSize = new Size(size, size);
+            LoadTreeImages();
+            tvSettings.ImageList = tvLibrary.ImageList = tvUSLibrary.ImageList = _iTreeImageSize > 0 ? ilTrees : null;
+        }
+
+        private void CheckLoadApplication()
+        {
+            if (LoadItems == null)
+            {
+                LoadItems = new ToolStripMenuItem[] { tsmiLoadCarrara, tsmiCopyToClipboard, tsmiCopyToRuntimeFolder, tsmiLoadDAZ, tsmiLoadViaPRPC, tsmiCopy2ContentCollection, tsmiLoadCarrara6, tsmiLoadPoser8 };
+                LoadCarraraItems = new ToolStripMenuItem[] { tsmiCarraraLoadImport, tsmiCarraraLoadCloth };
+            }
+            tsmiLoadViaPRPC.Enabled = bEnablePRPC;
+            tsmiLoadPoser8.Enabled = bEnablePoser8;
+            tsmiLoadDAZ.Enabled = bEnableDAZStudio || bEnableDRPC;
+            tsmiCopyToClipboard.Enabled = bEnableClipboard;
+            tsmiCopyToRuntimeFolder.Enabled = tsmiClearFolders.Enabled = bEnableFolder;
+            tsmiCarraraLoadImport.Enabled = bCarraraFileImport;
+            tsmiCarraraLoadCloth.Enabled = bCarraraImportCloth;
+            tsmiCararaSetPoseButton.Enabled = bCarraraImportPose;
+            tsmiLoadCarrara.Enabled = bCarraraFileImport || bCarraraImportCloth || bCarraraImportPose;
+            tsmiLoadCarrara6.Enabled = kCarrara6ImportShortcut != Keys.None;
+            tsmiCopy2ContentCollection.Enabled = tsmiCopy2ContentCollectionLibrary.Enabled = tsmiExport2PoserContentCollection.Visible = bUseP7ContentCollectionTools;
+            tsmiLoadViaContentCollection.Enabled = bLoadViaContentCollection;
+            tsmiCopy2ContentCollection.Text = tsmiCopy2ContentCollectionLibrary.Text = "Copy to Poser " + sPoserContentCollectionVersion + " Content Collection";
+            tsmiExport2PoserContentCollection.Text = "Export to Poser " + sPoserContentCollectionVersion + " Content Collection";
+            bool bAnyEnabled = false;
+            for (int i = 0; i < LoadItems.Length; i++)
+            {
+                LoadItems[i].Font = new Font(LoadItems[i].Font, i == iDefaultActionLoad ? FontStyle.Bold : FontStyle.Regular);
+                bAnyEnabled |= LoadItems[i].Enabled;
+            }
+            for (int i = 0; i < LoadCarraraItems.Length; i++)
+                LoadCarraraItems[i].Font = new Font(LoadCarraraItems[i].Font, i == iDefaultActionCarrara ? FontStyle.Bold : FontStyle.Regular);
+            tsmiLoad.Enabled = bAnyEnabled;
+        }
+
+        private void SaveAllSettings()
+        {
+            foreach (System.Configuration.SettingsPropertyValue pv in Advanced_Library.Properties.Settings.Default.PropertyValues)
+            {
+                if (!(pv.PropertyValue is Hashtable))
+                    Advanced_Library.Properties.Settings.Default[pv.Name] = pv.PropertyValue;
+            }
+            Advanced_Library.Properties.Settings.Default.Save();
+        }
+
+        #endregion
+
+        #region Categories and index
+
+        private void LoadXml()
+        {
+            XmlDocument xDoc = Util.LoadOrCreateXml(Path.Combine(Util.SettingsPath, Util.LIBRARY_CATEGORIES_XML));
+            References = new NodeRefs();
+            tvSettings.Nodes.Clear();
+            string rootName = xDoc.DocumentElement.GetAttribute("name");
+            MyTreeNode root = new MyTreeNode(rootName.Length > 0 ? rootName : "Library");
+            tvSettings.Nodes.Add(root);
+            LoadXmlNodes(root, xDoc.DocumentElement);
+            References.CleanUp();
+            ColorCategoryNodes(tvSettings.Nodes);
+        }
+
+        private void LoadXmlNodes(MyTreeNode parent, XmlElement xParent)
+        {
+            foreach (XmlNode xn in xParent.ChildNodes)
+            {
+                XmlElement xe = xn as XmlElement;
+                if (xe == null) continue;
+                MyTreeNode node;
+                if (xe.Name.Equals("reference"))
+                    node = new MyTreeNode(xe.GetAttribute("name"), xe.GetAttribute("path"));
+                else if (xe.Name.Equals("categoryreference"))
+                    node = new MyTreeNode(xe.GetAttribute("name"), int.Parse(xe.GetAttribute("referenceId")));
+                else
+                    node = new MyTreeNode(xe.GetAttribute("name"));
+                if (xe.HasAttribute("id"))
+                    node.id = int.Parse(xe.GetAttribute("id"));
+                parent.Nodes.Add(node);
+                if (node.id >= 0) References.AddLoadReference(node);
+                if (node.referenceId >= 0) References.AddLoadReferer(node);
+                LoadXmlNodes(node, xe);
+            }
+        }
+
+        private void SaveXml()
+        {
+            XmlDocument xDoc = Util.CreateEmptyXml();
+            xDoc.DocumentElement.SetAttribute("name", tvSettings.Nodes[0].Text);
+            xDoc.DocumentElement.SetAttribute("version", "1.0");
+            SaveXmlNodes(tvSettings.Nodes[0], xDoc.DocumentElement);
+            xDoc.Save(Path.Combine(Util.SettingsPath, Util.LIBRARY_CATEGORIES_XML));
+            ColorCategoryNodes(tvSettings.Nodes);
+            BuildSyncedLibrary();
+        }
+
+        private void SaveXmlNodes(TreeNode parent, XmlElement xParent)
+        {
+            foreach (MyTreeNode node in parent.Nodes)
+            {
+                XmlElement xe;
+                if (node.Path != null)
+                {
+                    xe = xParent.OwnerDocument.CreateElement("reference");
+                    xe.SetAttribute("path", node.Path);
+                }
+                else if (node.referenceId >= 0)
+                {
+                    xe = xParent.OwnerDocument.CreateElement("categoryreference");
+                    xe.SetAttribute("referenceId", node.referenceId.ToString());
+                }
+                else
+                    xe = xParent.OwnerDocument.CreateElement("category");
+                xe.SetAttribute("name", node.Text);
+                if (node.id >= 0)
+                    xe.SetAttribute("id", node.id.ToString());
+                xParent.AppendChild(xe);
+                SaveXmlNodes(node, xe);
+            }
+        }
+
+        /// <summary>
+        /// Icons and colours of the category tree by node kind
+        /// </summary>
+        private void ColorCategoryNodes(TreeNodeCollection nodes)
+        {
+            foreach (MyTreeNode node in nodes)
+            {
+                if (node.Path != null)
+                    node.ImageKey = "reference.png";
+                else if (node.referenceId >= 0)
+                    node.ImageKey = "folder_reference.png";
+                else
+                    node.ImageKey = "folder.png";
+                node.SelectedImageKey = node.ImageKey;
+                node.ForeColor = node.referenceId >= 0 ? NodeColor(cReferences) : node.id >= 0 ? NodeColor(cReferenced) : Color.Empty;
+                ColorCategoryNodes(node.Nodes);
+            }
+        }
+
+        private Color NodeColor(Color c)
+        {
+            return c == Color.Transparent ? Color.Empty : c;
+        }
+
+        private void LoadIndex()
+        {
+            if (File.Exists(Util.SettingsPath + Util.FileIndexFilename))
+                FileIndex = Util.LoadFileIndex();
+            else
+                FileIndex = new FileIndexer(Util.CreateEmptyXml());
+        }
+
+        private void BuildSyncedLibrary()
+        {
+            if (IsChildForm) return;
+            tvLibrary.BeginUpdate();
+            tvLibrary.Nodes.Clear();
+            foreach (MyTreeNode category in tvSettings.Nodes[0].Nodes)
+            {
+                MyLibraryTreeNode node = BuildLibraryCategory(category, category.Text);
+                if (node != null)
+                    tvLibrary.Nodes.Add(node);
+            }
+            tvLibrary.EndUpdate();
+        }
+
+        private MyLibraryTreeNode BuildLibraryCategory(MyTreeNode category, string Text)
+        {
+            if (category.referenceId >= 0)
+            {
+                MyTreeNode reference = References.GetReference(category);
+                return reference == null ? null : BuildLibraryCategory(reference, Text);
+            }
+            MyLibraryTreeNode node = new MyLibraryTreeNode(Text);
+            foreach (MyTreeNode sub in category.Nodes)
+            {
+                if (sub.Path != null)
+                    node.AddPath(sub.Path);
+                else
+                {
+                    MyLibraryTreeNode child = BuildLibraryCategory(sub, sub.Text);
+                    if (child != null)
+                        node.Nodes.Add(child);
+                }
+            }
+            AddIndexedFolders(node);
+            return node;
+        }
+
+        /// <summary>
+        /// Adds the indexed subfolders of all paths of a node, same-named folders merged into one node
+        /// </summary>
+        private void AddIndexedFolders(MyLibraryTreeNode node)
+        {
+            foreach (string path in node.Paths)
+            {
+                FileIndexFolder fif = FileIndex == null ? null : FileIndex.GetFileIndexFolder(path);
+                if (fif == null) continue;
+                foreach (string folder in fif.scFolders)
+                    InsertLibraryTreeNode(node, folder, Path.Combine(path, folder));
+                foreach (FileShortcut fs in fif.lShortcuts)
+                {
+                    if (fs.IsFolder && fs.DoesExist)
+                        InsertLibraryTreeNode(node, fs.Name.Substring(0, fs.Name.Length - 4), fs.Path);
+                }
+            }
+            foreach (MyLibraryTreeNode child in node.Nodes)
+            {
+                if (child.Paths.Count > 0 && !child.SubsLoaded)
+                {
+                    child.SubsLoaded = true;
+                    AddIndexedFolders(child);
+                }
+            }
+        }
+
+        private void InsertLibraryTreeNode(MyLibraryTreeNode parent, string name, string path)
+        {
+            foreach (MyLibraryTreeNode tn in parent.Nodes)
+            {
+                if (tn.Text.Equals(name))
+                {
+                    tn.AddPath(path);
+                    return;
+                }
+            }
+            parent.Nodes.Add(new MyLibraryTreeNode(name, path));
+        }
+
+        #endregion
+
+        #region Keyboard shortcuts
+
+        private void SetupKeyboardShortcuts()
+        {
+            if (htKeyboardShortcuts.Count == 0 && htPythonShortcuts.Count == 0 && htTagShortcuts.Count == 0)
+            {
+                LoadShortcuts(htKeyboardShortcuts, Util.KEYBOARD_SHORTCUTS_XML);
+                LoadShortcuts(htPythonShortcuts, Util.PYTHON_SHORTCUTS_XML);
+                LoadShortcuts(htTagShortcuts, Util.TAG_SHORTCUTS_XML);
+            }
+            tvKeyboardShortcuts.Nodes.Clear();
+            lblKeyboadShortcutAlreadyAssigned.Text = "";
+            foreach (ContextMenuStrip cm in new ContextMenuStrip[] { cmBrowser, cmLibrary })
+            {
+                TreeNode root = new TreeNode(cm == cmBrowser ? "Content Context Menu" : "Library Context Menu");
+                AddShortcutNodes(root, cm.Items);
+                tvKeyboardShortcuts.Nodes.Add(root);
+            }
+        }
+
+        private void AddShortcutNodes(TreeNode parent, ToolStripItemCollection items)
+        {
+            foreach (ToolStripItem tsi in items)
+            {
+                ToolStripMenuItem tsmi = tsi as ToolStripMenuItem;
+                if (tsmi != null)
+                {
+                    foreach (DictionaryEntry de in htKeyboardShortcuts)
+                    {
+                        if (tsmi.Name.Equals(de.Value))
+                            tsmi.ShortcutKeys = (Keys)de.Key;
+                    }
+                }
+                MyShortcutTreeNode node = new MyShortcutTreeNode(tsi);
+                parent.Nodes.Add(node);
+                if (tsmi != null)
+                    AddShortcutNodes(node, tsmi.DropDownItems);
+            }
+        }
+
+        private void LoadShortcuts(Hashtable ht, string Filename)
+        {
+            foreach (string line in Util.LoadXmlSettingsFlat(Filename, "shortcut"))
+            {
+                int i = line.IndexOf('|');
+                if (i > 0)
+                    ht[(Keys)int.Parse(line.Substring(0, i))] = line.Substring(i + 1);
+            }
+        }
+
+        private void SaveShortcuts(Hashtable ht, string Filename)
+        {
+            List<string> lines = new List<string>();
+            foreach (DictionaryEntry de in ht)
+                lines.Add((int)(Keys)de.Key + "|" + de.Value);
+            Util.SaveXmlSettingsFlat(lines, Filename, "shortcut");
+        }
+
+        private void SaveKeyboardShortcuts()
+        {
+            SaveShortcuts(htKeyboardShortcuts, Util.KEYBOARD_SHORTCUTS_XML);
+            SaveShortcuts(htPythonShortcuts, Util.PYTHON_SHORTCUTS_XML);
+            SaveShortcuts(htTagShortcuts, Util.TAG_SHORTCUTS_XML);
+        }
+
+        #endregion
+
+        private void SetStatusText(string Text)
+        {
+            tslStatus.Text = Text;
+        }
+
+        private void SetSplitterDistance()
+        {
+            int distance = 0;
+            if (tabLists.SelectedTab == tpLibrary) distance = Util.ImportInt("iSplitLibrary", 0);
+            else if (tabLists.SelectedTab == tpExplorer) distance = Util.ImportInt("iSplitExplorer", 0);
+            else if (tabLists.SelectedTab == tpSettings) distance = Util.ImportInt("iSplitSettings", 0);
+            else if (tabLists.SelectedTab == tpPython) distance = Util.ImportInt("iSplitPython", 0);
+            if (distance > 0)
+                splitContainer1.SplitterDistance = distance;
+        }
+
+        private void ShowPythonTab(bool Show)
+        {
+            if (Show && !tabLists.TabPages.Contains(tpPython))
+                tabLists.TabPages.Add(tpPython);
+            else if (!Show && tabLists.TabPages.Contains(tpPython))
+                tabLists.TabPages.Remove(tpPython);
+        }
+
+        #region Content area (issue 3)
+
+        private void ShowPreviewImage(object sender, EventArgs e)
+        {
+        }
+
+        private void FileTypeAllBut_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void FileTypeOnly_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void FileTypeToggle_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void FileType_MouseUp(object sender, MouseEventArgs e)
+        {
+        }
+
+        private void btFilterClear_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void btFilter_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void btSearchClear_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void btSearch_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void clearToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void picHoverImage_MouseEnter(object sender, EventArgs e)
+        {
+        }
+
+        private void picHoverImage_MouseHover(object sender, EventArgs e)
+        {
+        }
+
+        private void tbFilter_Enter(object sender, EventArgs e)
+        {
+        }
+
+        private void tbFilter_KeyPress(object sender, KeyPressEventArgs e)
+        {
+        }
+
+        private void tbSearch_Enter(object sender, EventArgs e)
+        {
+        }
+
+        private void tbSearch_KeyPress(object sender, KeyPressEventArgs e)
+        {
+        }
+
+        private void tsmiCamera_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void tsmiCharacter_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void tsmiFace_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void tsmiFocusFilter_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void tsmiFocusSearch_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void tsmiHair_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void tsmiHand_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void tsmiImage_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void tsmiLight_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void tsmiMaterial_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void tsmiPose_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void tsmiProp_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void tsmiScene_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void tsmiShowUntagged_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void tsmiStudio_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void tsmiUserDefined_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        #endregion
+
+        #region Library and categories (issue 4)
+
+        private void SelectTreeNodeByPath(string NodePath)
+        {
+        }
+
+        private void addCategory(object sender, EventArgs e)
+        {
+        }
+
+        private void btnColorReferenced_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void btnColorReferences_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void cmLibrary_Opening(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+        }
+
+        private void deleteCategory_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void fswSettings_Changed(object sender, FileSystemEventArgs e)
+        {
+        }
+
+        private void fswSettings_Created(object sender, FileSystemEventArgs e)
+        {
+        }
+
+        private void fswSettings_Deleted(object sender, FileSystemEventArgs e)
+        {
+        }
+
+        private void importPoserRuntimesToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void showSubdirectoriesRecursiveToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void synchronizeLibraryToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void tsmiCopyCategoryReference_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void tsmiDeleteCategoryReference_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void tsmiDeleteReference_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void tsmiOpenInNewWindowLibrary_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void tsmiPasteCategoryReference_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void tsmiRefreshFolder_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void tsmiSetFolderIcon_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void tsmiShowCategoryReference_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void tvLibraries_AfterSelect(object sender, TreeViewEventArgs e)
+        {
+        }
+
+        private void tvSettings_AfterLabelEdit(object sender, NodeLabelEditEventArgs e)
+        {
+        }
+
+        private void tvSettings_BeforeLabelEdit(object sender, NodeLabelEditEventArgs e)
+        {
+        }
+
+        private void tvSettings_DragDrop(object sender, DragEventArgs e)
+        {
+        }
+
+        private void tvSettings_DragEnter(object sender, DragEventArgs e)
+        {
+        }
+
+        private void tvSettings_ItemDrag(object sender, ItemDragEventArgs e)
+        {
+        }
+
+        private void tvSettings_MouseDown(object sender, MouseEventArgs e)
+        {
+        }
+
+        private void tvUSLibrary_BeforeExpand(object sender, TreeViewCancelEventArgs e)
+        {
+        }
+
+        #endregion
+
+        #region Tags, references and content collections (issue 5)
+
+        private void TagsUpdate(ContainerImage Item)
+        {
+        }
+
+        private void exportToCollectionToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void savetofolderToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void tsmiCopy2ContentCollectionLibrary_MouseDown(object sender, MouseEventArgs e)
+        {
+        }
+
+        private void tsmiCopy2ContentCollection_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void tsmiLoadViaContentCollection_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void tsmiShowReferences_Click(object sender, EventArgs e)
+        {
+        }
+
+        #endregion
+
+        #region Hand items to Poser (issue 6)
+
+        private void LoadWithApp(string Filename, string NodePath)
+        {
+        }
+
+        private void RunPRPCdScript()
+        {
+        }
+
+        private void RunPythonScript(string Filename)
+        {
+        }
+
+        private void btnPRPCdScriptPath_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void btnPoserLocation_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void loadAllDisplayedItemsToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void tsbSaveCamera_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void tsbSaveFace_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void tsbSaveFigure_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void tsbSaveHair_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void tsbSaveHand_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void tsbSaveLight_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void tsbSaveMaterial_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void tsbSavePose_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void tsbSaveProp_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void tsmiAutoMagnetize_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void tsmiLoadPoser8_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void tsmiLoadPoser8_MouseUp(object sender, MouseEventArgs e)
+        {
+        }
+
+        private void tsmiLoadViaPRPC_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void tsmiLoadViaPRPC_MouseUp(object sender, MouseEventArgs e)
+        {
+        }
+
+        private void tsmiLoad_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void tsmiMorphScale_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void tsmiPRPCdScriptExecution_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void tsmiPythonScriptExecution_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void tsmiStartAutoConform_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void tsmiStopAutoConform_Click(object sender, EventArgs e)
+        {
+        }
+
+        #endregion
+
+        #region Hand items to DAZ Studio, Carrara, clipboard and folders (issue 7)
+
+        private void ProgramsForFileType_OnOpening(object sender, EventArgs e)
+        {
+        }
+
+        private void btCarrara6ImportButton_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void btCarraraImportButton_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void btnRuntimeFolder1_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void btnRuntimeFolder2_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void btnRuntimeFolder3_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void btnRuntimeFolder4_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void cmBrowserLibrary_Closed(object sender, ToolStripDropDownClosedEventArgs e)
+        {
+        }
+
+        private void cmBrowser_Opening(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+        }
+
+        private void setPresetPoseMaterialButtonLocationToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void tsmiCararaSetPoseButton_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void tsmiCarraraLoadCloth_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void tsmiCarraraLoadCloth_MouseUp(object sender, MouseEventArgs e)
+        {
+        }
+
+        private void tsmiCarraraLoadImport_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void tsmiCarraraLoadImport_MouseUp(object sender, MouseEventArgs e)
+        {
+        }
+
+        private void tsmiClearFolder1_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void tsmiClearFolder2_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void tsmiClearFolder3_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void tsmiClearFolder4_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void tsmiClearFolders_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void tsmiCopyToClipboard_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void tsmiCopyToClipboard_MouseUp(object sender, MouseEventArgs e)
+        {
+        }
+
+        private void tsmiCopyToRuntimeFolder_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void tsmiCopyToRuntimeFolder_MouseUp(object sender, MouseEventArgs e)
+        {
+        }
+
+        private void tsmiExploreFolder_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void tsmiLoadCarrara6_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void tsmiLoadCarrara6_MouseUp(object sender, MouseEventArgs e)
+        {
+        }
+
+        private void tsmiLoadCarrara_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void tsmiLoadCarrara_MouseUp(object sender, MouseEventArgs e)
+        {
+        }
+
+        private void tsmiLoadDAZ_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void tsmiLoadDAZ_MouseUp(object sender, MouseEventArgs e)
+        {
+        }
+
+        #endregion
+
+        #region Settings that pass a value to their property (issue 8)
+
+        private void autoclearToolStripMenuItem_CheckedChanged(object sender, EventArgs e)
+        {
+            bAutoClear = ((ToolStripMenuItem)sender).Checked;
+        }
+
+        private void cbCarrara6ImportButtonClip_CheckedChanged(object sender, EventArgs e)
+        {
+            bCarrara6ImportButtonClip = cbCarrara6ImportButtonClip.Checked;
+        }
+
+        private void cbCarrara6ImportButtonRegular_CheckedChanged(object sender, EventArgs e)
+        {
+            bCarrara6ImportButtonRegular = cbCarrara6ImportButtonRegular.Checked;
+        }
+
+        private void cbCarrara6ImportFileType1_CheckedChanged(object sender, EventArgs e)
+        {
+            bCarrara6ImportFileType1 = cbCarrara6ImportFileType1.Checked;
+        }
+
+        private void cbCarrara6ImportFileType2_CheckedChanged(object sender, EventArgs e)
+        {
+            bCarrara6ImportFileType2 = cbCarrara6ImportFileType2.Checked;
+        }
+
+        private void cbCarrara6ImportFileType3_CheckedChanged(object sender, EventArgs e)
+        {
+            bCarrara6ImportFileType3 = cbCarrara6ImportFileType3.Checked;
+        }
+
+        private void cbCarraraFileImport_CheckedChanged(object sender, EventArgs e)
+        {
+            bCarraraFileImport = cbCarraraFileImport.Checked;
+        }
+
+        private void cbCarraraImportCloth_CheckedChanged(object sender, EventArgs e)
+        {
+            bCarraraImportCloth = cbCarraraImportCloth.Checked;
+        }
+
+        private void cbCarraraImportPose_CheckedChanged(object sender, EventArgs e)
+        {
+            bCarraraImportPose = cbCarraraImportPose.Checked;
+        }
+
+        private void cbCategoriesSorted_CheckedChanged(object sender, EventArgs e)
+        {
+            bCategoriesSorted = cbCategoriesSorted.Checked;
+        }
+
+        private void cbClipboard_CheckedChanged(object sender, EventArgs e)
+        {
+            bEnableClipboard = cbEnableClipboard.Checked;
+        }
+
+        private void cbCollapseWhenNotFocused_CheckedChanged(object sender, EventArgs e)
+        {
+            bCollapseOnLostFocus = cbCollapseWhenNotFocused.Checked;
+        }
+
+        private void cbEnableDAZStudio_CheckedChanged(object sender, EventArgs e)
+        {
+            bEnableDAZStudio = cbEnableDAZStudio.Checked;
+        }
+
+        private void cbEnableDRPC_CheckedChanged(object sender, EventArgs e)
+        {
+            bEnableDRPC = cbEnableDRPC.Checked;
+        }
+
+        private void cbEnablePRPC_CheckedChanged(object sender, EventArgs e)
+        {
+            bEnablePRPC = cbEnablePRPC.Checked;
+        }
+
+        private void cbEnablePoser8_CheckedChanged(object sender, EventArgs e)
+        {
+            bEnablePoser8 = cbEnablePoser8.Checked;
+        }
+
+        private void cbHoverImageEnabled_CheckedChanged(object sender, EventArgs e)
+        {
+            bShowHoverImage = cbHoverImageEnabled.Checked;
+        }
+
+        private void cbIgnoreHiddenFolders_CheckedChanged(object sender, EventArgs e)
+        {
+            bShowHiddenFolders = !cbIgnoreHiddenFolders.Checked;
+        }
+
+        private void cbLoadViaContentCollection_CheckedChanged(object sender, EventArgs e)
+        {
+            bLoadViaContentCollection = cbLoadViaContentCollection.Checked;
+        }
+
+        private void cbPRPCdAutorun_CheckedChanged(object sender, EventArgs e)
+        {
+            bPRPCdAutorun = cbPRPCdAutorun.Checked;
+        }
+
+        private void cbPRPCdScriptByShortcut_CheckedChanged(object sender, EventArgs e)
+        {
+            bPRPCdScriptByShortcut = cbPRPCdScriptByShortcut.Checked;
+        }
+
+        private void cbPRPCdScriptExecution_CheckedChanged(object sender, EventArgs e)
+        {
+            bPRPCdScriptExecution = cbPRPCdScriptExecution.Checked;
+        }
+
+        private void cbRunPythonViaPRPC_CheckedChanged(object sender, EventArgs e)
+        {
+            bRunPythonViaPRPC = cbRunPythonViaPRPC.Checked;
+        }
+
+        private void cbRuntimeFolderShortcut1_CheckedChanged(object sender, EventArgs e)
+        {
+            bRuntimeFolder1ShortCut = cbRuntimeFolderShortcut1.Checked;
+        }
+
+        private void cbRuntimeFolderShortcut2_CheckedChanged(object sender, EventArgs e)
+        {
+            bRuntimeFolder2ShortCut = cbRuntimeFolderShortcut2.Checked;
+        }
+
+        private void cbRuntimeFolderShortcut3_CheckedChanged(object sender, EventArgs e)
+        {
+            bRuntimeFolder3ShortCut = cbRuntimeFolderShortcut3.Checked;
+        }
+
+        private void cbRuntimeFolderShortcut4_CheckedChanged(object sender, EventArgs e)
+        {
+            bRuntimeFolder4ShortCut = cbRuntimeFolderShortcut4.Checked;
+        }
+
+        private void cbShowStatusBar_CheckedChanged(object sender, EventArgs e)
+        {
+            bShowStatusBar = cbShowStatusBar.Checked;
+        }
+
+        private void cbShowToolStripAutoConform_CheckedChanged(object sender, EventArgs e)
+        {
+            bShowToolStripAutoConform = cbShowToolStripAutoConform.Checked;
+        }
+
+        private void cbShowToolStripItemInfo_CheckedChanged(object sender, EventArgs e)
+        {
+            bShowToolStripItemInfo = cbShowToolStripItemInfo.Checked;
+        }
+
+        private void cbShowToolStripSave_CheckedChanged(object sender, EventArgs e)
+        {
+            bShowToolStripSave = cbShowToolStripSave.Checked;
+        }
+
+        private void cbUseFolderTo_CheckedChanged(object sender, EventArgs e)
+        {
+            bEnableFolder = cbEnableFolders.Checked;
+        }
+
+        private void cbUseP7ContentCollectionTools_CheckedChanged(object sender, EventArgs e)
+        {
+            bUseP7ContentCollectionTools = cbUseP7ContentCollectionTools.Checked;
+        }
+
+        private void cbUsePythonTab_CheckedChanged(object sender, EventArgs e)
+        {
+            bUsePythonTab = cbUsePythonTab.Checked;
+        }
+
+        private void cbUseTrayIcon_CheckedChanged(object sender, EventArgs e)
+        {
+            bShowInTrayOnly = cbUseTrayIcon.Checked;
+        }
+
+        private void nudDimension_ValueChanged(object sender, EventArgs e)
+        {
+            iImageDimension = (int)nudDimension.Value;
+        }
+
+        private void nudDisplayLines_ValueChanged(object sender, EventArgs e)
+        {
+            iDisplayLines = (int)nudDisplayLines.Value;
+        }
+
+        private void nudDrpcPort_ValueChanged(object sender, EventArgs e)
+        {
+            iDrpcPort = (ushort)nudDrpcPort.Value;
+        }
+
+        private void nudHistoryEntries_ValueChanged(object sender, EventArgs e)
+        {
+            iHistoryEntries = (int)nudHistoryEntries.Value;
+        }
+
+        private void nudHoverImageHeight_ValueChanged(object sender, EventArgs e)
+        {
+            MaxHoverImageSize = new Size(MaxHoverImageSize.Width, (int)nudHoverImageHeight.Value);
+        }
+
+        private void nudHoverImageWidth_ValueChanged(object sender, EventArgs e)
+        {
+            MaxHoverImageSize = new Size((int)nudHoverImageWidth.Value, MaxHoverImageSize.Height);
+        }
+
+        private void nudPrpcPort_ValueChanged(object sender, EventArgs e)
+        {
+            iPrpcPort = (ushort)nudPrpcPort.Value;
+        }
+
+        private void nudSpacing_ValueChanged(object sender, EventArgs e)
+        {
+            iItemSpacing = (int)nudSpacing.Value;
+        }
+
+        private void nudTreeIndent_ValueChanged(object sender, EventArgs e)
+        {
+            iTreeIndent = (int)nudTreeIndent.Value;
+        }
+
+        private void nudTreeItemHeight_ValueChanged(object sender, EventArgs e)
+        {
+            iTreeItemHeight = (int)nudTreeItemHeight.Value;
+        }
+
+        private void nudWidth_ValueChanged(object sender, EventArgs e)
+        {
+            iItemBorderWidth = (int)nudWidth.Value;
+        }
+
+        private void rbTreeIcons16_CheckedChanged(object sender, EventArgs e)
+        {
+            if (rbTreeIcons16.Checked) iTreeImageSize = 16;
+        }
+
+        private void rbTreeIcons32_CheckedChanged(object sender, EventArgs e)
+        {
+            if (rbTreeIcons32.Checked) iTreeImageSize = 32;
+        }
+
+        private void rbTreeIcons48_CheckedChanged(object sender, EventArgs e)
+        {
+            if (rbTreeIcons48.Checked) iTreeImageSize = 48;
+        }
+
+        private void rbTreeIcons64_CheckedChanged(object sender, EventArgs e)
+        {
+            if (rbTreeIcons64.Checked) iTreeImageSize = 64;
+        }
+
+        private void rbTreeIconsNone_CheckedChanged(object sender, EventArgs e)
+        {
+            if (rbTreeIconsNone.Checked) iTreeImageSize = 0;
+        }
+
+        private void sctbCarrara6ImportButtonClip_Leave(object sender, EventArgs e)
+        {
+            kCarrara6ImportButtonClip = sctbCarrara6ImportButtonClip.Keys;
+        }
+
+        private void sctbCarrara6ImportButtonRegular_Leave(object sender, EventArgs e)
+        {
+            kCarrara6ImportButtonRegular = sctbCarrara6ImportButtonRegular.Keys;
+        }
+
+        private void sctbCarrara6ImportFileType1_Leave(object sender, EventArgs e)
+        {
+            kCarrara6ImportFileType1 = sctbCarrara6ImportFileType1.Keys;
+        }
+
+        private void sctbCarrara6ImportFileType2_Leave(object sender, EventArgs e)
+        {
+            kCarrara6ImportFileType2 = sctbCarrara6ImportFileType2.Keys;
+        }
+
+        private void sctbCarrara6ImportFileType3_Leave(object sender, EventArgs e)
+        {
+            kCarrara6ImportFileType3 = sctbCarrara6ImportFileType3.Keys;
+        }
+
+        private void sctbCarrara6ImportShortcut_Leave(object sender, EventArgs e)
+        {
+            kCarrara6ImportShortcut = sctbCarrara6ImportShortcut.Keys;
+        }
+
+        private void sctbCarraraSCImportChar_Leave(object sender, EventArgs e)
+        {
+            kCarraraSCImportChar = sctbCarraraSCImportChar.Keys;
+        }
+
+        private void sctbDAZSCImportChar_Leave(object sender, EventArgs e)
+        {
+            kDAZSCImportChar = sctbDAZSCImportChar.Keys;
+        }
+
+        private void tbPoserContentCollectionVersion_TextChanged(object sender, EventArgs e)
+        {
+            sPoserContentCollectionVersion = tbPoserContentCollectionVersion.Text;
+        }
+
+        private void tbRuntimeFolder1_TextChanged(object sender, EventArgs e)
+        {
+            sRuntimeFolder1 = tbRuntimeFolder1.Text;
+        }
+
+        private void tbRuntimeFolder2_TextChanged(object sender, EventArgs e)
+        {
+            sRuntimeFolder2 = tbRuntimeFolder2.Text;
+        }
+
+        private void tbRuntimeFolder3_TextChanged(object sender, EventArgs e)
+        {
+            sRuntimeFolder3 = tbRuntimeFolder3.Text;
+        }
+
+        private void tbRuntimeFolder4_TextChanged(object sender, EventArgs e)
+        {
+            sRuntimeFolder4 = tbRuntimeFolder4.Text;
+        }
+
+        private void tbarOpacity_ValueChanged(object sender, EventArgs e)
+        {
+            dOpacity = tbarOpacity.Value / 100.0;
+        }
+
+        private void tsmiAlwaysontop_CheckedChanged(object sender, EventArgs e)
+        {
+            bAlwaysontop = ((ToolStripMenuItem)sender).Checked;
+        }
+
+        private void tsmiAutosubdirBrowser_CheckedChanged(object sender, EventArgs e)
+        {
+            bAutoSubdir = ((ToolStripMenuItem)sender).Checked;
+        }
+
+        private void tsmiShowFilenames_CheckedChanged(object sender, EventArgs e)
+        {
+            bShowFilenames = ((ToolStripMenuItem)sender).Checked;
+        }
+
+        private void tsmiShowHoverImage_CheckStateChanged(object sender, EventArgs e)
+        {
+            bShowHoverImage = tsmiShowHoverImage.Checked;
+        }
+
+        private void tsmiSort_Click(object sender, EventArgs e)
+        {
+            bSort = tsmiSort.Checked;
+        }
+
+        private void tsmiSyncedLibrary_Click(object sender, EventArgs e)
+        {
+            bSyncedLibrary = ((ToolStripMenuItem)sender).Checked;
+        }
+
+        private void tsmiUseQueue_Click(object sender, EventArgs e)
+        {
+            bUseQueue = tsmiUseQueue.Checked;
+        }
+
+        #endregion
+
+        #region Settings pages, shortcuts and window (issue 8)
+
+        private void ArrangeLayout()
+        {
+        }
+
+        private void Form1_Activated(object sender, EventArgs e)
+        {
+        }
+
+        private void Form1_Deactivate(object sender, EventArgs e)
+        {
+        }
+
+        private void Form1_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            notifyIcon1.Visible = false;
+            if (IsChildForm) return;
+            Util.Export("sizeAppFormSize", sizeWindowsize);
+            Util.Export("pointAppFormLocation", pointWindowlocation);
+            SaveAllSettings();
+        }
+
+        private void Form1_KeyPress(object sender, KeyPressEventArgs e)
+        {
+        }
+
+        private void Form1_KeyUp(object sender, KeyEventArgs e)
+        {
+        }
+
+        private void Form1_LocationChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void Form1_Move(object sender, EventArgs e)
+        {
+        }
+
+        private void Form1_SizeChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void LibraryDisplayLayoutChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void LibraryTaglistLayoutChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void btColorCamera_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void btColorCharacter_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void btColorContentAreaBackground_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void btColorFace_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void btColorHair_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void btColorHand_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void btColorImage_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void btColorLights_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void btColorMaterials_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void btColorPose_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void btColorProps_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void btColorScene_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void btColorSelection_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void btColorStudio_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void btColorUserDefined_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void btFileExtensionAdd_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void btFileExtensionRemove_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void btnColorDisplayBackground_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void btnColorDisplayFont_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void btnColorTreesBackground_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void btnColorTrees_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void btnConfigPathChangeToDefault_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void btnConfigPathChange_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void btnConfigPathExplore_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void btnFontDisplay_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void btnFontTrees_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void btnKeyboadShortcutApply_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void btnStartBackgroundIndexer_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void btnStartInstallationHelper_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void cbAutostartBackgroundIndexer_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void cbFolderEntryForBackgroundIndexer_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void milBrowser_KeyUp(object sender, KeyEventArgs e)
+        {
+        }
+
+        private void notifyIcon1_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void notifyIcon1_DoubleClick(object sender, EventArgs e)
+        {
+        }
+
+        private void sctbKeyboardShortcutNew_OnTextChanged()
+        {
+        }
+
+        private void splitContainer1_SplitterMoved(object sender, SplitterEventArgs e)
+        {
+        }
+
+        private void tabLists_Deselecting(object sender, TabControlCancelEventArgs e)
+        {
+        }
+
+        private void tabLists_SelectedIndexChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void tsmiCategoryMoveDown_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void tsmiCategoryMoveUp_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void tsmiRenameCategory_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void tvKeyboardShortcuts_AfterSelect(object sender, TreeViewEventArgs e)
+        {
+        }
+
+        #endregion
     }
 }

@@ -30,6 +30,10 @@ namespace Advanced_Library
         internal const string CONTEXT_MENU_LIBRARY_XML = "context_menu_setting_library.xml";
         internal const string REFERENCES_RUNTIME_EXCLUDE_FILENAME = "references_exclude.xml";
         internal const string TOOLSTRIP_LOCATION_XML = "toolstrip_settings.xml";
+        internal const string LIBRARY_CATEGORIES_XML = "library_categories.xml";
+        internal const string KEYBOARD_SHORTCUTS_XML = "keyboard_shortcuts.xml";
+        internal const string PYTHON_SHORTCUTS_XML = "python_shortcuts.xml";
+        internal const string TAG_SHORTCUTS_XML = "tag_shortcuts.xml";
         /// <summary>
         /// The extension lists are built on first use. Each entry includes its leading dot, as
         /// FileInfo.Extension returns it, and lookups compare ordinal and case-sensitive.
@@ -190,6 +194,14 @@ namespace Advanced_Library
         /// <summary>
         /// Every subfolder is built from SettingsPath and ends with a separator.
         /// </summary>
+        internal static void CreateSettingsFolders()
+        {
+            Directory.CreateDirectory(Util.IndexerPath);
+            Directory.CreateDirectory(Util.ImagesPath);
+            Directory.CreateDirectory(Util.ResourcePath);
+            Directory.CreateDirectory(Util.ReferencesLogPath);
+        }
+
         internal static string IndexerPath
         {
             get
@@ -276,6 +288,11 @@ namespace Advanced_Library
             {
                 return Keys.None;
             }
+        }
+
+        public static void Export(string SettingName, object Value)
+        {
+            Advanced_Library.Properties.Settings.Default[SettingName] = Value;
         }
 
         public static bool ImportBool(string SettingName, bool Default)

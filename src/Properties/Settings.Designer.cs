@@ -71,6 +71,7 @@ namespace Advanced_Library.Properties {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("LightGray")]
         public global::System.Drawing.Color cCamera {
             get {
                 return ((global::System.Drawing.Color)(this["cCamera"]));
@@ -82,6 +83,7 @@ namespace Advanced_Library.Properties {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("Black")]
         public global::System.Drawing.Color cCharacter {
             get {
                 return ((global::System.Drawing.Color)(this["cCharacter"]));
@@ -93,6 +95,7 @@ namespace Advanced_Library.Properties {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("Chocolate")]
         public global::System.Drawing.Color cHair {
             get {
                 return ((global::System.Drawing.Color)(this["cHair"]));
@@ -104,6 +107,7 @@ namespace Advanced_Library.Properties {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("Blue")]
         public global::System.Drawing.Color cHand {
             get {
                 return ((global::System.Drawing.Color)(this["cHand"]));
@@ -115,6 +119,7 @@ namespace Advanced_Library.Properties {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("White")]
         public global::System.Drawing.Color cLight {
             get {
                 return ((global::System.Drawing.Color)(this["cLight"]));
@@ -126,6 +131,7 @@ namespace Advanced_Library.Properties {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("Pink")]
         public global::System.Drawing.Color cMaterial {
             get {
                 return ((global::System.Drawing.Color)(this["cMaterial"]));
@@ -137,6 +143,7 @@ namespace Advanced_Library.Properties {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("Red")]
         public global::System.Drawing.Color cPose {
             get {
                 return ((global::System.Drawing.Color)(this["cPose"]));
@@ -148,6 +155,7 @@ namespace Advanced_Library.Properties {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("Yellow")]
         public global::System.Drawing.Color cFace {
             get {
                 return ((global::System.Drawing.Color)(this["cFace"]));
@@ -159,6 +167,7 @@ namespace Advanced_Library.Properties {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("1")]
         public double dOpacity {
             get {
                 return ((double)(this["dOpacity"]));
@@ -170,6 +179,7 @@ namespace Advanced_Library.Properties {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("1")]
         public int intDisplayLines {
             get {
                 return ((int)(this["intDisplayLines"]));
@@ -181,6 +191,7 @@ namespace Advanced_Library.Properties {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("2")]
         public int intItemBorderWidth {
             get {
                 return ((int)(this["intItemBorderWidth"]));
@@ -192,6 +203,7 @@ namespace Advanced_Library.Properties {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("1")]
         public int intItemSpacing {
             get {
                 return ((int)(this["intItemSpacing"]));
@@ -214,6 +226,7 @@ namespace Advanced_Library.Properties {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("Microsoft Sans Serif, 8.25pt")]
         public global::System.Drawing.Font fontDisplay {
             get {
                 return ((global::System.Drawing.Font)(this["fontDisplay"]));
@@ -225,6 +238,7 @@ namespace Advanced_Library.Properties {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("600, 400")]
         public global::System.Drawing.Size sizeAppFormSize {
             get {
                 return ((global::System.Drawing.Size)(this["sizeAppFormSize"]));
@@ -258,6 +272,7 @@ namespace Advanced_Library.Properties {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("Green")]
         public global::System.Drawing.Color cProp {
             get {
                 return ((global::System.Drawing.Color)(this["cProp"]));
@@ -269,6 +284,7 @@ namespace Advanced_Library.Properties {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("Olive")]
         public global::System.Drawing.Color cScene {
             get {
                 return ((global::System.Drawing.Color)(this["cScene"]));
@@ -313,6 +329,7 @@ namespace Advanced_Library.Properties {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("Microsoft Sans Serif, 8.25pt")]
         public global::System.Drawing.Font fontTrees {
             get {
                 return ((global::System.Drawing.Font)(this["fontTrees"]));
@@ -335,6 +352,7 @@ namespace Advanced_Library.Properties {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("FloralWhite")]
         public global::System.Drawing.Color cImage {
             get {
                 return ((global::System.Drawing.Color)(this["cImage"]));
@@ -423,6 +441,7 @@ namespace Advanced_Library.Properties {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("91")]
         public int iImageDimension {
             get {
                 return ((int)(this["iImageDimension"]));
@@ -599,6 +618,7 @@ namespace Advanced_Library.Properties {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("True")]
         public bool bDAZSCImportCtrl {
             get {
                 return ((bool)(this["bDAZSCImportCtrl"]));
@@ -654,6 +674,7 @@ namespace Advanced_Library.Properties {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("White")]
         public global::System.Drawing.Color cDisplayBackground {
             get {
                 return ((global::System.Drawing.Color)(this["cDisplayBackground"]));
@@ -665,6 +686,7 @@ namespace Advanced_Library.Properties {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("White")]
         public global::System.Drawing.Color cDisplayFont {
             get {
                 return ((global::System.Drawing.Color)(this["cDisplayFont"]));
@@ -676,6 +698,7 @@ namespace Advanced_Library.Properties {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("Black")]
         public global::System.Drawing.Color cTrees {
             get {
                 return ((global::System.Drawing.Color)(this["cTrees"]));
@@ -687,6 +710,7 @@ namespace Advanced_Library.Properties {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("White")]
         public global::System.Drawing.Color cTreesBackground {
             get {
                 return ((global::System.Drawing.Color)(this["cTreesBackground"]));
@@ -698,6 +722,7 @@ namespace Advanced_Library.Properties {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("73")]
         public int iDAZSCImportChar {
             get {
                 return ((int)(this["iDAZSCImportChar"]));
@@ -709,6 +734,7 @@ namespace Advanced_Library.Properties {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("76")]
         public int iCarraraSCImportChar {
             get {
                 return ((int)(this["iCarraraSCImportChar"]));
@@ -765,6 +791,7 @@ namespace Advanced_Library.Properties {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("25")]
         public int iHistoryEntries {
             get {
                 return ((int)(this["iHistoryEntries"]));
