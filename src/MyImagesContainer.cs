@@ -138,10 +138,9 @@ namespace Advanced_Library
             else
                 currentPoserFileIndex = selectedImages[position];
 
-            // Adding an extension that is already present changes nothing and returns the anchor
-            // file index, not a display position.
+            // Adding an extension that is already present changes nothing and keeps the position.
             if (extensions.Contains(extension))
-                return currentPoserFileIndex;
+                return position;
 
             extensions.Add(extension);
 
@@ -163,8 +162,7 @@ namespace Advanced_Library
         }
 
         /// <summary>
-        /// Same contract as AddExtension, except that position has to be inside the shown list when
-        /// anything is shown.
+        /// Same contract as AddExtension.
         /// </summary>
         public int RemoveExtension(string extension, int position, bool update)
         {
@@ -173,11 +171,13 @@ namespace Advanced_Library
 
             if (selectedImages.Count <= 0)
                 currentPoserFileIndex = 0;
+            else if (position >= selectedImages.Count)
+                currentPoserFileIndex = selectedImages[selectedImages.Count - 1];
             else
                 currentPoserFileIndex = selectedImages[position];
 
             if (!extensions.Contains(extension))
-                return currentPoserFileIndex;
+                return position;
 
             extensions.Remove(extension);
 
