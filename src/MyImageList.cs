@@ -635,7 +635,7 @@ namespace Advanced_Library
                 case Keys.Enter: LoadSelected(); e.Handled = true; return;
                 default: return;
             }
-            if (position < 0)
+            if (position < 0 && e.KeyCode != Keys.Home && e.KeyCode != Keys.End)
                 target = TopIndex;
             SelectItem(Math.Min(container.SelectedCount - 1, Math.Max(0, target)));
             e.Handled = true;
