@@ -539,21 +539,19 @@ namespace Advanced_Library
         }
 
         /// <summary>
-        /// An empty filter matches everything, and an item whose folder is not indexed never
-        /// matches.
+        /// An empty filter without tags matches everything, and an item whose folder is not
+        /// indexed never matches.
         /// </summary>
         public bool MatchesFilter(String Filter, bool bFilterTagsWithFilterstring, bool bFilterOnlyTags, List<String> FilterTags, ContainerImage Test)
         {
-            if (String.IsNullOrWhiteSpace(Filter))
+            if (String.IsNullOrWhiteSpace(Filter) && FilterTags == null)
                 return true;
 
             FileIndexFolder ffoTemp = null;
 
             EasySearch es = new EasySearch(Filter);
 
-            // Test.Path must already be lower-cased, because keys are looked up without
-            // conversion.
-            ffoTemp = (FileIndexFolder)htFileIndexFolders[Test.Path];
+            ffoTemp = GetFileIndexFolder(Test.Path);
 
             if (ffoTemp == null)
                 return false;

@@ -248,6 +248,7 @@ namespace Advanced_Library {
 			foreach(string s1 in alPoserFiles) {
 				milBrowser.AddExtension(s1, false);
 			}
+			lTsmiFiletypes.AddRange(new ToolStripMenuItem[] { tsmiCamera, tsmiCharacter, tsmiFace, tsmiHair, tsmiHand, tsmiLight, tsmiMaterial, tsmiPose, tsmiProp, tsmiImage, tsmiScene, tsmiStudio, tsmiUserDefined });
 
 			bAutoSubdir = Util.ImportBool("bAutoSubdir");
 			bAutoClear = Util.ImportBool("bAutoClear");

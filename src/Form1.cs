@@ -1785,130 +1785,205 @@ namespace Advanced_Library
 
         private void ShowPreviewImage(object sender, EventArgs e)
         {
+            ContainerImage Item = sender as ContainerImage;
+            Image image = (bShowHoverImage && Item != null) ? Util.GetImage(Item.ImageFullname, Item.PoserFileExtension, false, 0) : null;
+            if (image == null)
+            {
+                picHoverImage.Visible = false;
+                return;
+            }
+            if (picHoverImage.Image != null)
+                picHoverImage.Image.Dispose();
+            picHoverImage.Image = image;
+            picHoverImage.Size = new Size(MaxHoverImageSize.Width > 0 ? MaxHoverImageSize.Width : plContainerTabs.Width, MaxHoverImageSize.Height > 0 ? MaxHoverImageSize.Height : plContainerTabs.Height);
+            picHoverImage.Visible = true;
+            picHoverImage.BringToFront();
+        }
+
+        private void SetFileTypes(bool On, params string[] Extensions)
+        {
+            foreach (string ext in Extensions)
+            {
+                if (On)
+                    milBrowser.AddExtension(ext, true);
+                else
+                    milBrowser.RemoveExtension(ext, true);
+            }
         }
 
         private void FileTypeAllBut_Click(object sender, EventArgs e)
         {
+            foreach (ToolStripMenuItem tsmi in lTsmiFiletypes)
+                tsmi.Checked = (tsmi != ((ToolStripItem)sender).OwnerItem);
         }
 
         private void FileTypeOnly_Click(object sender, EventArgs e)
         {
+            foreach (ToolStripMenuItem tsmi in lTsmiFiletypes)
+                tsmi.Checked = (tsmi == ((ToolStripItem)sender).OwnerItem);
         }
 
         private void FileTypeToggle_Click(object sender, EventArgs e)
         {
+            ((ToolStripMenuItem)((ToolStripItem)sender).OwnerItem).Checked ^= true;
         }
 
         private void FileType_MouseUp(object sender, MouseEventArgs e)
         {
+            if (e.Button == MouseButtons.Left)
+                ((ToolStripMenuItem)sender).Checked ^= true;
         }
 
         private void btFilterClear_Click(object sender, EventArgs e)
         {
+            tbFilter.Text = "";
+            milBrowser.SetFilter("", false, false, null, ref FileIndex);
         }
 
         private void btFilter_Click(object sender, EventArgs e)
         {
+            milBrowser.SetFilter(tbFilter.Text, cbFilterInTags.Checked, cbFilterOnlyTags.Checked, cbFilterByTags.Checked ? TagFunctions.TagsToListOrNull(myTagAccessTree.Tags) : null, ref FileIndex);
         }
 
         private void btSearchClear_Click(object sender, EventArgs e)
         {
+            tbSearch.Text = "";
         }
 
         private void btSearch_Click(object sender, EventArgs e)
         {
+            this.Cursor = Cursors.WaitCursor;
+            if (bAutoClear) milBrowser.ClearImages();
+            FileIndex.Search(tbSearch.Text, new FileIndexer.AddImage(milBrowser.AddImage), bPreload, cbSearchInTags.Checked, cbSearchOnlyTags.Checked, cbSearchByTags.Checked ? TagFunctions.TagsToListOrNull(myTagAccessTree.Tags) : null);
+            this.Cursor = Cursors.Default;
         }
 
         private void clearToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            milBrowser.ClearImages();
         }
 
         private void picHoverImage_MouseEnter(object sender, EventArgs e)
         {
+            picHoverImage.Visible = false;
         }
 
         private void picHoverImage_MouseHover(object sender, EventArgs e)
         {
+            picHoverImage.Visible = false;
         }
 
         private void tbFilter_Enter(object sender, EventArgs e)
         {
+            tbFilter.SelectAll();
+            picHoverImage.Visible = false;
         }
 
         private void tbFilter_KeyPress(object sender, KeyPressEventArgs e)
         {
+            if (e.KeyChar == '\r')
+            {
+                btFilter_Click(sender, e);
+                e.Handled = true;
+            }
         }
 
         private void tbSearch_Enter(object sender, EventArgs e)
         {
+            tbSearch.SelectAll();
+            picHoverImage.Visible = false;
         }
 
         private void tbSearch_KeyPress(object sender, KeyPressEventArgs e)
         {
+            if (e.KeyChar == '\r')
+            {
+                btSearch_Click(sender, e);
+                e.Handled = true;
+            }
         }
 
         private void tsmiCamera_CheckedChanged(object sender, EventArgs e)
         {
+            SetFileTypes(tsmiCamera.Checked, ".cm2", ".cmz");
         }
 
         private void tsmiCharacter_CheckedChanged(object sender, EventArgs e)
         {
+            SetFileTypes(tsmiCharacter.Checked, ".cr2", ".crz");
         }
 
         private void tsmiFace_CheckedChanged(object sender, EventArgs e)
         {
+            SetFileTypes(tsmiFace.Checked, ".fc2", ".fcz");
         }
 
         private void tsmiFocusFilter_Click(object sender, EventArgs e)
         {
+            tbFilter.Focus();
         }
 
         private void tsmiFocusSearch_Click(object sender, EventArgs e)
         {
+            tbSearch.Focus();
         }
 
         private void tsmiHair_CheckedChanged(object sender, EventArgs e)
         {
+            SetFileTypes(tsmiHair.Checked, ".hr2", ".hrz");
         }
 
         private void tsmiHand_CheckedChanged(object sender, EventArgs e)
         {
+            SetFileTypes(tsmiHand.Checked, ".hd2", ".hdz");
         }
 
         private void tsmiImage_CheckedChanged(object sender, EventArgs e)
         {
+            SetFileTypes(tsmiImage.Checked, ".jpg", ".avi");
         }
 
         private void tsmiLight_CheckedChanged(object sender, EventArgs e)
         {
+            SetFileTypes(tsmiLight.Checked, ".lt2", ".ltz");
         }
 
         private void tsmiMaterial_CheckedChanged(object sender, EventArgs e)
         {
+            SetFileTypes(tsmiMaterial.Checked, ".mt5", ".mz5", ".mc6", ".mcz");
         }
 
         private void tsmiPose_CheckedChanged(object sender, EventArgs e)
         {
+            SetFileTypes(tsmiPose.Checked, ".pz2", ".p2z");
         }
 
         private void tsmiProp_CheckedChanged(object sender, EventArgs e)
         {
+            SetFileTypes(tsmiProp.Checked, ".pp2", ".ppz");
         }
 
         private void tsmiScene_CheckedChanged(object sender, EventArgs e)
         {
+            SetFileTypes(tsmiScene.Checked, ".pz3", ".pzz");
         }
 
         private void tsmiShowUntagged_Click(object sender, EventArgs e)
         {
+            this.Cursor = Cursors.WaitCursor;
+            if (bAutoClear) milBrowser.ClearImages();
+            FileIndex.SearchUntaggedItems(new FileIndexer.AddImage(milBrowser.AddImage), bPreload);
+            this.Cursor = Cursors.Default;
         }
 
         private void tsmiStudio_CheckedChanged(object sender, EventArgs e)
         {
+            SetFileTypes(tsmiStudio.Checked, ".daz", ".ds", ".dsb", ".dsa", ".dse", ".dae", ".dsf", ".gfa");
         }
 
         private void tsmiUserDefined_CheckedChanged(object sender, EventArgs e)
         {
+            SetFileTypes(tsmiUserDefined.Checked, UserDefinedExtensions());
         }
 
         #endregion
@@ -2646,7 +2721,7 @@ namespace Advanced_Library
 
         private void tsmiSort_Click(object sender, EventArgs e)
         {
-            bSort = tsmiSort.Checked;
+            bSort = !bSort;
         }
 
         private void tsmiSyncedLibrary_Click(object sender, EventArgs e)
