@@ -30,12 +30,15 @@ namespace Advanced_Library.Tests
                 "<root name=\"Library\" version=\"1.0\"><category name=\"Props\"><reference name=\"r\" path=\"" + content + "\"/></category></root>");
             Sandbox.File(settings, "library_index.xml",
                 "<root version=\"1.3\"><folder path=\"" + content.ToLower() + "\" changed=\"\" tags=\"\"><subfolder name=\"hats\"/></folder></root>");
+            Sandbox.File(settings, "tags.xml", "<root name=\"Tags\" version=\"1.0\"><TagGroup name=\"Style\"><Tag name=\"red\"/></TagGroup></root>");
+            Sandbox.File(settings, "python_scripts.xml", "<root name=\"Scripts\" version=\"1.0\"><File name=\"go\" path=\"/tmp/go.py\"/></root>");
             using (Form1 form = new Form1())
             {
                 form.Show();
                 TreeView library = Sandbox.Get<TreeView>(form, "tvLibrary");
                 Assert.Equal("Props", library.Nodes[0].Text);
                 Assert.Equal("hats", library.Nodes[0].Nodes[0].Text);
+                Assert.True(form.Visible);
             }
         }
 
