@@ -2106,32 +2106,166 @@ namespace Advanced_Library
 
         #region Tags, references and content collections (issue 5)
 
+        private ContainerImage ciTags = null;
+        private ReferencesForm referencesForm = null;
+
         private void TagsUpdate(ContainerImage Item)
         {
+            SavePendingTags();
+            ciTags = Item;
+            myTagAccessTree.Tags = GetItemTags(Item);
+            myTagAccessTree.Title = Item.PoserFileName;
+        }
+
+        private void SavePendingTags()
+        {
+            if (ciTags != null && myTagAccessTree.Changed)
+                SaveItemTags(ciTags, myTagAccessTree.Tags);
+        }
+
+        private string GetItemTags(ContainerImage Item)
+        {
+            string tags;
+            FileIndexFolder fif = FileIndex == null ? null : FileIndex.GetFileIndexFolder(Item.Path);
+            if (fif != null && fif.dFilenamesAndTags.TryGetValue(Item.PoserFileName, out tags))
+                return tags;
+            Hashtable ht = new Hashtable();
+            TagFunctions.TagsLoad(Item.Path, ref ht);
+            return ht[Item.PoserFileName] as string;
+        }
+
+        /// <summary>
+        /// Saves the tags of an item to filetags.txt in its folder and to the index
+        /// </summary>
+        private void SaveItemTags(ContainerImage Item, string Tags)
+        {
+            Hashtable ht = new Hashtable();
+            TagFunctions.TagsLoad(Item.Path, ref ht);
+            ht[Item.PoserFileName] = Tags;
+            TagFunctions.TagsSave(Item.Path, ref ht);
+            FileIndexFolder fif = FileIndex == null ? null : FileIndex.GetFileIndexFolder(Item.Path);
+            if (fif == null) return;
+            fif.SetFileTags(Item.PoserFileName, Tags);
+            Util.SaveFileIndex(FileIndex, true);
+            FileIndex.LastUpdated = File.GetLastWriteTimeUtc(Util.SettingsPath + Util.FileIndexFilename);
+        }
+
+        /// <summary>
+        /// Sets or removes the tag of a tag shortcut key on the selected item
+        /// </summary>
+        private void ToggleTagShortcut(Keys Key)
+        {
+            string tag = htTagShortcuts[Key] as string;
+            ContainerImage Item = milBrowser.SelectedItem;
+            if (tag == null || Item == null) return;
+            TagsUpdate(Item);
+            string tags = myTagAccessTree.Tags;
+            tags = tags.Contains("|" + tag + "|") ? tags.Replace("|" + tag + "|", "|") : tags + tag + "|";
+            SaveItemTags(Item, tags);
+            myTagAccessTree.Tags = tags;
+        }
+
+        /// <summary>
+        /// Copies content files with their thumbnails into a folder: the files of the selected library folder, or the selected item
+        /// </summary>
+        private void CopyToFolder(bool Library, string Folder)
+        {
+            List<string> files = new List<string>();
+            MyLibraryTreeNode node = (bSyncedLibrary ? tvLibrary : tvUSLibrary).SelectedNode as MyLibraryTreeNode;
+            if (Library && node != null)
+                files.AddRange(GetFolderFiles(node.Paths));
+            else if (!Library && milBrowser.SelectedItem != null)
+                files.Add(milBrowser.SelectedItem.PoserFileFullname);
+            CopyFiles(files, Folder);
+        }
+
+        private List<string> GetFolderFiles(IEnumerable<string> Folders)
+        {
+            List<string> files = new List<string>();
+            foreach (string folder in Folders)
+            {
+                Array poserFiles = GetPoserFiles(folder);
+                if (poserFiles != null)
+                    foreach (FileInfo fi in poserFiles)
+                        files.Add(fi.FullName);
+            }
+            return files;
+        }
+
+        private void CopyFiles(List<string> Files, string Folder)
+        {
+            Directory.CreateDirectory(Folder);
+            foreach (string file in Files)
+            {
+                File.Copy(file, Path.Combine(Folder, Path.GetFileName(file)), true);
+                foreach (string thumbnail in new string[] { ".png", ".rsr" })
+                {
+                    string image = Path.ChangeExtension(file, thumbnail);
+                    if (File.Exists(image))
+                        File.Copy(image, Path.Combine(Folder, Path.GetFileName(image)), true);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Every category becomes a subfolder holding the files of its folder references
+        /// </summary>
+        private void ExportCategories(TreeNodeCollection Categories, string Folder)
+        {
+            foreach (MyTreeNode category in Categories)
+            {
+                MyTreeNode content = category.referenceId >= 0 ? References.GetReference(category) : category;
+                if (category.Path != null || content == null) continue;
+                string folder = Path.Combine(Folder, category.Text);
+                List<string> paths = new List<string>();
+                foreach (MyTreeNode reference in content.Nodes)
+                    if (reference.Path != null)
+                        paths.Add(reference.Path);
+                CopyFiles(GetFolderFiles(paths), folder);
+                ExportCategories(content.Nodes, folder);
+            }
         }
 
         private void exportToCollectionToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (fbdContentCollection.ShowDialog(this) != DialogResult.OK) return;
+            this.Cursor = Cursors.WaitCursor;
+            ExportCategories(tvSettings.Nodes[0].Nodes, fbdContentCollection.SelectedPath);
+            this.Cursor = Cursors.Default;
         }
 
         private void savetofolderToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (milBrowser.SelectedItem != null && folderBrowserDialog1.ShowDialog(this) == DialogResult.OK)
+                CopyToFolder(false, folderBrowserDialog1.SelectedPath);
         }
 
         private void tsmiCopy2ContentCollectionLibrary_MouseDown(object sender, MouseEventArgs e)
         {
+            if (e.Button == MouseButtons.Right)
+                iDefaultActionLoad = Array.IndexOf(LoadItems, sender);
         }
 
         private void tsmiCopy2ContentCollection_Click(object sender, EventArgs e)
         {
+            if (fbdContentCollection.ShowDialog(this) == DialogResult.OK)
+                CopyToFolder(sender == tsmiCopy2ContentCollectionLibrary, fbdContentCollection.SelectedPath);
         }
 
         private void tsmiLoadViaContentCollection_Click(object sender, EventArgs e)
         {
+            if (fbdContentCollection.SelectedPath.Length > 0 || fbdContentCollection.ShowDialog(this) == DialogResult.OK)
+                CopyToFolder(false, fbdContentCollection.SelectedPath);
         }
 
         private void tsmiShowReferences_Click(object sender, EventArgs e)
         {
+            if (milBrowser.SelectedItem == null) return;
+            if (referencesForm == null)
+                referencesForm = new ReferencesForm();
+            referencesForm.ShowReferences(new FileInfo(milBrowser.SelectedItem.PoserFileFullname));
+            referencesForm.Show();
+            referencesForm.BringToFront();
         }
 
         #endregion
@@ -2753,6 +2887,7 @@ namespace Advanced_Library
         private void Form1_FormClosing(object sender, FormClosingEventArgs e)
         {
             notifyIcon1.Visible = false;
+            SavePendingTags();
             if (IsChildForm) return;
             Util.Export("sizeAppFormSize", sizeWindowsize);
             Util.Export("pointAppFormLocation", pointWindowlocation);
@@ -2913,6 +3048,7 @@ namespace Advanced_Library
 
         private void milBrowser_KeyUp(object sender, KeyEventArgs e)
         {
+            ToggleTagShortcut(e.KeyData);
         }
 
         private void notifyIcon1_Click(object sender, EventArgs e)

@@ -260,13 +260,14 @@ namespace Advanced_Library
 			if (unexistingTreeTags.Count > 0)
 			{
 				TreeNode tn = new TreeNode("other");
+				tn.Tag = "Group";
 				tvTags.Nodes.Add(tn);
 
 				unexistingTreeTags.Sort();
 				foreach (string s in unexistingTreeTags)
 				{
 					t = s;
-					tn.Nodes.Add(t);
+					tn.Nodes.Add(t).Checked = true;
 				}
 				tn.Expand();
 			}

@@ -363,6 +363,7 @@ namespace Advanced_Library
         private void tsmiAddTags_Click(object sender, EventArgs e)
         {
             TreeNode tNode = this.tvTag.SelectedNode;
+            if (tNode == null) tNode = this.tvTag.Nodes[0];
             
             // If a tag is selected, the new node goes to its group, since tags cannot hold
             // children.
@@ -379,6 +380,7 @@ namespace Advanced_Library
         private void tsmiAddGroup_Click(object sender, EventArgs e)
         {
             TreeNode tNode = this.tvTag.SelectedNode;
+            if (tNode == null) tNode = this.tvTag.Nodes[0];
             
             if (tNode.Tag == null) tNode = tNode.Parent;
 
@@ -459,9 +461,9 @@ namespace Advanced_Library
                     if(dragNode == null || dragNode.TreeView != tvTag)return;
                     dragNode.Remove();
                     int index = 0;
-                    // Dropping onto a group inserts after that group among its siblings; dropping
-                    // onto a tag inserts at index 0 in that tag.
-                    if (targetNode.Tag != null)
+                    // Dropping onto a tag inserts after that tag among its siblings; dropping
+                    // onto a group inserts at index 0 in that group.
+                    if (targetNode.Tag == null)
                     {
                         index = targetNode.Index + 1;
                         targetNode = targetNode.Parent;
@@ -472,9 +474,6 @@ namespace Advanced_Library
                     targetNode.Expand();
 
                     dragNode = null;
-                    // Returns before SaveXml, so a moved node is not saved until the next edit,
-                    // remove or merge.
-                    return;              
                 }
 
                 SaveXml();
@@ -514,10 +513,10 @@ namespace Advanced_Library
         #region EditNode
         private void tvTag_AfterLabelEdit(object sender, NodeLabelEditEventArgs e)
         {
-            // A label left unedited comes as null, which is written into Text.
+            // A label left unedited comes as null and keeps the text.
             if (!e.CancelEdit)
             {
-                e.Node.Text = e.Label;
+                if (e.Label != null) e.Node.Text = e.Label;
                 SaveXml();
             }
         }

@@ -108,7 +108,7 @@ namespace Advanced_Library
         // as a separator and the path is taken under the runtime, or next to the file when it has
         // no folder part.
         checkFilename = lvi.SubItems[1].Text.ToLower();
-        if(checkFilename.Length<2)
+        if(checkFilename.Length<3)
           continue;
         if (!(checkFilename.Substring(1, 2).Equals(Path.VolumeSeparatorChar + "" + Path.DirectorySeparatorChar)))
         {
@@ -202,7 +202,11 @@ namespace Advanced_Library
       DialogResult dr = sfdFile.ShowDialog();
 
       if (dr == DialogResult.OK)
-      {
+        SaveAs(sfdFile.FileName);
+    }
+
+    internal void SaveAs(string Filename)
+    {
         Dictionary<string, string> DestAndResolved = new Dictionary<string, string>();
         foreach (ListViewItem lvi in lvReferences.Items)
         {
@@ -210,8 +214,7 @@ namespace Advanced_Library
           if (lvi.Text!=null && lvi.Text.Length>0)
             DestAndResolved[lvi.SubItems[1].Text.ToLower()] = lvi.Text;
         }
-        (new MyReference(new FileInfo(filename))).SaveReferences(sfdFile.FileName, DestAndResolved);
-      }
+        (new MyReference(new FileInfo(filename))).SaveReferences(Filename, DestAndResolved);
     }
 
     private void tsmiPickNewFile_Click(object sender, EventArgs e)
@@ -230,7 +233,7 @@ namespace Advanced_Library
 
           // This is only set when the current file exists; otherwise the dialog keeps its earlier
           // folder and filter.
-          ofdReference.DefaultExt = "*" + fi.Extension + "|*." + fi.Extension;
+          ofdReference.Filter = "*" + fi.Extension + "|*" + fi.Extension;
         }
         ofdReference.Title = "Pick new file for " + fi.Name;
         DialogResult dr = ofdReference.ShowDialog();
