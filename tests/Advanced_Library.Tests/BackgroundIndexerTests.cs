@@ -93,6 +93,16 @@ namespace Advanced_Library.Tests
         }
 
         [Fact]
+        public void LinkToAFolderIsResolved()
+        {
+            Show();
+            Directory.CreateDirectory(Path.Combine(content2, "hats"));
+            Util.CreateShortcut(new Shell32.ShellClass(), Path.Combine(content1, "props"), "hats", Path.Combine(content2, "hats"), "");
+            string shortcut = "<shortcut name=\"hats.lnk\" path=\"" + Path.Combine(content2, "hats") + "\" PointsToFolder=\"true\" />";
+            Assert.True(Until(() => Index.Contains(shortcut)));
+        }
+
+        [Fact]
         public void RenamedFolderIsRekeyed()
         {
             Show();
