@@ -287,9 +287,8 @@ namespace Advanced_Library
             scFiles.Clear();
 
             foldOld = null;
-            // Registers the directory with its parent entry. This throws when di is a root,
-            // because Parent is null.
-            foldOld = (FileIndexFolder)htFileIndexFolders[di.Parent.FullName.ToLower()];
+            // Registers the directory with its parent entry; a root has none.
+            foldOld = di.Parent == null ? null : (FileIndexFolder)htFileIndexFolders[di.Parent.FullName.ToLower()];
             if (foldOld != null && !foldOld.scFolders.ContainsIgnoreCase(di.Name))
                 foldOld.scFolders.Add(di.Name);
         }
@@ -414,6 +413,7 @@ namespace Advanced_Library
                 if (OnlyThisDirectory)
                     return;
 
+                foldOld.scFolders.Clear();
                 DirectoryInfo[] dirinfos = di.GetDirectories();
                 if (dirinfos != null)
                 {
@@ -464,6 +464,7 @@ namespace Advanced_Library
             foreach (DictionaryEntry de in htFileIndexFolders)
             {
                 ffoTemp = (FileIndexFolder)de.Value;
+                if (ffoTemp.Deleted) continue;
                 sPath = ffoTemp.Path;
 
                 bMatch = (!bSearchOnlyTags && es.IsMatch(sPath)) || (bSearchTagsWithSearchstring && es.IsMatch(ffoTemp.Tags));
@@ -527,7 +528,7 @@ namespace Advanced_Library
             foreach (DictionaryEntry de in htFileIndexFolders)
             {
                 ffoTemp = (FileIndexFolder)de.Value;
-                if (ffoTemp.Tags.Length == 1)
+                if (ffoTemp.Tags.Length == 1 && !ffoTemp.Deleted)
                 {
                     foreach (KeyValuePair<String, String> kvp in ffoTemp.dFilenamesAndTags)
                     {
@@ -666,7 +667,7 @@ namespace Advanced_Library
 
                 foreach (String foldername in fi.scFolders)
                 {
-                    RenameFolderRec(oldpath + Path.DirectorySeparatorChar + foldername, newpath + Path.DirectorySeparatorChar + foldername);
+                    RenameFolderRec(oldpath + Path.DirectorySeparatorChar + foldername.ToLower(), newpath + Path.DirectorySeparatorChar + foldername.ToLower());
                 }
             }
         }
@@ -696,8 +697,8 @@ namespace Advanced_Library
             
                 DirectoryInfo di = new DirectoryInfo(Path);
                 ffo = GetFileIndexFolder(di.Parent.FullName);
-                if (ffo != null)
-                    ffo.scFolders.Remove(di.Name.ToLower());
+                if (ffo != null && ffo.scFolders.IndexOfIgnoreCase(di.Name) >= 0)
+                    ffo.scFolders.RemoveAt(ffo.scFolders.IndexOfIgnoreCase(di.Name));
                 return true;
             }
             else

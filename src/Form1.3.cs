@@ -667,7 +667,7 @@ namespace Advanced_Library {
 			if(nodeCurrent.Path != null)
 				localDi = new DirectoryInfo(nodeCurrent.Path);
 			else
-				localDi = new DirectoryInfo(nodeCurrent.FullPath);
+				localDi = new DirectoryInfo(ExplorerPath(nodeCurrent));
 			
 			if(!localDi.Exists) {
 				return;
@@ -717,7 +717,7 @@ namespace Advanced_Library {
 			this.Cursor = Cursors.WaitCursor;
 			
 			MyTreeNode localNode = (MyTreeNode)e.Node;
-			Array files = GetPoserFiles(localNode.Path);
+			Array files = GetPoserFiles(ExplorerPath(localNode));
 			if (bAutoClear) milBrowser.ClearImages();
 			if (files != null) {
 				foreach (FileInfo fi in files) {
@@ -738,8 +738,8 @@ namespace Advanced_Library {
 			if(tvSettings.SelectedNode == null || tvSettings.SelectedNode.Level == 0 || !((MyTreeNode)tvSettings.SelectedNode).isCategory) return;
 			
 			MyTreeNode New = new MyTreeNode(
-				tvExplorer.SelectedNode.FullPath.Replace(Path.DirectorySeparatorChar + "" + Path.DirectorySeparatorChar, Path.DirectorySeparatorChar + ""),
-				tvExplorer.SelectedNode.FullPath.Replace(Path.DirectorySeparatorChar + "" + Path.DirectorySeparatorChar, Path.DirectorySeparatorChar + "")
+				ExplorerPath((MyTreeNode)tvExplorer.SelectedNode),
+				ExplorerPath((MyTreeNode)tvExplorer.SelectedNode)
 			);
 			
 			tvSettings.SelectedNode.Nodes.Add(New);

@@ -1519,6 +1519,7 @@ namespace Advanced_Library
             LoadXmlNodes(root, xDoc.DocumentElement);
             References.CleanUp();
             ColorCategoryNodes(tvSettings.Nodes);
+            BuildLibrary();
         }
 
         private void LoadXmlNodes(MyTreeNode parent, XmlElement xParent)
@@ -1552,6 +1553,7 @@ namespace Advanced_Library
             xDoc.Save(Path.Combine(Util.SettingsPath, Util.LIBRARY_CATEGORIES_XML));
             ColorCategoryNodes(tvSettings.Nodes);
             BuildSyncedLibrary();
+            BuildLibrary();
         }
 
         private void SaveXmlNodes(TreeNode parent, XmlElement xParent)
@@ -1618,19 +1620,21 @@ namespace Advanced_Library
             tvLibrary.Nodes.Clear();
             foreach (MyTreeNode category in tvSettings.Nodes[0].Nodes)
             {
-                MyLibraryTreeNode node = BuildLibraryCategory(category, category.Text);
+                MyLibraryTreeNode node = BuildLibraryCategory(category, category.Text, true);
                 if (node != null)
                     tvLibrary.Nodes.Add(node);
             }
+            AddSpecialNodes(tvLibrary);
+            SetLibraryIcons(tvLibrary.Nodes);
             tvLibrary.EndUpdate();
         }
 
-        private MyLibraryTreeNode BuildLibraryCategory(MyTreeNode category, string Text)
+        private MyLibraryTreeNode BuildLibraryCategory(MyTreeNode category, string Text, bool Synced)
         {
             if (category.referenceId >= 0)
             {
                 MyTreeNode reference = References.GetReference(category);
-                return reference == null ? null : BuildLibraryCategory(reference, Text);
+                return reference == null ? null : BuildLibraryCategory(reference, Text, Synced);
             }
             MyLibraryTreeNode node = new MyLibraryTreeNode(Text);
             foreach (MyTreeNode sub in category.Nodes)
@@ -1639,12 +1643,13 @@ namespace Advanced_Library
                     node.AddPath(sub.Path);
                 else
                 {
-                    MyLibraryTreeNode child = BuildLibraryCategory(sub, sub.Text);
+                    MyLibraryTreeNode child = BuildLibraryCategory(sub, sub.Text, Synced);
                     if (child != null)
                         node.Nodes.Add(child);
                 }
             }
-            AddIndexedFolders(node);
+            if (Synced)
+                AddIndexedFolders(node);
             return node;
         }
 
@@ -1990,116 +1995,516 @@ namespace Advanced_Library
 
         #region Library and categories (issue 4)
 
+        private MyTreeNode CopiedCategory = null;
+        private MyTreeNode DragNode = null;
+        private bool bSelectingNode = false;
+
+        private TreeView LibraryTree
+        {
+            get { return bSyncedLibrary ? tvLibrary : tvUSLibrary; }
+        }
+
+        /// <summary>
+        /// Live library: the categories, their folders read from disk when a node expands
+        /// </summary>
+        private void BuildLibrary()
+        {
+            if (IsChildForm) return;
+            tvUSLibrary.BeginUpdate();
+            tvUSLibrary.Nodes.Clear();
+            foreach (MyTreeNode category in tvSettings.Nodes[0].Nodes)
+            {
+                MyLibraryTreeNode node = BuildLibraryCategory(category, category.Text, false);
+                if (node != null)
+                {
+                    tvUSLibrary.Nodes.Add(node);
+                    RuntimeInstallationHelper.getUSLibraryNodes(node, false, shell);
+                }
+            }
+            AddSpecialNodes(tvUSLibrary);
+            SetLibraryIcons(tvUSLibrary.Nodes);
+            tvUSLibrary.EndUpdate();
+        }
+
+        private void AddSpecialNodes(TreeView tv)
+        {
+            tv.Nodes.Add(new MyLibraryTreeNode(MyLibraryTreeNode.MyLibraryTreeNodeType.History));
+            tv.Nodes.Add(new MyLibraryTreeNode(MyLibraryTreeNode.MyLibraryTreeNodeType.Queue));
+        }
+
+        private void SetLibraryIcons(TreeNodeCollection nodes)
+        {
+            foreach (MyLibraryTreeNode node in nodes)
+            {
+                string name = null;
+                foreach (string path in node.Paths)
+                {
+                    if (name == null && ImageMap != null)
+                        name = ImageMap.GetImageName(path);
+                }
+                node.ImageKey = node.SelectedImageKey = (name != null ? name : "folder.png");
+                SetLibraryIcons(node.Nodes);
+            }
+        }
+
+        /// <summary>
+        /// Folder of an explorer node: its own path (drive, shortcut target) or its parent's folder and its name
+        /// </summary>
+        private string ExplorerPath(MyTreeNode node)
+        {
+            if (node.Path != null) return node.Path;
+            if (node.Parent == null) return node.Text;
+            return Path.Combine(ExplorerPath((MyTreeNode)node.Parent), node.Text);
+        }
+
+        private void ShowLibraryNode(MyLibraryTreeNode node, bool Subfolders)
+        {
+            this.Cursor = Cursors.WaitCursor;
+            if (node.IsHistoryNode)
+                milBrowser.ShowHistory();
+            else if (node.IsQueueNode)
+                milBrowser.ShowQueue();
+            else
+            {
+                if (bAutoClear) milBrowser.ClearImages();
+                if (Subfolders && node.TreeView == tvUSLibrary)
+                    RuntimeInstallationHelper.getUSLibraryNodes(node, true, shell);
+                AddLibraryNodeItems(node, Subfolders);
+            }
+            this.Cursor = Cursors.Default;
+        }
+
+        private void AddLibraryNodeItems(MyLibraryTreeNode node, bool Subfolders)
+        {
+            List<FileInfo> files = new List<FileInfo>();
+            foreach (string path in node.Paths)
+            {
+                if (node.TreeView == tvLibrary)
+                {
+                    FileIndexFolder fif = FileIndex.GetFileIndexFolder(path);
+                    if (fif == null || fif.Deleted) continue;
+                    foreach (string name in fif.dFilenamesAndTags.Keys)
+                        files.Add(GetPoserFile(new FileInfo(Path.Combine(fif.Path, name))));
+                    foreach (FileShortcut fs in fif.lShortcuts)
+                    {
+                        if (!fs.IsFolder && fs.DoesExist)
+                            files.Add(GetPoserFile(new FileInfo(fs.Path)));
+                    }
+                }
+                else
+                {
+                    Array found = GetPoserFiles(path);
+                    if (found != null)
+                        foreach (FileInfo fi in found) files.Add(fi);
+                }
+            }
+            foreach (FileInfo fi in files)
+            {
+                if (fi != null)
+                    milBrowser.AddImage(fi, node.FullPath, bPreload);
+            }
+            if (Subfolders)
+            {
+                foreach (MyLibraryTreeNode child in node.Nodes)
+                    AddLibraryNodeItems(child, true);
+            }
+        }
+
         private void SelectTreeNodeByPath(string NodePath)
         {
+            TreeView tv = LibraryTree;
+            if (NodePath == null) return;
+            TreeNodeCollection nodes = tv.Nodes;
+            TreeNode found = null;
+            while (found == null || !found.FullPath.Equals(NodePath))
+            {
+                TreeNode next = null;
+                foreach (TreeNode tn in nodes)
+                {
+                    if (next == null && (tn.FullPath.Equals(NodePath) || NodePath.StartsWith(tn.FullPath + tv.PathSeparator)))
+                        next = tn;
+                }
+                if (next == null) return;
+                found = next;
+                if (tv == tvUSLibrary)
+                    RuntimeInstallationHelper.getUSLibraryNodes((MyLibraryTreeNode)found, false, shell);
+                nodes = found.Nodes;
+            }
+            bSelectingNode = true;
+            tv.SelectedNode = found;
+            bSelectingNode = false;
+            found.EnsureVisible();
+        }
+
+        /// <summary>
+        /// Saves the index and notes the file's time, so the settings watcher does not reload our own write
+        /// </summary>
+        private void SaveIndex(bool bSaveUnscannedFiles)
+        {
+            Util.SaveFileIndex(FileIndex, bSaveUnscannedFiles);
+            FileIndex.LastUpdated = new FileInfo(Util.SettingsPath + Util.FileIndexFilename).LastWriteTimeUtc;
+        }
+
+        private void SynchronizeFolders(TreeNode parent)
+        {
+            foreach (MyTreeNode node in parent.Nodes)
+            {
+                if (node.Path != null)
+                    FileIndex.CheckIndexDirectory(new DirectoryInfo(node.Path));
+                SynchronizeFolders(node);
+            }
+        }
+
+        internal void SetFolderIcon(MyLibraryTreeNode node, string Filename)
+        {
+            string name = Path.GetFileName(Filename).ToLower();
+            string target = Path.Combine(Util.ImagesPath, name);
+            string cache = Path.Combine(Util.ImagesPath, iTreeImageSize.ToString());
+            if (!Path.GetFullPath(Filename).Equals(Path.GetFullPath(target)))
+                File.Copy(Filename, target, true);
+            File.Delete(Path.Combine(cache, name));
+            ilTrees.Images.RemoveByKey(name);
+            LoadTreeImage(name, Util.ImagesPath, cache, null);
+            foreach (string path in node.Paths)
+                ImageMap.SetImageName(path, name);
+            ImageMap.Save();
+            node.ImageKey = node.SelectedImageKey = name;
+        }
+
+        /// <summary>
+        /// Category references in and referenced categories below a category that is deleted
+        /// </summary>
+        private void DeleteCategoryReferences(MyTreeNode node, bool Referers, bool Keep)
+        {
+            foreach (MyTreeNode child in node.Nodes)
+                DeleteCategoryReferences(child, Referers, Keep);
+            if (Referers && node.referenceId >= 0)
+                References.DeleteReference(node);
+            else if (!Referers && node.id >= 0 && Keep)
+                References.Remove(node);
+            else if (!Referers && node.id >= 0)
+                References.RemoveCompletely(node);
+        }
+
+        private bool IsReferenced(MyTreeNode node)
+        {
+            if (node.id >= 0) return true;
+            foreach (MyTreeNode child in node.Nodes)
+            {
+                if (IsReferenced(child)) return true;
+            }
+            return false;
+        }
+
+        private bool IsInside(TreeNode node, TreeNode ancestor)
+        {
+            for (TreeNode tn = node; tn != null; tn = tn.Parent)
+            {
+                if (tn == ancestor) return true;
+            }
+            return false;
+        }
+
+        private void MoveCategory(int Offset)
+        {
+            TreeNode n = tvSettings.SelectedNode;
+            if (n == null || n.Level == 0 || bCategoriesSorted)
+                return;
+
+            int i = n.Index + Offset;
+            TreeNode parent = n.Parent;
+            if (i < 0 || i >= parent.Nodes.Count)
+                return;
+
+            n.Remove();
+            parent.Nodes.Insert(i, n);
+            tvSettings.SelectedNode = n;
+            SaveXml();
         }
 
         private void addCategory(object sender, EventArgs e)
         {
+            MyTreeNode parent = (MyTreeNode)tvSettings.SelectedNode;
+            if (parent == null)
+                parent = (MyTreeNode)tvSettings.Nodes[0];
+            if (!parent.isCategory)
+                parent = (MyTreeNode)parent.Parent;
+
+            MyTreeNode n = new MyTreeNode("New Category");
+            parent.Nodes.Add(n);
+            SaveXml();
+            parent.Expand();
+            tvSettings.SelectedNode = n;
+            n.BeginEdit();
         }
 
         private void btnColorReferenced_Click(object sender, EventArgs e)
         {
+            colorDialog1.Color = cReferenced;
+            if (colorDialog1.ShowDialog(this) == DialogResult.OK)
+                cReferenced = colorDialog1.Color;
         }
 
         private void btnColorReferences_Click(object sender, EventArgs e)
         {
+            colorDialog1.Color = cReferences;
+            if (colorDialog1.ShowDialog(this) == DialogResult.OK)
+                cReferences = colorDialog1.Color;
         }
 
         private void cmLibrary_Opening(object sender, System.ComponentModel.CancelEventArgs e)
         {
+            TreeView tv = cmLibrary.SourceControl as TreeView;
+            if (tv == null) tv = LibraryTree;
+            TreeNode node = tv.GetNodeAt(tv.PointToClient(System.Windows.Forms.Cursor.Position));
+            if (node != null)
+                tv.SelectedNode = node;
+            tsmiSetFolderIcon.Enabled = iTreeImageSize > 0;
         }
 
         private void deleteCategory_Click(object sender, EventArgs e)
         {
+            MyTreeNode node = (MyTreeNode)tvSettings.SelectedNode;
+            if (node == null || node.Level == 0 || !node.isCategory)
+                return;
+
+            DialogResult dr = DialogResult.No;
+            if (IsReferenced(node))
+            {
+                dr = MessageBox.Show(this, "This category or one below it is used by category references.\n\nYes: the first category reference takes over its content.\nNo: the category references are deleted, too.", "Delete Category", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+                if (dr == DialogResult.Cancel)
+                    return;
+            }
+            DeleteCategoryReferences(node, true, false);
+            DeleteCategoryReferences(node, false, dr == DialogResult.Yes);
+            node.Remove();
+            SaveXml();
         }
 
         private void fswSettings_Changed(object sender, FileSystemEventArgs e)
         {
+            if (e.Name.Equals(Util.FileIndexFilename) && !IsChildForm && !FileIndex.IsIndexCurrent())
+            {
+                LoadIndex();
+                BuildSyncedLibrary();
+            }
+            else if (e.Name.Equals("tags.xml"))
+                myTagAccessTree.ReloadXml();
         }
 
         private void fswSettings_Created(object sender, FileSystemEventArgs e)
         {
+            fswSettings_Changed(sender, e);
         }
 
         private void fswSettings_Deleted(object sender, FileSystemEventArgs e)
         {
+            fswSettings_Changed(sender, e);
         }
 
         private void importPoserRuntimesToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (tvSettings.SelectedNode == null || !((MyTreeNode)tvSettings.SelectedNode).isCategory)
+                tvSettings.SelectedNode = tvSettings.Nodes[0];
+            new RuntimeImport(this).ShowDialog(this);
+            SaveXml();
         }
 
         private void showSubdirectoriesRecursiveToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (LibraryTree.SelectedNode != null)
+                ShowLibraryNode((MyLibraryTreeNode)LibraryTree.SelectedNode, true);
         }
 
         private void synchronizeLibraryToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            this.Cursor = Cursors.WaitCursor;
+            string marker = Util.IndexerPath + "AdvancedLibrary." + System.Diagnostics.Process.GetCurrentProcess().Id;
+            File.WriteAllText(marker, "");
+            foreach (FileIndexFolder fif in FileIndex.htFileIndexFolders.Values)
+                fif.Updated = false;
+            SynchronizeFolders(tvSettings.Nodes[0]);
+            SaveIndex(false);
+            File.Delete(marker);
+            BuildSyncedLibrary();
+            this.Cursor = Cursors.Default;
         }
 
         private void tsmiCopyCategoryReference_Click(object sender, EventArgs e)
         {
+            MyTreeNode node = (MyTreeNode)tvSettings.SelectedNode;
+            if (node != null && node.Level > 0 && node.isCategory)
+                CopiedCategory = node;
         }
 
         private void tsmiDeleteCategoryReference_Click(object sender, EventArgs e)
         {
+            MyTreeNode node = (MyTreeNode)tvSettings.SelectedNode;
+            if (node == null || node.referenceId < 0)
+                return;
+            References.DeleteReference(node);
+            node.Remove();
+            SaveXml();
         }
 
         private void tsmiDeleteReference_Click(object sender, EventArgs e)
         {
+            MyTreeNode node = (MyTreeNode)tvSettings.SelectedNode;
+            if (node == null || node.Path == null)
+                return;
+            node.Remove();
+            SaveXml();
         }
 
         private void tsmiOpenInNewWindowLibrary_Click(object sender, EventArgs e)
         {
+            if (LibraryTree.SelectedNode != null)
+                new Form1(((MyLibraryTreeNode)LibraryTree.SelectedNode).Clone(), FileIndex).Show();
         }
 
         private void tsmiPasteCategoryReference_Click(object sender, EventArgs e)
         {
+            MyTreeNode node = (MyTreeNode)tvSettings.SelectedNode;
+            if (node == null || !node.isCategory || CopiedCategory == null || CopiedCategory.TreeView != tvSettings || IsInside(node, CopiedCategory))
+                return;
+            node.Nodes.Add(References.GetNewReferer(CopiedCategory));
+            node.Expand();
+            SaveXml();
         }
 
         private void tsmiRefreshFolder_Click(object sender, EventArgs e)
         {
+            MyLibraryTreeNode node = (MyLibraryTreeNode)LibraryTree.SelectedNode;
+            if (node == null)
+                return;
+            string nodePath = node.FullPath;
+            if (node.TreeView == tvLibrary)
+            {
+                foreach (string path in node.Paths)
+                {
+                    FileIndexFolder fif = FileIndex.GetFileIndexFolder(path);
+                    if (fif != null) fif.Updated = false;
+                    FileIndex.CheckIndexDirectory(new DirectoryInfo(path));
+                }
+                SaveIndex(true);
+                BuildSyncedLibrary();
+            }
+            else
+                BuildLibrary();
+            SelectTreeNodeByPath(nodePath);
+            if (LibraryTree.SelectedNode != null)
+                ShowLibraryNode((MyLibraryTreeNode)LibraryTree.SelectedNode, bAutoSubdir);
         }
 
         private void tsmiSetFolderIcon_Click(object sender, EventArgs e)
         {
+            MyLibraryTreeNode node = (MyLibraryTreeNode)LibraryTree.SelectedNode;
+            if (node == null || iTreeImageSize == 0)
+                return;
+            openFileDialog1.FileName = "";
+            openFileDialog1.Filter = "PNG Image (*.png)|*.png";
+            if (openFileDialog1.ShowDialog(this) == DialogResult.OK)
+                SetFolderIcon(node, openFileDialog1.FileName);
         }
 
         private void tsmiShowCategoryReference_Click(object sender, EventArgs e)
         {
+            MyTreeNode node = (MyTreeNode)tvSettings.SelectedNode;
+            MyTreeNode reference = node == null ? null : References.GetReference(node);
+            if (reference != null)
+            {
+                tvSettings.SelectedNode = reference;
+                reference.EnsureVisible();
+            }
         }
 
         private void tvLibraries_AfterSelect(object sender, TreeViewEventArgs e)
         {
+            if (!bSelectingNode)
+                ShowLibraryNode((MyLibraryTreeNode)e.Node, bAutoSubdir);
         }
 
         private void tvSettings_AfterLabelEdit(object sender, NodeLabelEditEventArgs e)
         {
+            if (e.Label == null)
+                return;
+            e.Node.Text = e.Label;
+            SaveXml();
         }
 
         private void tvSettings_BeforeLabelEdit(object sender, NodeLabelEditEventArgs e)
         {
+            if (!((MyTreeNode)e.Node).isCategory)
+                e.CancelEdit = true;
         }
 
         private void tvSettings_DragDrop(object sender, DragEventArgs e)
         {
+            MyTreeNode over = (MyTreeNode)tvSettings.GetNodeAt(tvSettings.PointToClient(new Point(e.X, e.Y)));
+            if (over == null || !over.isCategory)
+                return;
+            if (e.Data.GetDataPresent(DataFormats.FileDrop))
+            {
+                foreach (string dir in (string[])e.Data.GetData(DataFormats.FileDrop))
+                {
+                    if (Directory.Exists(dir))
+                        over.Nodes.Add(new MyTreeNode(dir, dir));
+                }
+            }
+            else if (DragNode != null && !IsInside(over, DragNode))
+            {
+                DragNode.Remove();
+                over.Nodes.Add(DragNode);
+            }
+            DragNode = null;
+            over.Expand();
+            SaveXml();
         }
 
         private void tvSettings_DragEnter(object sender, DragEventArgs e)
         {
+            MyTreeNode over = (MyTreeNode)tvSettings.GetNodeAt(tvSettings.PointToClient(new Point(e.X, e.Y)));
+            e.Effect = DragDropEffects.None;
+            if (over == null || !over.isCategory)
+                return;
+            if (e.Data.GetDataPresent(DataFormats.FileDrop))
+                e.Effect = DragDropEffects.Link;
+            else if (DragNode != null && !IsInside(over, DragNode))
+                e.Effect = DragDropEffects.Move;
         }
 
         private void tvSettings_ItemDrag(object sender, ItemDragEventArgs e)
         {
+            DragNode = (MyTreeNode)e.Item;
+            if (DragNode.Level == 0)
+                DragNode = null;
+            else
+                tvSettings.DoDragDrop(e.Item, DragDropEffects.Move);
         }
 
         private void tvSettings_MouseDown(object sender, MouseEventArgs e)
         {
+            MyTreeNode node = (MyTreeNode)tvSettings.GetNodeAt(e.X, e.Y);
+            if (node == null)
+            {
+                tvSettings.ContextMenuStrip = null;
+                return;
+            }
+            tvSettings.ContextMenuStrip = cmSettings;
+            tvSettings.SelectedNode = node;
+            tsmiAddCategory.Enabled = importPoserRuntimesToolStripMenuItem.Enabled = node.isCategory;
+            tsmiDeleteCategory.Enabled = tsmiRenameCategory.Enabled = tsmiCopyCategoryReference.Enabled = node.isCategory && node.Level > 0;
+            tsmiPasteCategoryReference.Enabled = node.isCategory && CopiedCategory != null;
+            tsmiDeleteReference.Enabled = node.Path != null;
+            tsmiDeleteCategoryReference.Enabled = tsmiShowCategoryReference.Enabled = node.referenceId >= 0;
+            tsmiCategoryMoveUp.Enabled = tsmiCategoryMoveDown.Enabled = node.Level > 0 && !bCategoriesSorted;
         }
 
         private void tvUSLibrary_BeforeExpand(object sender, TreeViewCancelEventArgs e)
         {
+            foreach (MyLibraryTreeNode tn in e.Node.Nodes)
+                RuntimeInstallationHelper.getUSLibraryNodes(tn, false, shell);
+            SetLibraryIcons(e.Node.Nodes);
         }
 
         #endregion
@@ -2941,14 +3346,19 @@ namespace Advanced_Library
 
         private void tsmiCategoryMoveDown_Click(object sender, EventArgs e)
         {
+            MoveCategory(1);
         }
 
         private void tsmiCategoryMoveUp_Click(object sender, EventArgs e)
         {
+            MoveCategory(-1);
         }
 
         private void tsmiRenameCategory_Click(object sender, EventArgs e)
         {
+            MyTreeNode node = (MyTreeNode)tvSettings.SelectedNode;
+            if (node != null && node.Level > 0 && node.isCategory)
+                node.BeginEdit();
         }
 
         private void tvKeyboardShortcuts_AfterSelect(object sender, TreeViewEventArgs e)

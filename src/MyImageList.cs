@@ -453,6 +453,8 @@ namespace Advanced_Library
             EnsureVisible(position);
             Invalidate();
             StatusText(ciSelected.PoserFileFullname);
+            if (selectTreeNodeByPath != null)
+                selectTreeNodeByPath(ciSelected.NodePath);
         }
 
         #endregion

@@ -73,6 +73,14 @@ namespace Advanced_Library
               Paths.Add(pathI);
         }
 
+        /// <summary>
+        /// New child node of the same kind, for the folders read from disk.
+        /// </summary>
+        internal virtual MyLibraryTreeNode NewNode(string name, string path)
+        {
+            return new MyLibraryTreeNode(name, path);
+        }
+
         public void AddFile(string path)
         {
             string pathI = path.ToLower();

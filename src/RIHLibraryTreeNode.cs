@@ -27,5 +27,10 @@ namespace Advanced_Library
         {
             IsTemporaryNode = isTemporary;
         }
+
+        internal override MyLibraryTreeNode NewNode(string name, string path)
+        {
+            return new RIHLibraryTreeNode(name, path);
+        }
     }
 }

@@ -267,7 +267,7 @@ namespace Advanced_Library
 
             tvUSLibrary.Nodes.Clear();
 
-            getUSLibraryNodes(mainlibrarynode, false);
+            getUSLibraryNodes(mainlibrarynode, false, shell);
 
 
             // Now it's even sorted correctly :)
@@ -281,27 +281,27 @@ namespace Advanced_Library
         /// children. Later calls reuse mltn.Nodes. With recursive set, the whole subtree is loaded,
         /// which the copy refresh relies on before ExpandAll.
         /// </summary>
-        private void getUSLibraryNodes(RIHLibraryTreeNode mltn, Boolean recursive)
+        internal static void getUSLibraryNodes(MyLibraryTreeNode mltn, Boolean recursive, Shell shell)
         {
             TreeNodeCollection tnc;
             if (mltn.SubsLoaded) tnc = mltn.Nodes;
-            else tnc = getUSLibraryDirectories(mltn);
+            else tnc = getUSLibraryDirectories(mltn, shell);
 
             if (!mltn.SubsLoaded)
             {
                 foreach (Object o in tnc)
                 {
-                    RIHLibraryTreeNode tn = (RIHLibraryTreeNode)o;
+                    MyLibraryTreeNode tn = (MyLibraryTreeNode)o;
                     mltn.Nodes.Add(tn);
                 }
             }
 
             if (recursive)
             {
-                foreach (Object o in tnc)
+                foreach (Object o in mltn.Nodes)
                 {
-                    RIHLibraryTreeNode tn = (RIHLibraryTreeNode)o;
-                    getUSLibraryNodes(tn, recursive);
+                    MyLibraryTreeNode tn = (MyLibraryTreeNode)o;
+                    getUSLibraryNodes(tn, recursive, shell);
                 }
             }
             // Set after loading, so a node is never filled twice and duplicate children do not
@@ -314,7 +314,7 @@ namespace Advanced_Library
         /// that point to existing folders both count. The result is the Nodes of a throwaway
         /// TreeNode that is never shown.
         /// </summary>
-        private TreeNodeCollection getUSLibraryDirectories(RIHLibraryTreeNode nodeCurrent)
+        private static TreeNodeCollection getUSLibraryDirectories(MyLibraryTreeNode nodeCurrent, Shell shell)
         {
             TreeNode current = new TreeNode();
 
@@ -384,12 +384,12 @@ namespace Advanced_Library
         /// same subfolder under several category folders shows as a single entry with several
         /// paths.
         /// </summary>
-        private void insertLibraryTreeNode(RIHLibraryTreeNode tnc, String name, String path)
+        private static void insertLibraryTreeNode(MyLibraryTreeNode tnc, String name, String path)
         {
             int c;
             for (int i = 0; i < tnc.Nodes.Count; i++)
             {
-                RIHLibraryTreeNode tn = (RIHLibraryTreeNode)tnc.Nodes[i];
+                MyLibraryTreeNode tn = (MyLibraryTreeNode)tnc.Nodes[i];
                 c = name.CompareTo(tn.Text);
                 if (c == 0)
                 {
@@ -400,12 +400,12 @@ namespace Advanced_Library
                 else if (c < 0)
                 {
                     // we must insert the new node, because it would come as the first of these "Text" values
-                    tnc.Nodes.Insert(i, new RIHLibraryTreeNode(name, path));
+                    tnc.Nodes.Insert(i, tnc.NewNode(name, path));
                     return;
                 }
             }
             // if nothing came before... add node as last item...
-            tnc.Nodes.Add(new RIHLibraryTreeNode(name, path));
+            tnc.Nodes.Add(tnc.NewNode(name, path));
         }
 
         /// <summary>
@@ -416,7 +416,7 @@ namespace Advanced_Library
         {
             foreach (TreeNode tn in e.Node.Nodes)
             {
-                getUSLibraryNodes((RIHLibraryTreeNode)tn,false);
+                getUSLibraryNodes((RIHLibraryTreeNode)tn,false, shell);
             }
         }
         private void prepareNewFolderToolStripMenuItem_Click(object sender, EventArgs e)
@@ -918,7 +918,7 @@ namespace Advanced_Library
             // Clearing the children alone is not enough. SubsLoaded must be reset, or
             // getUSLibraryNodes would reuse the now empty Nodes collection.
             mltn2.SubsLoaded = false;
-            getUSLibraryNodes(mltn2, true);
+            getUSLibraryNodes(mltn2, true, shell);
             mltn2.ExpandAll();
 
             // uncheck nodes
