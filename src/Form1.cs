@@ -2399,7 +2399,7 @@ namespace Advanced_Library
         private void tsmiSetFolderIcon_Click(object sender, EventArgs e)
         {
             MyLibraryTreeNode node = (MyLibraryTreeNode)LibraryTree.SelectedNode;
-            if (node == null || iTreeImageSize == 0)
+            if (node == null || iTreeImageSize == 0 || node.Paths.Count == 0)
                 return;
             openFileDialog1.FileName = "";
             openFileDialog1.Filter = "PNG Image (*.png)|*.png";
@@ -2441,9 +2441,8 @@ namespace Advanced_Library
         private void tvSettings_DragDrop(object sender, DragEventArgs e)
         {
             MyTreeNode over = (MyTreeNode)tvSettings.GetNodeAt(tvSettings.PointToClient(new Point(e.X, e.Y)));
-            if (over == null || !over.isCategory)
-                return;
-            if (e.Data.GetDataPresent(DataFormats.FileDrop))
+            DragDropEffects effect = SettingsDropEffect(e, over);
+            if (effect == DragDropEffects.Link)
             {
                 foreach (string dir in (string[])e.Data.GetData(DataFormats.FileDrop))
                 {
@@ -2451,11 +2450,13 @@ namespace Advanced_Library
                         over.Nodes.Add(new MyTreeNode(dir, dir));
                 }
             }
-            else if (DragNode != null && !IsInside(over, DragNode))
+            else if (effect == DragDropEffects.Move)
             {
                 DragNode.Remove();
                 over.Nodes.Add(DragNode);
             }
+            else
+                return;
             DragNode = null;
             over.Expand();
             SaveXml();
@@ -2463,14 +2464,21 @@ namespace Advanced_Library
 
         private void tvSettings_DragEnter(object sender, DragEventArgs e)
         {
-            MyTreeNode over = (MyTreeNode)tvSettings.GetNodeAt(tvSettings.PointToClient(new Point(e.X, e.Y)));
-            e.Effect = DragDropEffects.None;
+            e.Effect = SettingsDropEffect(e, (MyTreeNode)tvSettings.GetNodeAt(tvSettings.PointToClient(new Point(e.X, e.Y))));
+        }
+
+        /// <summary>
+        /// Folders from a file manager become references of a category, dragged nodes move into a category (folder references not onto the root)
+        /// </summary>
+        private DragDropEffects SettingsDropEffect(DragEventArgs e, MyTreeNode over)
+        {
             if (over == null || !over.isCategory)
-                return;
+                return DragDropEffects.None;
             if (e.Data.GetDataPresent(DataFormats.FileDrop))
-                e.Effect = DragDropEffects.Link;
-            else if (DragNode != null && !IsInside(over, DragNode))
-                e.Effect = DragDropEffects.Move;
+                return over.Level > 0 ? DragDropEffects.Link : DragDropEffects.None;
+            if (DragNode != null && !IsInside(over, DragNode) && (over.Level > 0 || DragNode.Path == null))
+                return DragDropEffects.Move;
+            return DragDropEffects.None;
         }
 
         private void tvSettings_ItemDrag(object sender, ItemDragEventArgs e)

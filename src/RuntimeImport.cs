@@ -174,7 +174,7 @@ namespace Advanced_Library
     /// </summary>
     private void AddNode(MyTreeNode node, string path, string folder)
     {
-      string folderpath = path + Path.DirectorySeparatorChar + folder;
+      string folderpath = path + Path.DirectorySeparatorChar + folder.ToLower();
       if (Directory.Exists(folderpath))
         if (rbFlat.Checked)
         {
