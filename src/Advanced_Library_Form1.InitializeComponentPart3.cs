@@ -287,7 +287,7 @@ namespace Advanced_Library
 			// sctbCarraraSCImportChar
 			// 
 			this.sctbCarraraSCImportChar.Alt = false;
-			this.sctbCarraraSCImportChar.CheckAltControlShiftOnly = true;
+			this.sctbCarraraSCImportChar.CheckAltControlShiftOnly = false;
 			this.sctbCarraraSCImportChar.Ctrl = false;
 			this.sctbCarraraSCImportChar.Keys = System.Windows.Forms.Keys.None;
 			this.sctbCarraraSCImportChar.Location = new System.Drawing.Point(26, 89);

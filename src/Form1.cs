@@ -1,13 +1,18 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
+using System.Net.Sockets;
 using System.Resources;
 using System.Runtime.InteropServices;
+using System.Text;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using System.Xml;
+using Microsoft.Win32;
 using Shell32;
 
 using System.DirectoryServices;
@@ -1211,19 +1216,19 @@ namespace Advanced_Library
         private bool bCarraraSCImportAlt
         {
             get { return _bCarraraSCImportAlt; }
-            set { _bCarraraSCImportAlt = value; Util.Export("bCarraraSCImportAlt", value); }
+            set { _bCarraraSCImportAlt = value; sctbCarraraSCImportChar.Alt = value; Util.Export("bCarraraSCImportAlt", value); }
         }
 
         private bool bCarraraSCImportCtrl
         {
             get { return _bCarraraSCImportCtrl; }
-            set { _bCarraraSCImportCtrl = value; Util.Export("bCarraraSCImportCtrl", value); }
+            set { _bCarraraSCImportCtrl = value; sctbCarraraSCImportChar.Ctrl = value; Util.Export("bCarraraSCImportCtrl", value); }
         }
 
         private bool bCarraraSCImportShift
         {
             get { return _bCarraraSCImportShift; }
-            set { _bCarraraSCImportShift = value; Util.Export("bCarraraSCImportShift", value); }
+            set { _bCarraraSCImportShift = value; sctbCarraraSCImportChar.Shift = value; Util.Export("bCarraraSCImportShift", value); }
         }
 
         private Point pCarraraPoseButton
@@ -1253,19 +1258,19 @@ namespace Advanced_Library
         private bool bDAZSCImportAlt
         {
             get { return _bDAZSCImportAlt; }
-            set { _bDAZSCImportAlt = value; Util.Export("bDAZSCImportAlt", value); }
+            set { _bDAZSCImportAlt = value; sctbDAZSCImportChar.Alt = value; Util.Export("bDAZSCImportAlt", value); }
         }
 
         private bool bDAZSCImportCtrl
         {
             get { return _bDAZSCImportCtrl; }
-            set { _bDAZSCImportCtrl = value; Util.Export("bDAZSCImportCtrl", value); }
+            set { _bDAZSCImportCtrl = value; sctbDAZSCImportChar.Ctrl = value; Util.Export("bDAZSCImportCtrl", value); }
         }
 
         private bool bDAZSCImportShift
         {
             get { return _bDAZSCImportShift; }
-            set { _bDAZSCImportShift = value; Util.Export("bDAZSCImportShift", value); }
+            set { _bDAZSCImportShift = value; sctbDAZSCImportChar.Shift = value; Util.Export("bDAZSCImportShift", value); }
         }
 
         private bool bEnableDRPC
@@ -2246,128 +2251,473 @@ namespace Advanced_Library
 
         #region Hand items to DAZ Studio, Carrara, clipboard and folders (issue 7)
 
+        [DllImport("User32.dll")]
+        public static extern bool ScreenToClient(IntPtr hWnd, ref Point lpPoint);
+
+        private List<ToolStripItem> lTsmiPrograms = new List<ToolStripItem>();
+
+        private string[] RuntimeFolders
+        {
+            get { return new string[] { sRuntimeFolder1, sRuntimeFolder2, sRuntimeFolder3, sRuntimeFolder4 }; }
+        }
+
+        private bool[] RuntimeFolderShortCuts
+        {
+            get { return new bool[] { bRuntimeFolder1ShortCut, bRuntimeFolder2ShortCut, bRuntimeFolder3ShortCut, bRuntimeFolder4ShortCut }; }
+        }
+
+        private void SetDefaultLoadAction(object sender)
+        {
+            if (Array.IndexOf(LoadCarraraItems, sender) >= 0)
+                iDefaultActionCarrara = Array.IndexOf(LoadCarraraItems, sender);
+            else
+                iDefaultActionLoad = Array.IndexOf(LoadItems, sender);
+        }
+
+        /// <summary>
+        /// Sends one line to the DRPC/PRPC daemon on the local port and returns its answer line
+        /// </summary>
+        private string SendRpcRequest(ushort Port, string Request)
+        {
+            using (TcpClient client = new TcpClient("127.0.0.1", Port))
+            {
+                NetworkStream ns = client.GetStream();
+                byte[] line = Encoding.UTF8.GetBytes(Request + "\n");
+                ns.Write(line, 0, line.Length);
+                return new StreamReader(ns, Encoding.UTF8).ReadLine();
+            }
+        }
+
+        private IntPtr GetApplicationWindowHandle(string Application, string ProcessName)
+        {
+            IntPtr hWnd = IntPtr.Zero;
+            Process[] p = Process.GetProcessesByName(ProcessName);
+            if (p.Length > 0)
+                hWnd = p[0].MainWindowHandle;
+            if (hWnd == IntPtr.Zero)
+                MessageBox.Show(this, Application + " is not running.", Application + " not running", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            return hWnd;
+        }
+
+        private IntPtr ActivateApplication(string Application, string ProcessName)
+        {
+            IntPtr hWnd = GetApplicationWindowHandle(Application, ProcessName);
+            if (hWnd == IntPtr.Zero)
+                throw new InvalidOperationException(Application + " is not running.");
+            SetForegroundWindow(hWnd);
+            return hWnd;
+        }
+
+        private static string SendKeysShortcut(Keys Key, bool Alt, bool Ctrl, bool Shift)
+        {
+            Keys code = Key & Keys.KeyCode;
+            string key = (code >= Keys.A && code <= Keys.Z) ? code.ToString().ToLower() : (code >= Keys.D0 && code <= Keys.D9) ? ((int)(code - Keys.D0)).ToString() : "{" + code.ToString().ToUpper() + "}";
+            return (Ctrl ? "^" : "") + (Alt ? "%" : "") + (Shift ? "+" : "") + key;
+        }
+
+        private static string SendKeysText(string Text)
+        {
+            return Regex.Replace(Text, @"[+^%~(){}\[\]]", "{$0}");
+        }
+
+        private static void ClickAt(IntPtr hWnd, Point p)
+        {
+            int lParam = (p.Y << 16) | (p.X & 0xFFFF);
+            SendMessage(hWnd, 0x0201, 1, lParam);   // WM_LBUTTONDOWN, MK_LBUTTON
+            SendMessage(hWnd, 0x0202, 0, lParam);   // WM_LBUTTONUP
+        }
+
+        private static bool IsPoseFile(string Filename)
+        {
+            string ext = Path.GetExtension(Filename).ToLower();
+            return ext == ".pz2" || ext == ".p2z";
+        }
+
+        /// <summary>
+        /// Carrara's window is brought to front, the user points at the button and presses Enter;
+        /// the point is kept in the window's client coordinates
+        /// </summary>
+        private bool GetCarraraButtonLocation(string Button, ref Point Location)
+        {
+            IntPtr hWnd = GetApplicationWindowHandle("Carrara", "Carrara");
+            if (hWnd == IntPtr.Zero)
+                return false;
+            SetForegroundWindow(hWnd);
+            MessageBox.Show("Place the mouse pointer over the \"" + Button + "\" button in Carrara and press Enter.", "Set button location", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            Point p = Cursor.Position;
+            ScreenToClient(hWnd, ref p);
+            Location = p;
+            return true;
+        }
+
+        private void LoadIntoDAZStudio(string Filename)
+        {
+            if (bEnableDRPC)
+            {
+                SendRpcRequest(iDrpcPort, Filename);
+                return;
+            }
+            ActivateApplication("DAZ Studio", "DAZStudio");
+            SendKeys.SendWait(SendKeysShortcut(kDAZSCImportChar, bDAZSCImportAlt, bDAZSCImportCtrl, bDAZSCImportShift));
+            SendKeys.SendWait(SendKeysText(Filename) + "{ENTER}");
+        }
+
+        private void LoadIntoCarrara(string Filename, bool Cloth)
+        {
+            IntPtr hWnd = ActivateApplication("Carrara", "Carrara");
+            if (Cloth || (bCarraraImportPose && IsPoseFile(Filename)))
+                ClickAt(hWnd, pCarraraPoseButton);
+            else
+                SendKeys.SendWait(SendKeysShortcut(kCarraraSCImportChar, bCarraraSCImportAlt, bCarraraSCImportCtrl, bCarraraSCImportShift));
+            SendKeys.SendWait(SendKeysText(Filename) + "{ENTER}");
+        }
+
+        /// <summary>
+        /// Index of the enabled Carrara 6 import type whose modifier keys are held: 0-2 "File->Import"
+        /// (auto confirmed, with runtime select, with import dialog), 3 button import, 4 button import
+        /// using "Clip" for poses; -1 when none fits
+        /// </summary>
+        private int Carrara6ImportType(Keys Modifiers)
+        {
+            bool[] enabled = { bCarrara6ImportFileType1, bCarrara6ImportFileType2, bCarrara6ImportFileType3, bCarrara6ImportButtonRegular, bCarrara6ImportButtonClip };
+            Keys[] keys = { kCarrara6ImportFileType1, kCarrara6ImportFileType2, kCarrara6ImportFileType3, kCarrara6ImportButtonRegular, kCarrara6ImportButtonClip };
+            for (int i = 0; i < enabled.Length; i++)
+                if (enabled[i] && keys[i] == Modifiers)
+                    return i;
+            return -1;
+        }
+
+        private void LoadIntoCarrara6(string Filename, Keys Modifiers)
+        {
+            int type = Carrara6ImportType(Modifiers);
+            if (type < 0)
+                throw new InvalidOperationException("No Carrara 6 import type is set for these modifier keys.");
+            IntPtr hWnd = ActivateApplication("Carrara", "Carrara");
+            if (type < 3)
+                SendKeys.SendWait(SendKeysShortcut(kCarrara6ImportShortcut, (kCarrara6ImportShortcut & Keys.Alt) != 0, (kCarrara6ImportShortcut & Keys.Control) != 0, (kCarrara6ImportShortcut & Keys.Shift) != 0));
+            else
+                ClickAt(hWnd, pCarrara6ButtonLocation);
+            SendKeys.SendWait(SendKeysText(Filename) + "{ENTER}");
+            if (type == 0)
+                SendKeys.SendWait("{ENTER}");
+            else if (type == 4 && IsPoseFile(Filename))
+                SendKeys.SendWait("%c");
+        }
+
+        private void CopyToRuntimeFolder(int Folder, string Filename)
+        {
+            string dir = RuntimeFolders[Folder];
+            if (string.IsNullOrEmpty(dir))
+                throw new InvalidOperationException("Folder " + (Folder + 1) + " is not set.");
+            if (RuntimeFolderShortCuts[Folder])
+            {
+                Util.CreateShortcut(shell, dir, Path.GetFileName(Filename), Path.GetDirectoryName(Filename), Path.GetFileName(Filename));
+                return;
+            }
+            foreach (string f in new string[] { Filename, Path.ChangeExtension(Filename, ".png"), Path.ChangeExtension(Filename, ".rsr") })
+                if (File.Exists(f))
+                    File.Copy(f, Path.Combine(dir, Path.GetFileName(f)), true);
+        }
+
+        /// <summary>
+        /// Deletes the files in the runtime folder; its subfolders stay
+        /// </summary>
+        private void ClearRuntimeFolder(int Folder)
+        {
+            string dir = RuntimeFolders[Folder];
+            if (string.IsNullOrEmpty(dir) || !Directory.Exists(dir))
+                return;
+            foreach (string f in Directory.GetFiles(dir))
+                File.Delete(f);
+        }
+
+        private void AskClearRuntimeFolders(params int[] Folders)
+        {
+            List<string> dirs = new List<string>();
+            foreach (int i in Folders)
+                if (!string.IsNullOrEmpty(RuntimeFolders[i]))
+                    dirs.Add(RuntimeFolders[i]);
+            if (dirs.Count == 0)
+                return;
+            if (MessageBox.Show(this, "Delete all files in\n" + string.Join("\n", dirs.ToArray()) + " ?", "Clear Folders", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+                return;
+            foreach (int i in Folders)
+                ClearRuntimeFolder(i);
+        }
+
+        private string SelectRuntimeFolder(string Folder)
+        {
+            FolderBrowserDialog fbd = new FolderBrowserDialog();
+            fbd.SelectedPath = Folder;
+            return fbd.ShowDialog(this) == DialogResult.OK ? fbd.SelectedPath : Folder;
+        }
+
+        /// <summary>
+        /// Load entries and the entries for one item are enabled only with a selected item
+        /// </summary>
+        private void EnableItemEntries(bool Enable)
+        {
+            CheckLoadApplication();
+            tsmiLoad.Enabled &= Enable;
+            tsmiShowReferences.Enabled = tsmiExploreFolder.Enabled = Enable;
+        }
+
+        private void OpenWithProgram_Click(object sender, EventArgs e)
+        {
+            if (milBrowser.SelectedItem != null)
+                Process.Start((string)((ToolStripItem)sender).Tag, "\"" + milBrowser.SelectedItem.PoserFileFullname + "\"");
+        }
+
         private void ProgramsForFileType_OnOpening(object sender, EventArgs e)
         {
+            ToolStripMenuItem menu = (ToolStripMenuItem)sender;
+            int pos = menu.DropDownItems.IndexOf(tssMore);
+            if (pos < 0)
+                return;
+            foreach (ToolStripItem tsi in lTsmiPrograms)
+                menu.DropDownItems.Remove(tsi);
+            lTsmiPrograms.Clear();
+            ContainerImage Item = milBrowser.SelectedItem;
+            RegistryKey list = Item == null ? null : Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Explorer\FileExts\" + Item.PoserFileExtension + @"\OpenWithList");
+            if (list != null)
+            {
+                foreach (string value in list.GetValueNames())
+                {
+                    string exe = value == "MRUList" ? null : list.GetValue(value) as string;
+                    if (exe == null)
+                        continue;
+                    ToolStripMenuItem tsmi = new ToolStripMenuItem(Path.GetFileNameWithoutExtension(exe), null, OpenWithProgram_Click);
+                    tsmi.Tag = exe;
+                    menu.DropDownItems.Insert(++pos, tsmi);
+                    lTsmiPrograms.Add(tsmi);
+                }
+                list.Close();
+            }
+            tssMore.Visible = lTsmiPrograms.Count > 0;
         }
 
         private void btCarrara6ImportButton_Click(object sender, EventArgs e)
         {
+            Point p = pCarrara6ButtonLocation;
+            if (GetCarraraButtonLocation("Preset (Pose, Material)", ref p))
+                pCarrara6ButtonLocation = p;
         }
 
         private void btCarraraImportButton_Click(object sender, EventArgs e)
         {
+            Point p = pCarraraPoseButton;
+            if (GetCarraraButtonLocation("Import Pose", ref p))
+                pCarraraPoseButton = p;
         }
 
         private void btnRuntimeFolder1_Click(object sender, EventArgs e)
         {
+            tbRuntimeFolder1.Text = SelectRuntimeFolder(tbRuntimeFolder1.Text);
         }
 
         private void btnRuntimeFolder2_Click(object sender, EventArgs e)
         {
+            tbRuntimeFolder2.Text = SelectRuntimeFolder(tbRuntimeFolder2.Text);
         }
 
         private void btnRuntimeFolder3_Click(object sender, EventArgs e)
         {
+            tbRuntimeFolder3.Text = SelectRuntimeFolder(tbRuntimeFolder3.Text);
         }
 
         private void btnRuntimeFolder4_Click(object sender, EventArgs e)
         {
+            tbRuntimeFolder4.Text = SelectRuntimeFolder(tbRuntimeFolder4.Text);
         }
 
         private void cmBrowserLibrary_Closed(object sender, ToolStripDropDownClosedEventArgs e)
         {
+            // keyboard shortcuts reach enabled entries only
+            EnableItemEntries(true);
         }
 
         private void cmBrowser_Opening(object sender, System.ComponentModel.CancelEventArgs e)
         {
+            EnableItemEntries(milBrowser.SelectedItem != null);
+            ToolStripMenuItem[] ClearItems = { tsmiClearFolder1, tsmiClearFolder2, tsmiClearFolder3, tsmiClearFolder4 };
+            tsmiCopyToRuntimeFolder.DropDownItems.Clear();
+            for (int i = 0; i < ClearItems.Length; i++)
+            {
+                string dir = RuntimeFolders[i];
+                ClearItems[i].Enabled = !string.IsNullOrEmpty(dir);
+                ClearItems[i].Text = ClearItems[i].Enabled ? "Clear " + dir : (string)ClearItems[i].Tag;
+                if (ClearItems[i].Enabled)
+                    tsmiCopyToRuntimeFolder.DropDownItems.Add(dir, null, tsmiCopyToRuntimeFolder_Click).Tag = i;
+            }
         }
 
         private void setPresetPoseMaterialButtonLocationToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            btCarrara6ImportButton_Click(sender, e);
         }
 
         private void tsmiCararaSetPoseButton_Click(object sender, EventArgs e)
         {
+            btCarraraImportButton_Click(sender, e);
         }
 
         private void tsmiCarraraLoadCloth_Click(object sender, EventArgs e)
         {
+            if (milBrowser.SelectedItem == null)
+                return;
+            try
+            {
+                LoadIntoCarrara(milBrowser.SelectedItem.PoserFileFullname, true);
+            }
+            catch (Exception ex)
+            {
+                SetStatusText(ex.Message);
+            }
         }
 
         private void tsmiCarraraLoadCloth_MouseUp(object sender, MouseEventArgs e)
         {
+            if (e.Button == MouseButtons.Right)
+                SetDefaultLoadAction(sender);
         }
 
         private void tsmiCarraraLoadImport_Click(object sender, EventArgs e)
         {
+            if (milBrowser.SelectedItem == null)
+                return;
+            try
+            {
+                LoadIntoCarrara(milBrowser.SelectedItem.PoserFileFullname, false);
+            }
+            catch (Exception ex)
+            {
+                SetStatusText(ex.Message);
+            }
         }
 
         private void tsmiCarraraLoadImport_MouseUp(object sender, MouseEventArgs e)
         {
+            if (e.Button == MouseButtons.Right)
+                SetDefaultLoadAction(sender);
         }
 
         private void tsmiClearFolder1_Click(object sender, EventArgs e)
         {
+            AskClearRuntimeFolders(0);
         }
 
         private void tsmiClearFolder2_Click(object sender, EventArgs e)
         {
+            AskClearRuntimeFolders(1);
         }
 
         private void tsmiClearFolder3_Click(object sender, EventArgs e)
         {
+            AskClearRuntimeFolders(2);
         }
 
         private void tsmiClearFolder4_Click(object sender, EventArgs e)
         {
+            AskClearRuntimeFolders(3);
         }
 
         private void tsmiClearFolders_Click(object sender, EventArgs e)
         {
+            AskClearRuntimeFolders(0, 1, 2, 3);
         }
 
         private void tsmiCopyToClipboard_Click(object sender, EventArgs e)
         {
+            if (milBrowser.SelectedItem != null)
+                Clipboard.SetText(milBrowser.SelectedItem.PoserFileFullname);
         }
 
         private void tsmiCopyToClipboard_MouseUp(object sender, MouseEventArgs e)
         {
+            if (e.Button == MouseButtons.Right)
+                SetDefaultLoadAction(sender);
         }
 
         private void tsmiCopyToRuntimeFolder_Click(object sender, EventArgs e)
         {
+            if (milBrowser.SelectedItem == null)
+                return;
+            // the entry itself copies to the first folder that is set
+            object folder = ((ToolStripItem)sender).Tag;
+            int i = folder is int ? (int)folder : Array.FindIndex(RuntimeFolders, delegate(string dir) { return !string.IsNullOrEmpty(dir); });
+            try
+            {
+                CopyToRuntimeFolder(Math.Max(i, 0), milBrowser.SelectedItem.PoserFileFullname);
+            }
+            catch (Exception ex)
+            {
+                SetStatusText(ex.Message);
+            }
         }
 
         private void tsmiCopyToRuntimeFolder_MouseUp(object sender, MouseEventArgs e)
         {
+            if (e.Button == MouseButtons.Right)
+                SetDefaultLoadAction(sender);
         }
 
         private void tsmiExploreFolder_Click(object sender, EventArgs e)
         {
+            if (milBrowser.SelectedItem != null)
+                Util.OpenWindowsExplorer(milBrowser.SelectedItem.Path);
         }
 
         private void tsmiLoadCarrara6_Click(object sender, EventArgs e)
         {
+            if (milBrowser.SelectedItem == null)
+                return;
+            try
+            {
+                LoadIntoCarrara6(milBrowser.SelectedItem.PoserFileFullname, Control.ModifierKeys);
+            }
+            catch (Exception ex)
+            {
+                SetStatusText(ex.Message);
+            }
         }
 
         private void tsmiLoadCarrara6_MouseUp(object sender, MouseEventArgs e)
         {
+            if (e.Button == MouseButtons.Right)
+                SetDefaultLoadAction(sender);
         }
 
         private void tsmiLoadCarrara_Click(object sender, EventArgs e)
         {
+            // the entry itself runs the default Carrara action
+            if (LoadCarraraItems[iDefaultActionCarrara].Enabled)
+                LoadCarraraItems[iDefaultActionCarrara].PerformClick();
         }
 
         private void tsmiLoadCarrara_MouseUp(object sender, MouseEventArgs e)
         {
+            if (e.Button == MouseButtons.Right)
+                SetDefaultLoadAction(sender);
         }
 
         private void tsmiLoadDAZ_Click(object sender, EventArgs e)
         {
+            if (milBrowser.SelectedItem == null)
+                return;
+            try
+            {
+                LoadIntoDAZStudio(milBrowser.SelectedItem.PoserFileFullname);
+            }
+            catch (Exception ex)
+            {
+                SetStatusText(ex.Message);
+            }
         }
 
         private void tsmiLoadDAZ_MouseUp(object sender, MouseEventArgs e)
         {
+            if (e.Button == MouseButtons.Right)
+                SetDefaultLoadAction(sender);
         }
 
         #endregion
@@ -2662,11 +3012,17 @@ namespace Advanced_Library
         private void sctbCarraraSCImportChar_Leave(object sender, EventArgs e)
         {
             kCarraraSCImportChar = sctbCarraraSCImportChar.Keys;
+            bCarraraSCImportAlt = sctbCarraraSCImportChar.Alt;
+            bCarraraSCImportCtrl = sctbCarraraSCImportChar.Ctrl;
+            bCarraraSCImportShift = sctbCarraraSCImportChar.Shift;
         }
 
         private void sctbDAZSCImportChar_Leave(object sender, EventArgs e)
         {
             kDAZSCImportChar = sctbDAZSCImportChar.Keys;
+            bDAZSCImportAlt = sctbDAZSCImportChar.Alt;
+            bDAZSCImportCtrl = sctbDAZSCImportChar.Ctrl;
+            bDAZSCImportShift = sctbDAZSCImportChar.Shift;
         }
 
         private void tbPoserContentCollectionVersion_TextChanged(object sender, EventArgs e)
