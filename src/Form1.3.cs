@@ -531,7 +531,8 @@ namespace Advanced_Library {
 			
 			try {
 				Directory.CreateDirectory(Util.ResourcePath);
-				File.WriteAllText(filename, Resource);
+				// the library files name their script without folder: Poser needs the full path
+				File.WriteAllText(filename, Resource.Replace("runPythonScript \"", "runPythonScript \"" + Util.ResourcePath));
 			} catch {}
 		}
 		

@@ -4,8 +4,12 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
 using System.Resources;
 using System.Runtime.InteropServices;
+using System.Text;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using System.Xml;
 using Shell32;
@@ -2138,108 +2142,274 @@ namespace Advanced_Library
 
         #region Hand items to Poser (issue 6)
 
+        private bool bAutoConform = false;
+
         private void LoadWithApp(string Filename, string NodePath)
         {
+            ToolStripMenuItem tsmi = LoadItems[iDefaultActionLoad];
+            if (!tsmi.Enabled)
+                throw new Exception("\"" + tsmi.Text + "\" is not enabled.");
+            if (tsmi == tsmiLoadViaPRPC)
+                LoadViaPRPC(Filename, NodePath);
+            else if (tsmi == tsmiLoadPoser8)
+                LoadIntoPoser8(Filename, NodePath);
+            else
+                tsmi.PerformClick();
+        }
+
+        /// <summary>
+        /// Makes the pressed Load entry the default of "Load" (or of "Carrara").
+        /// </summary>
+        private void SetDefaultLoadAction(object sender)
+        {
+            int i = Array.IndexOf(LoadCarraraItems, sender);
+            if (i >= 0)
+                iDefaultActionCarrara = i;
+            else if ((i = Array.IndexOf(LoadItems, sender)) >= 0)
+                iDefaultActionLoad = i;
+        }
+
+        private void LoadViaPRPC(string Filename, string NodePath)
+        {
+            SendToPRPC(Filename);
+        }
+
+        private void LoadIntoPoser8(string Filename, string NodePath)
+        {
+            SendToPRPC(Filename);
+            if (bAutoConform && Util.IsPoserGeometryFile(Filename))
+            {
+                if (bMorphScale)
+                    SendToPRPC(Path.Combine(Util.ResourcePath, "al_prepare_conformer.cm2"));
+                SendToPRPC(Path.Combine(Util.ResourcePath, "al_conform.cm2"));
+            }
+        }
+
+        /// <summary>
+        /// Hands a file (content file or script) to PRPC; when it cannot be reached, PRPCd is
+        /// started in Poser (bPRPCdAutorun) and the request sent once more.
+        /// </summary>
+        private void SendToPRPC(string Request)
+        {
+            for (int i = 0; ; i++)
+            {
+                try
+                {
+                    using (TcpClient client = new TcpClient())
+                    {
+                        client.Connect(IPAddress.Loopback, iPrpcPort);
+                        byte[] line = Encoding.UTF8.GetBytes(Request + "\n");
+                        client.GetStream().Write(line, 0, line.Length);
+                        new StreamReader(client.GetStream(), Encoding.UTF8).ReadLine();
+                        return;
+                    }
+                }
+                catch (SocketException)
+                {
+                    if (i > 0 || !bPRPCdAutorun)
+                        throw new Exception("PRPC cannot be contacted (either because it is busy or not running).");
+                }
+                RunPRPCdScript();
+                System.Threading.Thread.Sleep(1000);
+            }
+        }
+
+        private bool SendToPRPCShowError(string Request)
+        {
+            try
+            {
+                SendToPRPC(Request);
+                return true;
+            }
+            catch (Exception ex)
+            {
+                SetStatusText(ex.Message);
+                return false;
+            }
         }
 
         private void RunPRPCdScript()
         {
+            if (!bPRPCdScriptByShortcut)
+            {
+                RunScriptInPoser(sPRPCdScriptPath);
+                return;
+            }
+            IntPtr hWnd = Util.GetPoserWindowHandle(this);
+            if (hWnd == IntPtr.Zero)
+                return;
+            SetForegroundWindow(hWnd);
+            Keys keys = tsmiPRPCdScriptExecution.ShortcutKeys;
+            SendKeys.SendWait(((keys & Keys.Control) != 0 ? "^" : "") + ((keys & Keys.Alt) != 0 ? "%" : "") + ((keys & Keys.Shift) != 0 ? "+" : "") + SendKeysKey(Util.KeyCode(keys)));
+        }
+
+        private static string SendKeysKey(Keys key)
+        {
+            if ((key >= Keys.A && key <= Keys.Z) || (key >= Keys.D0 && key <= Keys.D9))
+                return ((char)key).ToString().ToLower();
+            return "{" + key + "}";
+        }
+
+        /// <summary>
+        /// Runs the script through Poser's window: File > Run Python Script, then the path.
+        /// </summary>
+        private void RunScriptInPoser(string Filename)
+        {
+            IntPtr hWnd = Util.GetPoserWindowHandle(this);
+            if (hWnd == IntPtr.Zero)
+                return;
+            SetForegroundWindow(hWnd);
+            SendKeys.SendWait("%fr");
+            SendKeys.SendWait(Regex.Replace(Filename, @"[+^%~(){}\[\]]", "{$0}") + "{ENTER}");
         }
 
         private void RunPythonScript(string Filename)
         {
+            if (bRunPythonViaPRPC)
+                SendToPRPCShowError(Filename);
+            else
+                RunScriptInPoser(Filename);
+        }
+
+        private void SaveToLibrary(string Item, string Call, string Extension)
+        {
+            TreeView tv = bSyncedLibrary ? tvLibrary : tvUSLibrary;
+            MyLibraryTreeNode node = tv.SelectedNode as MyLibraryTreeNode;
+            if (node == null || node.Paths.Count == 0)
+                return;
+            string script = Path.Combine(Util.ResourcePath, "al_save.py");
+            File.WriteAllText(script, "import poser, os\nscene = poser.Scene()\n" + Call + "(os.path.join(\"" + node.Paths[0].Replace("\\", "\\\\") + "\", " + Item + ".Name() + \"" + Extension + "\"))\n");
+            if (SendToPRPCShowError(script))
+                tvLibraries_AfterSelect(tv, new TreeViewEventArgs(node));
         }
 
         private void btnPRPCdScriptPath_Click(object sender, EventArgs e)
         {
+            openFileDialog1.FileName = sPRPCdScriptPath;
+            openFileDialog1.Filter = "Python Script (*.py)|*.py";
+            if (openFileDialog1.ShowDialog(this) == DialogResult.OK)
+                sPRPCdScriptPath = openFileDialog1.FileName;
         }
 
         private void btnPoserLocation_Click(object sender, EventArgs e)
         {
+            openFileDialog1.FileName = sPoserPath;
+            openFileDialog1.Filter = "Programs (*.exe)|*.exe|All files (*.*)|*.*";
+            if (openFileDialog1.ShowDialog(this) == DialogResult.OK)
+                sPoserPath = openFileDialog1.FileName;
         }
 
         private void loadAllDisplayedItemsToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            foreach (MyImagesContainer.FilenameNodepath fn in milBrowser.GetAllDisplayed())
+                milBrowser.LoadItem(fn.Filename, fn.Nodepath, LoadIntoPoser8);
         }
 
         private void tsbSaveCamera_Click(object sender, EventArgs e)
         {
+            SaveToLibrary("scene.CurrentCamera()", "scene.SaveLibraryCamera", ".cm2");
         }
 
         private void tsbSaveFace_Click(object sender, EventArgs e)
         {
+            SaveToLibrary("scene.CurrentFigure()", "scene.SaveLibraryFace", ".fc2");
         }
 
         private void tsbSaveFigure_Click(object sender, EventArgs e)
         {
+            SaveToLibrary("scene.CurrentFigure()", "scene.SaveLibraryFigure", ".cr2");
         }
 
         private void tsbSaveHair_Click(object sender, EventArgs e)
         {
+            SaveToLibrary("scene.CurrentActor()", "scene.SaveLibraryHair", ".hr2");
         }
 
         private void tsbSaveHand_Click(object sender, EventArgs e)
         {
+            SaveToLibrary("scene.CurrentFigure()", "scene.SaveLibraryHand", ".hd2");
         }
 
         private void tsbSaveLight_Click(object sender, EventArgs e)
         {
+            SaveToLibrary("scene.CurrentLight()", "scene.SaveLibraryLight", ".lt2");
         }
 
         private void tsbSaveMaterial_Click(object sender, EventArgs e)
         {
+            SaveToLibrary("scene.CurrentMaterial()", "scene.CurrentMaterial().SaveMaterialSet", ".mt5");
         }
 
         private void tsbSavePose_Click(object sender, EventArgs e)
         {
+            SaveToLibrary("scene.CurrentFigure()", "scene.SaveLibraryPose", ".pz2");
         }
 
         private void tsbSaveProp_Click(object sender, EventArgs e)
         {
+            SaveToLibrary("scene.CurrentActor()", "scene.SaveLibraryProp", ".pp2");
         }
 
         private void tsmiAutoMagnetize_Click(object sender, EventArgs e)
         {
+            bAutoMagnetize = !bAutoMagnetize;
         }
 
         private void tsmiLoadPoser8_Click(object sender, EventArgs e)
         {
+            if (milBrowser.SelectedItem != null)
+                milBrowser.LoadItem(milBrowser.SelectedItem.PoserFileFullname, milBrowser.SelectedItem.NodePath, LoadIntoPoser8);
         }
 
         private void tsmiLoadPoser8_MouseUp(object sender, MouseEventArgs e)
         {
+            SetDefaultLoadAction(sender);
         }
 
         private void tsmiLoadViaPRPC_Click(object sender, EventArgs e)
         {
+            if (milBrowser.SelectedItem != null)
+                milBrowser.LoadItem(milBrowser.SelectedItem.PoserFileFullname, milBrowser.SelectedItem.NodePath, LoadViaPRPC);
         }
 
         private void tsmiLoadViaPRPC_MouseUp(object sender, MouseEventArgs e)
         {
+            SetDefaultLoadAction(sender);
         }
 
         private void tsmiLoad_Click(object sender, EventArgs e)
         {
+            milBrowser.LoadSelected();
         }
 
         private void tsmiMorphScale_Click(object sender, EventArgs e)
         {
+            bMorphScale = !bMorphScale;
         }
 
         private void tsmiPRPCdScriptExecution_Click(object sender, EventArgs e)
         {
+            RunPRPCdScript();
         }
 
         private void tsmiPythonScriptExecution_Click(object sender, EventArgs e)
         {
+            openFileDialog1.FileName = "";
+            openFileDialog1.Filter = "Python Script (*.py)|*.py";
+            if (openFileDialog1.ShowDialog(this) == DialogResult.OK)
+                RunPythonScript(openFileDialog1.FileName);
         }
 
         private void tsmiStartAutoConform_Click(object sender, EventArgs e)
         {
+            if (SendToPRPCShowError(Path.Combine(Util.ResourcePath, "al_set_conform.cm2")))
+                bAutoConform = true;
         }
 
         private void tsmiStopAutoConform_Click(object sender, EventArgs e)
         {
+            if (SendToPRPCShowError(Path.Combine(Util.ResourcePath, "al_reset_conform.cm2")))
+                bAutoConform = false;
         }
 
         #endregion
@@ -2731,7 +2901,7 @@ namespace Advanced_Library
 
         private void tsmiUseQueue_Click(object sender, EventArgs e)
         {
-            bUseQueue = tsmiUseQueue.Checked;
+            bUseQueue = !bUseQueue;
         }
 
         #endregion

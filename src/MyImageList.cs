@@ -278,15 +278,23 @@ namespace Advanced_Library
         /// </summary>
         public void LoadItem(string Filename, string NodePath)
         {
+            LoadItem(Filename, NodePath, loadWithApp);
+        }
+
+        /// <summary>
+        /// Same with another load delegate than the default one, e.g. of a chosen Load entry.
+        /// </summary>
+        public void LoadItem(string Filename, string NodePath, LoadWithApp Loader)
+        {
             if (UseQueue)
             {
-                lQueue.Add(new QueueEntry(Filename, NodePath));
+                lQueue.Add(new QueueEntry(Filename, NodePath) { Loader = Loader });
                 ProcessQueue();
                 return;
             }
             try
             {
-                loadWithApp(Filename, NodePath);
+                Loader(Filename, NodePath);
             }
             catch (Exception ex)
             {
@@ -307,7 +315,7 @@ namespace Advanced_Library
                 QueueEntry qe = lQueue[0];
                 try
                 {
-                    loadWithApp(qe.Filename, qe.NodePath);
+                    qe.Loader(qe.Filename, qe.NodePath);
                 }
                 catch (Exception ex)
                 {
@@ -334,7 +342,7 @@ namespace Advanced_Library
                 lHistory.RemoveRange(max, lHistory.Count - max);
         }
 
-        private void LoadSelected()
+        internal void LoadSelected()
         {
             if (ciSelected == null)
                 return;

@@ -21,6 +21,7 @@ namespace Advanced_Library
     {
         public string Filename, NodePath;
         public Exception LastQueueException = null;
+        public MyImageList.LoadWithApp Loader;
         public QueueEntry(string Filename, string NodePath)
         {
             this.Filename = Filename;
