@@ -923,7 +923,7 @@ namespace Advanced_Library
         private double dOpacity
         {
             get { return _dOpacity; }
-            set { _dOpacity = value; tbarOpacity.Value = (int)(value * 100); Opacity = value; Util.Export("dOpacity", value); }
+            set { _dOpacity = value; tbarOpacity.Value = (int)Math.Round(value * 100); Opacity = value; Util.Export("dOpacity", value); }
         }
 
         private int iItemBorderWidth
@@ -2738,16 +2738,51 @@ namespace Advanced_Library
 
         #region Settings pages, shortcuts and window (issue 8)
 
+        private bool bCollapsed = false;
+
         private void ArrangeLayout()
         {
+            if (LeftControls.Count == 0)
+            {
+                foreach (Control c in splitContainer1.Panel1.Controls)
+                    LeftControls.Add(c);
+                foreach (Control c in splitContainer1.Panel2.Controls)
+                    RightControls.Add(c);
+            }
+            bool bLibraryFirst = iLibraryDisplayLayout == 0 || iLibraryDisplayLayout == 2;
+            splitContainer1.Orientation = iLibraryDisplayLayout < 2 ? Orientation.Vertical : Orientation.Horizontal;
+            splitContainer1.FixedPanel = bLibraryFirst ? FixedPanel.Panel1 : FixedPanel.Panel2;
+            MoveControls(LeftControls, bLibraryFirst ? splitContainer1.Panel1 : splitContainer1.Panel2);
+            MoveControls(RightControls, bLibraryFirst ? splitContainer1.Panel2 : splitContainer1.Panel1);
+            if (arbLibraryTaglistLayout == null)
+                return;
+            bLibraryFirst = iLibraryTaglistLayout != 2 && iLibraryTaglistLayout != 4;
+            splitContainer2.Panel2Collapsed = iLibraryTaglistLayout == 0;
+            splitContainer2.Orientation = iLibraryTaglistLayout < 3 ? Orientation.Vertical : Orientation.Horizontal;
+            MoveControls(new List<Control> { plContainerLibraries }, bLibraryFirst ? splitContainer2.Panel1 : splitContainer2.Panel2);
+            MoveControls(new List<Control> { plContainerTags }, bLibraryFirst ? splitContainer2.Panel2 : splitContainer2.Panel1);
+        }
+
+        private void MoveControls(List<Control> Moved, Control Target)
+        {
+            foreach (Control c in Moved)
+                Target.Controls.Add(c);
         }
 
         private void Form1_Activated(object sender, EventArgs e)
         {
+            if (!bCollapsed)
+                return;
+            Size = sizeWindowsize;
+            bCollapsed = false;
         }
 
         private void Form1_Deactivate(object sender, EventArgs e)
         {
+            if (!bCollapseOnLostFocus || bCollapsed || WindowState != FormWindowState.Normal)
+                return;
+            bCollapsed = true;
+            Size = new Size(Width, Height - ClientSize.Height);
         }
 
         private void Form1_FormClosing(object sender, FormClosingEventArgs e)
@@ -2761,198 +2796,421 @@ namespace Advanced_Library
 
         private void Form1_KeyPress(object sender, KeyPressEventArgs e)
         {
+            // shortcut keys must not reach the trees' incremental search; Form1_KeyUp and milBrowser_KeyUp run them
+            Keys key = (Keys)char.ToUpper(e.KeyChar);
+            e.Handled = htKeyboardShortcuts.ContainsKey(key) || htPythonShortcuts.ContainsKey(key) || htTagShortcuts.ContainsKey(key);
         }
 
         private void Form1_KeyUp(object sender, KeyEventArgs e)
         {
-        }
-
-        private void Form1_LocationChanged(object sender, EventArgs e)
-        {
-        }
-
-        private void Form1_Move(object sender, EventArgs e)
-        {
-        }
-
-        private void Form1_SizeChanged(object sender, EventArgs e)
-        {
-        }
-
-        private void LibraryDisplayLayoutChanged(object sender, EventArgs e)
-        {
-        }
-
-        private void LibraryTaglistLayoutChanged(object sender, EventArgs e)
-        {
-        }
-
-        private void btColorCamera_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void btColorCharacter_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void btColorContentAreaBackground_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void btColorFace_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void btColorHair_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void btColorHand_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void btColorImage_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void btColorLights_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void btColorMaterials_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void btColorPose_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void btColorProps_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void btColorScene_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void btColorSelection_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void btColorStudio_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void btColorUserDefined_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void btFileExtensionAdd_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void btFileExtensionRemove_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void btnColorDisplayBackground_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void btnColorDisplayFont_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void btnColorTreesBackground_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void btnColorTrees_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void btnConfigPathChangeToDefault_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void btnConfigPathChange_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void btnConfigPathExplore_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void btnFontDisplay_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void btnFontTrees_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void btnKeyboadShortcutApply_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void btnStartBackgroundIndexer_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void btnStartInstallationHelper_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void cbAutostartBackgroundIndexer_CheckedChanged(object sender, EventArgs e)
-        {
-        }
-
-        private void cbFolderEntryForBackgroundIndexer_CheckedChanged(object sender, EventArgs e)
-        {
+            e.Handled = RunShortcut((Control)sender, e.KeyData);
         }
 
         private void milBrowser_KeyUp(object sender, KeyEventArgs e)
         {
+            e.Handled = RunShortcut((Control)sender, e.KeyData);
         }
 
-        private void notifyIcon1_Click(object sender, EventArgs e)
+        private bool RunShortcut(Control Source, Keys Key)
         {
+            string name = (string)htKeyboardShortcuts[Key];
+            if (name != null)
+            {
+                // entries of the focused control's own context menu already ran through their ShortcutKeys
+                if (Source.ContextMenuStrip == null || Source.ContextMenuStrip.Items.Find(name, true).Length == 0)
+                {
+                    ToolStripMenuItem tsmi = FindMenuItem(name);
+                    if (tsmi != null)
+                        tsmi.PerformClick();
+                }
+                return true;
+            }
+            string script = (string)htPythonShortcuts[Key];
+            if (script != null)
+            {
+                RunPythonScript(script);
+                return true;
+            }
+            // htTagShortcuts: the tag of the key is set on the selected item here (issue 5)
+            return htTagShortcuts.ContainsKey(Key);
         }
 
-        private void notifyIcon1_DoubleClick(object sender, EventArgs e)
+        private ToolStripMenuItem FindMenuItem(string Name)
         {
+            if (Name == null)
+                return null;
+            foreach (ContextMenuStrip cm in new ContextMenuStrip[] { cmBrowser, cmLibrary })
+            {
+                ToolStripItem[] found = cm.Items.Find(Name, true);
+                if (found.Length > 0)
+                    return found[0] as ToolStripMenuItem;
+            }
+            return null;
+        }
+
+        private void Form1_LocationChanged(object sender, EventArgs e)
+        {
+            if (WindowState == FormWindowState.Normal)
+                pointWindowlocation = Location;
+        }
+
+        private void Form1_Move(object sender, EventArgs e)
+        {
+            Form1_LocationChanged(sender, e);
+        }
+
+        private void Form1_SizeChanged(object sender, EventArgs e)
+        {
+            if (WindowState == FormWindowState.Normal && !bCollapsed)
+                sizeWindowsize = Size;
+            if (WindowState != FormWindowState.Minimized)
+                wsLast = WindowState;
+            else if (bShowInTrayOnly)
+                Hide();
+        }
+
+        private void LibraryDisplayLayoutChanged(object sender, EventArgs e)
+        {
+            if (arbLibraryDisplayLayout != null && ((RadioButton)sender).Checked)
+                iLibraryDisplayLayout = Array.IndexOf(arbLibraryDisplayLayout, sender);
+        }
+
+        private void LibraryTaglistLayoutChanged(object sender, EventArgs e)
+        {
+            if (arbLibraryTaglistLayout != null && ((RadioButton)sender).Checked)
+                iLibraryTaglistLayout = Array.IndexOf(arbLibraryTaglistLayout, sender);
+        }
+
+        private Color PickColor(Color c)
+        {
+            colorDialog1.Color = c;
+            return colorDialog1.ShowDialog(this) == DialogResult.OK ? colorDialog1.Color : c;
+        }
+
+        private Font PickFont(Font f)
+        {
+            if (f != null)
+                fontDialog1.Font = f;
+            return fontDialog1.ShowDialog(this) == DialogResult.OK ? fontDialog1.Font : f;
+        }
+
+        private void btColorCamera_Click(object sender, EventArgs e)
+        {
+            cCamera = PickColor(cCamera);
+        }
+
+        private void btColorCharacter_Click(object sender, EventArgs e)
+        {
+            cCharacter = PickColor(cCharacter);
+        }
+
+        private void btColorContentAreaBackground_Click(object sender, EventArgs e)
+        {
+            cContentAreaBackground = PickColor(cContentAreaBackground);
+        }
+
+        private void btColorFace_Click(object sender, EventArgs e)
+        {
+            cFace = PickColor(cFace);
+        }
+
+        private void btColorHair_Click(object sender, EventArgs e)
+        {
+            cHair = PickColor(cHair);
+        }
+
+        private void btColorHand_Click(object sender, EventArgs e)
+        {
+            cHand = PickColor(cHand);
+        }
+
+        private void btColorImage_Click(object sender, EventArgs e)
+        {
+            cImage = PickColor(cImage);
+        }
+
+        private void btColorLights_Click(object sender, EventArgs e)
+        {
+            cLight = PickColor(cLight);
+        }
+
+        private void btColorMaterials_Click(object sender, EventArgs e)
+        {
+            cMaterial = PickColor(cMaterial);
+        }
+
+        private void btColorPose_Click(object sender, EventArgs e)
+        {
+            cPose = PickColor(cPose);
+        }
+
+        private void btColorProps_Click(object sender, EventArgs e)
+        {
+            cProp = PickColor(cProp);
+        }
+
+        private void btColorScene_Click(object sender, EventArgs e)
+        {
+            cScene = PickColor(cScene);
+        }
+
+        private void btColorSelection_Click(object sender, EventArgs e)
+        {
+            cSelectedImage = PickColor(cSelectedImage);
+        }
+
+        private void btColorStudio_Click(object sender, EventArgs e)
+        {
+            cStudio = PickColor(cStudio);
+        }
+
+        private void btColorUserDefined_Click(object sender, EventArgs e)
+        {
+            cUserDefined = PickColor(cUserDefined);
+        }
+
+        private void btFileExtensionAdd_Click(object sender, EventArgs e)
+        {
+            string ext = tbUserDefinedExtensions.Text.Trim().TrimStart('.').ToLower();
+            if (ext.Length == 0 || lbUserDefinedExtensions.Items.Contains(ext))
+                return;
+            lbUserDefinedExtensions.Items.Add(ext);
+            alPoserFiles.Add("." + ext);
+            alBorderColor.Add(cUserDefined);
+            milBrowser.AddExtension("." + ext, true);
+            tbUserDefinedExtensions.Text = "";
+            SaveUserDefinedExtensions();
+        }
+
+        private void btFileExtensionRemove_Click(object sender, EventArgs e)
+        {
+            string ext = (string)lbUserDefinedExtensions.SelectedItem;
+            if (ext == null)
+                return;
+            lbUserDefinedExtensions.Items.Remove(ext);
+            int i = alPoserFiles.IndexOf("." + ext);
+            if (i >= 0)
+            {
+                alPoserFiles.RemoveAt(i);
+                alBorderColor.RemoveAt(i);
+            }
+            milBrowser.RemoveExtension("." + ext, true);
+            SaveUserDefinedExtensions();
+        }
+
+        private void SaveUserDefinedExtensions()
+        {
+            List<string> l = new List<string>();
+            foreach (string ext in lbUserDefinedExtensions.Items)
+                l.Add(ext);
+            Util.Export("sUserDefinedExtensions", string.Join(Path.PathSeparator.ToString(), l.ToArray()));
+        }
+
+        private void btnColorDisplayBackground_Click(object sender, EventArgs e)
+        {
+            cDisplayBackground = PickColor(cDisplayBackground);
+        }
+
+        private void btnColorDisplayFont_Click(object sender, EventArgs e)
+        {
+            cDisplayFont = PickColor(cDisplayFont);
+        }
+
+        private void btnColorTreesBackground_Click(object sender, EventArgs e)
+        {
+            cTreesBackground = PickColor(cTreesBackground);
+        }
+
+        private void btnColorTrees_Click(object sender, EventArgs e)
+        {
+            cTrees = PickColor(cTrees);
+        }
+
+        private void btnConfigPathChangeToDefault_Click(object sender, EventArgs e)
+        {
+            Util.SettingsPath = "";
+            ConfigPathChanged();
+        }
+
+        private void btnConfigPathChange_Click(object sender, EventArgs e)
+        {
+            folderBrowserDialog1.SelectedPath = Util.SettingsPath;
+            if (folderBrowserDialog1.ShowDialog(this) != DialogResult.OK || folderBrowserDialog1.SelectedPath.Length == 0)
+                return;
+            string path = folderBrowserDialog1.SelectedPath;
+            Util.SettingsPath = path.EndsWith(Path.DirectorySeparatorChar.ToString()) ? path : path + Path.DirectorySeparatorChar;
+            ConfigPathChanged();
+        }
+
+        private void ConfigPathChanged()
+        {
+            tbConfigurationFiles.Text = Util.SettingsPath;
+            MessageBox.Show("Please restart Advanced Library to use the configuration folder " + Util.SettingsPath + ".", "Restart needed", MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+
+        private void btnConfigPathExplore_Click(object sender, EventArgs e)
+        {
+            Util.OpenWindowsExplorer(Util.SettingsPath);
+        }
+
+        private void btnFontDisplay_Click(object sender, EventArgs e)
+        {
+            fntDisplay = PickFont(fntDisplay);
+        }
+
+        private void btnFontTrees_Click(object sender, EventArgs e)
+        {
+            fntTrees = PickFont(fntTrees);
+        }
+
+        private void btnKeyboadShortcutApply_Click(object sender, EventArgs e)
+        {
+            MyShortcutTreeNode node = tvKeyboardShortcuts.SelectedNode as MyShortcutTreeNode;
+            Keys key = sctbKeyboardShortcutNew.Keys;
+            if (node == null || node.tsmi == null || key == Keys.None)
+                return;
+            ToolStripMenuItem owner = FindMenuItem((string)htKeyboardShortcuts[key]);
+            if (owner != null)
+            {
+                owner.ShortcutKeys = Keys.None;
+                foreach (TreeNode tn in tvKeyboardShortcuts.Nodes.Find("msct" + owner.Name, true))
+                    ((MyShortcutTreeNode)tn).Keys = Keys.None;
+            }
+            htKeyboardShortcuts.Remove(node.Keys);
+            htKeyboardShortcuts[key] = node.tsmi.Name;
+            node.tsmi.ShortcutKeys = node.Keys = key;
+            sctbKeyboardShortcutCurrent.Keys = key;
+            sctbKeyboardShortcutNew.Keys = Keys.None;
+            btnKeyboadShortcutApply.Enabled = false;
+            lblKeyboadShortcutAlreadyAssigned.Text = "";
+            SaveKeyboardShortcuts();
         }
 
         private void sctbKeyboardShortcutNew_OnTextChanged()
         {
-        }
-
-        private void splitContainer1_SplitterMoved(object sender, SplitterEventArgs e)
-        {
-        }
-
-        private void tabLists_Deselecting(object sender, TabControlCancelEventArgs e)
-        {
-        }
-
-        private void tabLists_SelectedIndexChanged(object sender, EventArgs e)
-        {
-        }
-
-        private void tsmiCategoryMoveDown_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void tsmiCategoryMoveUp_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void tsmiRenameCategory_Click(object sender, EventArgs e)
-        {
+            Keys key = sctbKeyboardShortcutNew.Keys;
+            ToolStripMenuItem owner = FindMenuItem((string)htKeyboardShortcuts[key]);
+            object other = owner != null ? owner.Text : htPythonShortcuts[key] ?? htTagShortcuts[key];
+            lblKeyboadShortcutAlreadyAssigned.Text = other == null ? "" : "Already assigned to: " + other;
+            btnKeyboadShortcutApply.Enabled = key != Keys.None;
         }
 
         private void tvKeyboardShortcuts_AfterSelect(object sender, TreeViewEventArgs e)
         {
+            MyShortcutTreeNode node = e.Node as MyShortcutTreeNode;
+            bool bAssignable = node != null && node.tsmi != null && !node.IsSeparator && !node.HasSubitems;
+            sctbKeyboardShortcutCurrent.Keys = bAssignable ? node.Keys : Keys.None;
+            sctbKeyboardShortcutNew.Keys = Keys.None;
+            sctbKeyboardShortcutNew.Enabled = bAssignable;
+            btnKeyboadShortcutApply.Enabled = false;
+            lblKeyboadShortcutAlreadyAssigned.Text = "";
+        }
+
+        private void btnStartBackgroundIndexer_Click(object sender, EventArgs e)
+        {
+            System.Diagnostics.Process.Start(Application.ExecutablePath, "-fileindexer");
+        }
+
+        private void btnStartInstallationHelper_Click(object sender, EventArgs e)
+        {
+            System.Diagnostics.Process.Start(Application.ExecutablePath, "-installhelper");
+        }
+
+        private void cbAutostartBackgroundIndexer_CheckedChanged(object sender, EventArgs e)
+        {
+            bAutostartBackgroundIndexer = cbAutostartBackgroundIndexer.Checked;
+            SetIndexerShortcut(Environment.GetFolderPath(Environment.SpecialFolder.Startup), bAutostartBackgroundIndexer);
+        }
+
+        private void cbFolderEntryForBackgroundIndexer_CheckedChanged(object sender, EventArgs e)
+        {
+            bFolderEntryForBackgroundIndexer = cbFolderEntryForBackgroundIndexer.Checked;
+            string programs = Environment.GetFolderPath(Environment.SpecialFolder.Programs);
+            SetIndexerShortcut(programs.Length == 0 ? "" : Path.Combine(programs, "Advanced Library"), bFolderEntryForBackgroundIndexer);
+        }
+
+        /// <summary>
+        /// Creates or deletes the Background Indexer shortcut in a folder; "" is a folder the system does not have
+        /// </summary>
+        private void SetIndexerShortcut(string Folder, bool Create)
+        {
+            const string name = "Advanced Library Background Indexer";
+            if (bIsInitializing || Folder.Length == 0)
+                return;
+            if (Create)
+            {
+                Directory.CreateDirectory(Folder);
+                Util.CreateShortcut(shell, Folder, name, Path.GetDirectoryName(Application.ExecutablePath), Path.GetFileName(Application.ExecutablePath), "-fileindexer");
+            }
+            else if (File.Exists(Path.Combine(Folder, name + ".lnk")))
+                File.Delete(Path.Combine(Folder, name + ".lnk"));
+        }
+
+        private void notifyIcon1_Click(object sender, EventArgs e)
+        {
+            Show();
+            WindowState = wsLast;
+            Activate();
+        }
+
+        private void notifyIcon1_DoubleClick(object sender, EventArgs e)
+        {
+            notifyIcon1_Click(sender, e);
+        }
+
+        private void splitContainer1_SplitterMoved(object sender, SplitterEventArgs e)
+        {
+            if (bIsInitializing)
+                return;
+            if (tabLists.SelectedTab == tpLibrary) Util.Export("iSplitLibrary", splitContainer1.SplitterDistance);
+            else if (tabLists.SelectedTab == tpExplorer) Util.Export("iSplitExplorer", splitContainer1.SplitterDistance);
+            else if (tabLists.SelectedTab == tpSettings) Util.Export("iSplitSettings", splitContainer1.SplitterDistance);
+            else if (tabLists.SelectedTab == tpPython) Util.Export("iSplitPython", splitContainer1.SplitterDistance);
+        }
+
+        private void tabLists_Deselecting(object sender, TabControlCancelEventArgs e)
+        {
+            if (e.TabPage == tpSettings && !IsChildForm)
+                SaveAllSettings();
+        }
+
+        private void tabLists_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            tcSettings.Visible = tabLists.SelectedTab == tpSettings;
+            milBrowser.Visible = !tcSettings.Visible;
+            SetSplitterDistance();
+        }
+
+        private void tsmiCategoryMoveDown_Click(object sender, EventArgs e)
+        {
+            MoveCategory(1);
+        }
+
+        private void tsmiCategoryMoveUp_Click(object sender, EventArgs e)
+        {
+            MoveCategory(-1);
+        }
+
+        private void MoveCategory(int Offset)
+        {
+            TreeNode n = tvSettings.SelectedNode;
+            if (n == null || n.Parent == null)
+                return;
+            TreeNode parent = n.Parent;
+            int i = n.Index + Offset;
+            if (i < 0 || i >= parent.Nodes.Count)
+                return;
+            n.Remove();
+            parent.Nodes.Insert(i, n);
+            tvSettings.SelectedNode = n;
+            SaveXml();
+        }
+
+        private void tsmiRenameCategory_Click(object sender, EventArgs e)
+        {
+            MyTreeNode n = tvSettings.SelectedNode as MyTreeNode;
+            if (n != null && n.Level > 0 && n.isCategory)
+                n.BeginEdit();
         }
 
         #endregion

@@ -410,6 +410,8 @@ namespace Advanced_Library
                     // save writes the same name back.
                     tsi.Name = name;
                 }
+                else if (tsi.GetType().Equals(typeof(ToolStripMenuItem)) && string.IsNullOrEmpty((string)tsi.Tag) && xn.Attributes["text"] != null)
+                    tsi.Text = xn.Attributes["text"].Value; // renamed in the tree
 
                 // remove from other owner
                 if (tsi.Owner != null) tsi.Owner.Items.Remove(tsi);

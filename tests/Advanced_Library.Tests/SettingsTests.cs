@@ -1,0 +1,226 @@
+using System;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using Advanced_Library.Properties;
+using Xunit;
+
+namespace Advanced_Library.Tests
+{
+    public class SettingsTests
+    {
+        static Form1 Open()
+        {
+            Form1 form = new Form1();
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        /// <summary>Closes the window (it saves the settings), reads them back from disk and opens a new one.</summary>
+        static Form1 Restart(Form1 form)
+        {
+            form.Close();
+            Settings.Default.Reload();
+            return Open();
+        }
+
+        /// <summary>Shows a page of the settings as the user reaches it: the left "Settings" tab, then the page.</summary>
+        static void ShowSettings(Form1 form, string page)
+        {
+            Sandbox.Get<TabControl>(form, "tabLists").SelectedTab = Sandbox.Get<TabPage>(form, "tpSettings");
+            Sandbox.Get<TabControl>(form, "tcSettings").SelectedTab = Sandbox.Get<TabPage>(form, page);
+        }
+
+        static void Check(Form1 form, string radio)
+        {
+            Sandbox.Get<RadioButton>(form, radio).Checked = true;
+        }
+
+        /// <summary>The key going down in a control, as the window system hands it over.</summary>
+        static void KeyDown(Control c, Keys keys)
+        {
+            Message m = Message.Create(c.Handle, 0x100, (IntPtr)(int)(keys & Keys.KeyCode), IntPtr.Zero);
+            typeof(Control).GetMethod("ProcessCmdKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { m, keys });
+        }
+
+        [Fact]
+        public void SettingChangedInItsControlIsAppliedAndKeptAfterARestart()
+        {
+            Sandbox.NewSettings();
+            Form1 form = Open();
+            Sandbox.Get<NumericUpDown>(form, "nudTreeIndent").Value = 40;
+            Assert.Equal(40, Sandbox.Get<TreeView>(form, "tvLibrary").Indent);
+            form.Size = new Size(640, 480);
+            form = Restart(form);
+            try
+            {
+                Assert.Equal(40, Sandbox.Get<NumericUpDown>(form, "nudTreeIndent").Value);
+                Assert.Equal(40, Sandbox.Get<TreeView>(form, "tvLibrary").Indent);
+                Assert.Equal(new Size(640, 480), form.Size);
+            }
+            finally
+            {
+                form.Close();
+                Settings.Default.Reset();
+            }
+        }
+
+        [Fact]
+        public void SettingsTabShowsTheSettingsPagesAndEachTabKeepsItsSplitter()
+        {
+            Sandbox.NewSettings();
+            using (Form1 form = Open())
+            {
+                TabControl tabs = Sandbox.Get<TabControl>(form, "tabLists");
+                SplitContainer split = Sandbox.Get<SplitContainer>(form, "splitContainer1");
+                split.SplitterDistance = 250;
+                tabs.SelectedTab = Sandbox.Get<TabPage>(form, "tpSettings");
+                Assert.True(Sandbox.Get<TabControl>(form, "tcSettings").Visible);
+                Assert.False(Sandbox.Get<MyImageList>(form, "milBrowser").Visible);
+                split.SplitterDistance = 300;
+                tabs.SelectedTab = Sandbox.Get<TabPage>(form, "tpLibrary");
+                Assert.False(Sandbox.Get<TabControl>(form, "tcSettings").Visible);
+                Assert.True(Sandbox.Get<MyImageList>(form, "milBrowser").Visible);
+                Assert.Equal(250, split.SplitterDistance);
+            }
+        }
+
+        [Fact]
+        public void LayoutRadiosMoveThePanels()
+        {
+            Sandbox.NewSettings();
+            using (Form1 form = Open())
+            {
+                SplitContainer outer = Sandbox.Get<SplitContainer>(form, "splitContainer1");
+                SplitContainer inner = Sandbox.Get<SplitContainer>(form, "splitContainer2");
+                Panel library = Sandbox.Get<Panel>(form, "plContainerTabs"), display = Sandbox.Get<Panel>(form, "plContainerDisplay");
+                Panel tags = Sandbox.Get<Panel>(form, "plContainerTags");
+                Check(form, "rbLRDL");
+                Assert.Same(outer.Panel2, library.Parent);
+                Assert.Same(outer.Panel1, display.Parent);
+                Check(form, "rbLADB");
+                Assert.Same(outer.Panel1, library.Parent);
+                Assert.Equal(Orientation.Horizontal, outer.Orientation);
+                Check(form, "rbLRTL");
+                Assert.False(inner.Panel2Collapsed);
+                Assert.Same(inner.Panel1, tags.Parent);
+                Check(form, "rbLOnly");
+                Assert.True(inner.Panel2Collapsed);
+                Check(form, "rbLLDR");
+                Assert.Equal(Orientation.Vertical, outer.Orientation);
+            }
+        }
+
+        [Fact]
+        public void AppliedShortcutFiresItsMenuEntryOnceAndIsKeptAfterARestart()
+        {
+            Sandbox.NewSettings();
+            Keys keys = Keys.Control | Keys.U;
+            using (Form1 form = Open())
+            {
+                ShowSettings(form, "tpKeyboardShortcuts");
+                TreeView tree = Sandbox.Get<TreeView>(form, "tvKeyboardShortcuts");
+                tree.SelectedNode = tree.Nodes.Find("msct" + "tsmiAutoSubfolder", true)[0];
+                Sandbox.Get<ShortcutTextbox>(form, "sctbKeyboardShortcutNew").Keys = keys;
+                Sandbox.Call(form, "sctbKeyboardShortcutNew_OnTextChanged");
+                Sandbox.Get<Button>(form, "btnKeyboadShortcutApply").PerformClick();
+                bool before = Sandbox.Get<bool>(form, "bAutoSubdir");
+                MyImageList browser = Sandbox.Get<MyImageList>(form, "milBrowser");
+                KeyDown(browser, keys);
+                Sandbox.Call(browser, "OnKeyUp", new KeyEventArgs(keys));
+                Assert.NotEqual(before, Sandbox.Get<bool>(form, "bAutoSubdir"));
+                // the library tree's menu lacks the entry: its key-up runs it
+                Sandbox.Call(Sandbox.Get<TreeView>(form, "tvUSLibrary"), "OnKeyUp", new KeyEventArgs(keys));
+                Assert.Equal(before, Sandbox.Get<bool>(form, "bAutoSubdir"));
+            }
+            using (Form1 form = Open())
+                Assert.Equal(keys, Sandbox.Get<ToolStripMenuItem>(form, "tsmiAutoSubfolder").ShortcutKeys);
+        }
+
+        [Fact]
+        public void HiddenAndRenamedContextMenuEntriesStaySoAfterARestart()
+        {
+            Sandbox.NewSettings();
+            using (Form1 form = Open())
+            {
+                ShowSettings(form, "tpLayout");
+                Sandbox.Get<TabControl>(form, "tcLayout").SelectedTab = Sandbox.Get<TabPage>(form, "tpContextMenus");
+                Application.DoEvents();
+                MenuEditTree editor = Sandbox.Get<MenuEditTree>(form, "metContent");
+                TreeView tree = Sandbox.Get<TreeView>(editor, "Tree");
+                TreeNode invisible = Node(tree.Nodes, "tsmiInvisible");
+                Node(tree.Nodes, "tsmiShowFilenames").Text = "Names";
+                editor.GetType().GetField("DragNode", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(editor, Node(tree.Nodes, "tsmiSort"));
+                invisible.EnsureVisible();
+                Point drop = tree.PointToScreen(new Point(invisible.Bounds.X + 2, invisible.Bounds.Y + 2));
+                Sandbox.Call(editor, "Tree_DragDrop", tree, new DragEventArgs(null, 0, drop.X, drop.Y, DragDropEffects.Move, DragDropEffects.Move));
+                Sandbox.Get<Button>(editor, "btApply").PerformClick();
+            }
+            using (Form1 form = Open())
+            {
+                ToolStripMenuItem sort = Sandbox.Get<ToolStripMenuItem>(form, "tsmiSort");
+                Assert.Same(Sandbox.Get<ToolStripMenuItem>(form, "tsmiInvisible"), sort.OwnerItem);
+                Assert.False(sort.OwnerItem.Available);
+                Assert.Equal("Names", Sandbox.Get<ToolStripMenuItem>(form, "tsmiShowFilenames").Text);
+            }
+        }
+
+        static TreeNode Node(TreeNodeCollection nodes, string name)
+        {
+            foreach (MenuEditNode n in nodes)
+            {
+                if (n.ToolStripName == name)
+                    return n;
+                TreeNode found = Node(n.Nodes, name);
+                if (found != null)
+                    return found;
+            }
+            return null;
+        }
+
+        [Fact]
+        public void StartButtonsStartThisProgramWithTheirSwitch()
+        {
+            Sandbox.NewSettings();
+            using (Form1 form = Open())
+            {
+                ShowSettings(form, "tbGeneral");
+                foreach (string[] start in new[] { new[] { "btnStartBackgroundIndexer", "-fileindexer" }, new[] { "btnStartInstallationHelper", "-installhelper" } })
+                {
+                    // this program is the test host here; told so, the started copy waits for a debugger until the test ends it
+                    Environment.SetEnvironmentVariable("VSTEST_HOST_DEBUG", "1");
+                    Sandbox.Get<Button>(form, start[0]).PerformClick();
+                    Environment.SetEnvironmentVariable("VSTEST_HOST_DEBUG", null);
+                    Process child = Child(Application.ExecutablePath + "\0" + start[1] + "\0");
+                    child.Kill();
+                    child.WaitForExit();
+                }
+            }
+        }
+
+        /// <summary>The child process of this one whose command line contains the text (waits up to 20 s).</summary>
+        static Process Child(string commandLine)
+        {
+            string self = Process.GetCurrentProcess().Id.ToString();
+            for (int i = 0; i < 200; i++)
+            {
+                foreach (string dir in Directory.GetDirectories("/proc"))
+                {
+                    try
+                    {
+                        if (Array.IndexOf(File.ReadAllLines(Path.Combine(dir, "status")), "PPid:\t" + self) >= 0
+                            && File.ReadAllText(Path.Combine(dir, "cmdline")).Contains(commandLine))
+                            return Process.GetProcessById(int.Parse(Path.GetFileName(dir)));
+                    }
+                    catch (IOException) { }
+                    catch (FormatException) { }
+                }
+                System.Threading.Thread.Sleep(100);
+            }
+            throw new Xunit.Sdk.XunitException("no child process with " + commandLine.Replace('\0', ' '));
+        }
+    }
+}
