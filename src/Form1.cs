@@ -2731,7 +2731,7 @@ namespace Advanced_Library
 
         private void tsmiUseQueue_Click(object sender, EventArgs e)
         {
-            bUseQueue = tsmiUseQueue.Checked;
+            bUseQueue = !bUseQueue;
         }
 
         #endregion

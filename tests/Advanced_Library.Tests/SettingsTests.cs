@@ -86,6 +86,7 @@ namespace Advanced_Library.Tests
                 Assert.True(Sandbox.Get<MyImageList>(form, "milBrowser").Visible);
                 Assert.Equal(250, split.SplitterDistance);
             }
+            Settings.Default.Reset();
         }
 
         [Fact]
