@@ -764,7 +764,7 @@ namespace Advanced_Library
             TreeNode Vater = n.Parent;
             int Anzahl = Vater.Nodes.Count;
 
-            if (Anzahl == i)
+            if (Anzahl == i + 1)
                 return;
 
             n.Remove();
