@@ -31,7 +31,7 @@ namespace Advanced_Library {
 			
 			bCategoriesSorted = Util.ImportBool("bSortCategories");
 			cDisplayBackground = Util.ImportColor("cDisplayBackground", Color.White);
-			cDisplayFont = Util.ImportColor("cDisplayFont", Color.White);
+			cDisplayFont = Util.ImportColor("cDisplayFont", Color.Black);
 			try {
 				fntDisplay = Advanced_Library.Properties.Settings.Default.fontDisplay;
 			} catch {

@@ -686,7 +686,7 @@ namespace Advanced_Library.Properties {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("White")]
+        [global::System.Configuration.DefaultSettingValueAttribute("Black")]
         public global::System.Drawing.Color cDisplayFont {
             get {
                 return ((global::System.Drawing.Color)(this["cDisplayFont"]));
