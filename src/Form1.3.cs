@@ -31,7 +31,7 @@ namespace Advanced_Library {
 			
 			bCategoriesSorted = Util.ImportBool("bSortCategories");
 			cDisplayBackground = Util.ImportColor("cDisplayBackground", Color.White);
-			cDisplayFont = Util.ImportColor("cDisplayFont", Color.White);
+			cDisplayFont = Util.ImportColor("cDisplayFont", Color.Black);
 			try {
 				fntDisplay = Advanced_Library.Properties.Settings.Default.fontDisplay;
 			} catch {
@@ -531,7 +531,8 @@ namespace Advanced_Library {
 			
 			try {
 				Directory.CreateDirectory(Util.ResourcePath);
-				File.WriteAllText(filename, Resource);
+				// the library files name their script without folder: Poser needs the full path
+				File.WriteAllText(filename, Resource.Replace("runPythonScript \"", "runPythonScript \"" + Util.ResourcePath));
 			} catch {}
 		}
 		

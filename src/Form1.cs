@@ -1,13 +1,19 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
 using System.Resources;
 using System.Runtime.InteropServices;
+using System.Text;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using System.Xml;
+using Microsoft.Win32;
 using Shell32;
 
 using System.DirectoryServices;
@@ -923,7 +929,7 @@ namespace Advanced_Library
         private double dOpacity
         {
             get { return _dOpacity; }
-            set { _dOpacity = value; tbarOpacity.Value = (int)(value * 100); Opacity = value; Util.Export("dOpacity", value); }
+            set { _dOpacity = value; tbarOpacity.Value = (int)Math.Round(value * 100); Opacity = value; Util.Export("dOpacity", value); }
         }
 
         private int iItemBorderWidth
@@ -1211,19 +1217,19 @@ namespace Advanced_Library
         private bool bCarraraSCImportAlt
         {
             get { return _bCarraraSCImportAlt; }
-            set { _bCarraraSCImportAlt = value; Util.Export("bCarraraSCImportAlt", value); }
+            set { _bCarraraSCImportAlt = value; sctbCarraraSCImportChar.Alt = value; Util.Export("bCarraraSCImportAlt", value); }
         }
 
         private bool bCarraraSCImportCtrl
         {
             get { return _bCarraraSCImportCtrl; }
-            set { _bCarraraSCImportCtrl = value; Util.Export("bCarraraSCImportCtrl", value); }
+            set { _bCarraraSCImportCtrl = value; sctbCarraraSCImportChar.Ctrl = value; Util.Export("bCarraraSCImportCtrl", value); }
         }
 
         private bool bCarraraSCImportShift
         {
             get { return _bCarraraSCImportShift; }
-            set { _bCarraraSCImportShift = value; Util.Export("bCarraraSCImportShift", value); }
+            set { _bCarraraSCImportShift = value; sctbCarraraSCImportChar.Shift = value; Util.Export("bCarraraSCImportShift", value); }
         }
 
         private Point pCarraraPoseButton
@@ -1253,19 +1259,19 @@ namespace Advanced_Library
         private bool bDAZSCImportAlt
         {
             get { return _bDAZSCImportAlt; }
-            set { _bDAZSCImportAlt = value; Util.Export("bDAZSCImportAlt", value); }
+            set { _bDAZSCImportAlt = value; sctbDAZSCImportChar.Alt = value; Util.Export("bDAZSCImportAlt", value); }
         }
 
         private bool bDAZSCImportCtrl
         {
             get { return _bDAZSCImportCtrl; }
-            set { _bDAZSCImportCtrl = value; Util.Export("bDAZSCImportCtrl", value); }
+            set { _bDAZSCImportCtrl = value; sctbDAZSCImportChar.Ctrl = value; Util.Export("bDAZSCImportCtrl", value); }
         }
 
         private bool bDAZSCImportShift
         {
             get { return _bDAZSCImportShift; }
-            set { _bDAZSCImportShift = value; Util.Export("bDAZSCImportShift", value); }
+            set { _bDAZSCImportShift = value; sctbDAZSCImportChar.Shift = value; Util.Export("bDAZSCImportShift", value); }
         }
 
         private bool bEnableDRPC
@@ -2205,23 +2211,6 @@ namespace Advanced_Library
             return false;
         }
 
-        private void MoveCategory(int Offset)
-        {
-            TreeNode n = tvSettings.SelectedNode;
-            if (n == null || n.Level == 0 || bCategoriesSorted)
-                return;
-
-            int i = n.Index + Offset;
-            TreeNode parent = n.Parent;
-            if (i < 0 || i >= parent.Nodes.Count)
-                return;
-
-            n.Remove();
-            parent.Nodes.Insert(i, n);
-            tvSettings.SelectedNode = n;
-            SaveXml();
-        }
-
         private void addCategory(object sender, EventArgs e)
         {
             MyTreeNode parent = (MyTreeNode)tvSettings.SelectedNode;
@@ -2519,268 +2508,900 @@ namespace Advanced_Library
 
         #region Tags, references and content collections (issue 5)
 
+        private ContainerImage ciTags = null;
+        private ReferencesForm referencesForm = null;
+
         private void TagsUpdate(ContainerImage Item)
         {
+            SavePendingTags();
+            ciTags = Item;
+            myTagAccessTree.Tags = GetItemTags(Item);
+            myTagAccessTree.Title = Item.PoserFileName;
+        }
+
+        private void SavePendingTags()
+        {
+            if (ciTags != null && myTagAccessTree.Changed)
+                SaveItemTags(ciTags, myTagAccessTree.Tags);
+        }
+
+        private string GetItemTags(ContainerImage Item)
+        {
+            string tags;
+            FileIndexFolder fif = FileIndex == null ? null : FileIndex.GetFileIndexFolder(Item.Path);
+            if (fif != null && fif.dFilenamesAndTags.TryGetValue(Item.PoserFileName, out tags))
+                return tags;
+            Hashtable ht = new Hashtable();
+            TagFunctions.TagsLoad(Item.Path, ref ht);
+            return ht[Item.PoserFileName] as string;
+        }
+
+        /// <summary>
+        /// Saves the tags of an item to filetags.txt in its folder and to the index
+        /// </summary>
+        private void SaveItemTags(ContainerImage Item, string Tags)
+        {
+            Hashtable ht = new Hashtable();
+            TagFunctions.TagsLoad(Item.Path, ref ht);
+            ht[Item.PoserFileName] = Tags;
+            TagFunctions.TagsSave(Item.Path, ref ht);
+            FileIndexFolder fif = FileIndex == null ? null : FileIndex.GetFileIndexFolder(Item.Path);
+            if (fif == null) return;
+            fif.SetFileTags(Item.PoserFileName, Tags);
+            Util.SaveFileIndex(FileIndex, true);
+            FileIndex.LastUpdated = File.GetLastWriteTimeUtc(Util.SettingsPath + Util.FileIndexFilename);
+        }
+
+        /// <summary>
+        /// Sets or removes the tag of a tag shortcut key on the selected item
+        /// </summary>
+        private void ToggleTagShortcut(Keys Key)
+        {
+            string tag = htTagShortcuts[Key] as string;
+            ContainerImage Item = milBrowser.SelectedItem;
+            if (tag == null || Item == null) return;
+            TagsUpdate(Item);
+            string tags = myTagAccessTree.Tags;
+            tags = tags.Contains("|" + tag + "|") ? tags.Replace("|" + tag + "|", "|") : tags + tag + "|";
+            SaveItemTags(Item, tags);
+            myTagAccessTree.Tags = tags;
+        }
+
+        /// <summary>
+        /// Copies content files with their thumbnails into a folder: the files of the selected library folder, or the selected item
+        /// </summary>
+        private void CopyToFolder(bool Library, string Folder)
+        {
+            List<string> files = new List<string>();
+            MyLibraryTreeNode node = (bSyncedLibrary ? tvLibrary : tvUSLibrary).SelectedNode as MyLibraryTreeNode;
+            if (Library && node != null)
+                files.AddRange(GetFolderFiles(node.Paths));
+            else if (!Library && milBrowser.SelectedItem != null)
+                files.Add(milBrowser.SelectedItem.PoserFileFullname);
+            CopyFiles(files, Folder);
+        }
+
+        private List<string> GetFolderFiles(IEnumerable<string> Folders)
+        {
+            List<string> files = new List<string>();
+            foreach (string folder in Folders)
+            {
+                Array poserFiles = GetPoserFiles(folder);
+                if (poserFiles != null)
+                    foreach (FileInfo fi in poserFiles)
+                        files.Add(fi.FullName);
+            }
+            return files;
+        }
+
+        private void CopyFiles(List<string> Files, string Folder)
+        {
+            Directory.CreateDirectory(Folder);
+            foreach (string file in Files)
+            {
+                File.Copy(file, Path.Combine(Folder, Path.GetFileName(file)), true);
+                foreach (string thumbnail in new string[] { ".png", ".rsr" })
+                {
+                    string image = Path.ChangeExtension(file, thumbnail);
+                    if (File.Exists(image))
+                        File.Copy(image, Path.Combine(Folder, Path.GetFileName(image)), true);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Every category becomes a subfolder holding the files of its folder references
+        /// </summary>
+        private void ExportCategories(TreeNodeCollection Categories, string Folder)
+        {
+            foreach (MyTreeNode category in Categories)
+            {
+                MyTreeNode content = category.referenceId >= 0 ? References.GetReference(category) : category;
+                if (category.Path != null || content == null) continue;
+                string folder = Path.Combine(Folder, category.Text);
+                List<string> paths = new List<string>();
+                foreach (MyTreeNode reference in content.Nodes)
+                    if (reference.Path != null)
+                        paths.Add(reference.Path);
+                CopyFiles(GetFolderFiles(paths), folder);
+                ExportCategories(content.Nodes, folder);
+            }
         }
 
         private void exportToCollectionToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (fbdContentCollection.ShowDialog(this) != DialogResult.OK) return;
+            this.Cursor = Cursors.WaitCursor;
+            ExportCategories(tvSettings.Nodes[0].Nodes, fbdContentCollection.SelectedPath);
+            this.Cursor = Cursors.Default;
         }
 
         private void savetofolderToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (milBrowser.SelectedItem != null && folderBrowserDialog1.ShowDialog(this) == DialogResult.OK)
+                CopyToFolder(false, folderBrowserDialog1.SelectedPath);
         }
 
         private void tsmiCopy2ContentCollectionLibrary_MouseDown(object sender, MouseEventArgs e)
         {
+            if (e.Button == MouseButtons.Right)
+                iDefaultActionLoad = Array.IndexOf(LoadItems, sender);
         }
 
         private void tsmiCopy2ContentCollection_Click(object sender, EventArgs e)
         {
+            if (fbdContentCollection.ShowDialog(this) == DialogResult.OK)
+                CopyToFolder(sender == tsmiCopy2ContentCollectionLibrary, fbdContentCollection.SelectedPath);
         }
 
         private void tsmiLoadViaContentCollection_Click(object sender, EventArgs e)
         {
+            if (fbdContentCollection.SelectedPath.Length > 0 || fbdContentCollection.ShowDialog(this) == DialogResult.OK)
+                CopyToFolder(false, fbdContentCollection.SelectedPath);
         }
 
         private void tsmiShowReferences_Click(object sender, EventArgs e)
         {
+            if (milBrowser.SelectedItem == null) return;
+            if (referencesForm == null)
+                referencesForm = new ReferencesForm();
+            referencesForm.ShowReferences(new FileInfo(milBrowser.SelectedItem.PoserFileFullname));
+            referencesForm.Show();
+            referencesForm.BringToFront();
         }
 
         #endregion
 
         #region Hand items to Poser (issue 6)
 
+        private bool bAutoConform = false;
+
         private void LoadWithApp(string Filename, string NodePath)
         {
+            ToolStripMenuItem tsmi = LoadItems[iDefaultActionLoad];
+            if (!tsmi.Enabled)
+                throw new Exception("\"" + tsmi.Text + "\" is not enabled.");
+            if (tsmi == tsmiLoadViaPRPC)
+                LoadViaPRPC(Filename, NodePath);
+            else if (tsmi == tsmiLoadPoser8)
+                LoadIntoPoser8(Filename, NodePath);
+            else if (tsmi == tsmiLoadDAZ)
+                LoadIntoDAZStudio(Filename);
+            else if (tsmi == tsmiLoadCarrara6)
+                LoadIntoCarrara6(Filename, Control.ModifierKeys);
+            else if (tsmi == tsmiLoadCarrara)
+                LoadIntoCarrara(Filename, LoadCarraraItems[iDefaultActionCarrara] == tsmiCarraraLoadCloth);
+            else if (tsmi == tsmiCopyToClipboard)
+                Clipboard.SetText(Filename);
+            else
+                tsmi.PerformClick();
+        }
+
+        /// <summary>
+        /// Makes the pressed Load entry the default of "Load" (or of "Carrara").
+        /// </summary>
+        private void SetDefaultLoadAction(object sender)
+        {
+            int i = Array.IndexOf(LoadCarraraItems, sender);
+            if (i >= 0)
+                iDefaultActionCarrara = i;
+            else if ((i = Array.IndexOf(LoadItems, sender)) >= 0)
+                iDefaultActionLoad = i;
+        }
+
+        private void LoadViaPRPC(string Filename, string NodePath)
+        {
+            SendToPRPC(Filename);
+        }
+
+        private void LoadIntoPoser8(string Filename, string NodePath)
+        {
+            SendToPRPC(Filename);
+            if (bAutoConform && Util.IsPoserGeometryFile(Filename))
+            {
+                if (bMorphScale)
+                    SendToPRPC(Path.Combine(Util.ResourcePath, "al_prepare_conformer.cm2"));
+                SendToPRPC(Path.Combine(Util.ResourcePath, "al_conform.cm2"));
+            }
+        }
+
+        /// <summary>
+        /// Hands a file (content file or script) to PRPC; when it cannot be reached, PRPCd is
+        /// started in Poser (bPRPCdAutorun) and the request sent once more.
+        /// </summary>
+        private void SendToPRPC(string Request)
+        {
+            for (int i = 0; ; i++)
+            {
+                try
+                {
+                    SendRpcRequest(iPrpcPort, Request);
+                    return;
+                }
+                catch (SocketException)
+                {
+                    if (i > 0 || !bPRPCdAutorun)
+                        throw new Exception("PRPC cannot be contacted (either because it is busy or not running).");
+                }
+                RunPRPCdScript();
+                System.Threading.Thread.Sleep(1000);
+            }
+        }
+
+        private bool SendToPRPCShowError(string Request)
+        {
+            try
+            {
+                SendToPRPC(Request);
+                return true;
+            }
+            catch (Exception ex)
+            {
+                SetStatusText(ex.Message);
+                return false;
+            }
         }
 
         private void RunPRPCdScript()
         {
+            if (!bPRPCdScriptByShortcut)
+            {
+                RunScriptInPoser(sPRPCdScriptPath);
+                return;
+            }
+            IntPtr hWnd = Util.GetPoserWindowHandle(this);
+            if (hWnd == IntPtr.Zero)
+                return;
+            SetForegroundWindow(hWnd);
+            Keys keys = tsmiPRPCdScriptExecution.ShortcutKeys;
+            SendKeys.SendWait(SendKeysShortcut(keys, (keys & Keys.Alt) != 0, (keys & Keys.Control) != 0, (keys & Keys.Shift) != 0));
+        }
+
+        /// <summary>
+        /// Runs the script through Poser's window: File > Run Python Script, then the path.
+        /// </summary>
+        private void RunScriptInPoser(string Filename)
+        {
+            IntPtr hWnd = Util.GetPoserWindowHandle(this);
+            if (hWnd == IntPtr.Zero)
+                return;
+            SetForegroundWindow(hWnd);
+            SendKeys.SendWait("%fr");
+            SendKeys.SendWait(SendKeysText(Filename) + "{ENTER}");
         }
 
         private void RunPythonScript(string Filename)
         {
+            if (bRunPythonViaPRPC)
+                SendToPRPCShowError(Filename);
+            else
+                RunScriptInPoser(Filename);
+        }
+
+        private void SaveToLibrary(string Item, string Call, string Extension)
+        {
+            TreeView tv = bSyncedLibrary ? tvLibrary : tvUSLibrary;
+            MyLibraryTreeNode node = tv.SelectedNode as MyLibraryTreeNode;
+            if (node == null || node.Paths.Count == 0)
+                return;
+            string script = Path.Combine(Util.ResourcePath, "al_save.py");
+            File.WriteAllText(script, "import poser, os\nscene = poser.Scene()\n" + Call + "(os.path.join(\"" + node.Paths[0].Replace("\\", "\\\\") + "\", " + Item + ".Name() + \"" + Extension + "\"))\n");
+            if (SendToPRPCShowError(script))
+                tvLibraries_AfterSelect(tv, new TreeViewEventArgs(node));
         }
 
         private void btnPRPCdScriptPath_Click(object sender, EventArgs e)
         {
+            openFileDialog1.FileName = sPRPCdScriptPath;
+            openFileDialog1.Filter = "Python Script (*.py)|*.py";
+            if (openFileDialog1.ShowDialog(this) == DialogResult.OK)
+                sPRPCdScriptPath = openFileDialog1.FileName;
         }
 
         private void btnPoserLocation_Click(object sender, EventArgs e)
         {
+            openFileDialog1.FileName = sPoserPath;
+            openFileDialog1.Filter = "Programs (*.exe)|*.exe|All files (*.*)|*.*";
+            if (openFileDialog1.ShowDialog(this) == DialogResult.OK)
+                sPoserPath = openFileDialog1.FileName;
         }
 
         private void loadAllDisplayedItemsToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            foreach (MyImagesContainer.FilenameNodepath fn in milBrowser.GetAllDisplayed())
+                milBrowser.LoadItem(fn.Filename, fn.Nodepath, LoadIntoPoser8);
         }
 
         private void tsbSaveCamera_Click(object sender, EventArgs e)
         {
+            SaveToLibrary("scene.CurrentCamera()", "scene.SaveLibraryCamera", ".cm2");
         }
 
         private void tsbSaveFace_Click(object sender, EventArgs e)
         {
+            SaveToLibrary("scene.CurrentFigure()", "scene.SaveLibraryFace", ".fc2");
         }
 
         private void tsbSaveFigure_Click(object sender, EventArgs e)
         {
+            SaveToLibrary("scene.CurrentFigure()", "scene.SaveLibraryFigure", ".cr2");
         }
 
         private void tsbSaveHair_Click(object sender, EventArgs e)
         {
+            SaveToLibrary("scene.CurrentActor()", "scene.SaveLibraryHair", ".hr2");
         }
 
         private void tsbSaveHand_Click(object sender, EventArgs e)
         {
+            SaveToLibrary("scene.CurrentFigure()", "scene.SaveLibraryHand", ".hd2");
         }
 
         private void tsbSaveLight_Click(object sender, EventArgs e)
         {
+            SaveToLibrary("scene.CurrentLight()", "scene.SaveLibraryLight", ".lt2");
         }
 
         private void tsbSaveMaterial_Click(object sender, EventArgs e)
         {
+            SaveToLibrary("scene.CurrentMaterial()", "scene.CurrentMaterial().SaveMaterialSet", ".mt5");
         }
 
         private void tsbSavePose_Click(object sender, EventArgs e)
         {
+            SaveToLibrary("scene.CurrentFigure()", "scene.SaveLibraryPose", ".pz2");
         }
 
         private void tsbSaveProp_Click(object sender, EventArgs e)
         {
+            SaveToLibrary("scene.CurrentActor()", "scene.SaveLibraryProp", ".pp2");
         }
 
         private void tsmiAutoMagnetize_Click(object sender, EventArgs e)
         {
+            bAutoMagnetize = !bAutoMagnetize;
         }
 
         private void tsmiLoadPoser8_Click(object sender, EventArgs e)
         {
+            if (milBrowser.SelectedItem != null)
+                milBrowser.LoadItem(milBrowser.SelectedItem.PoserFileFullname, milBrowser.SelectedItem.NodePath, LoadIntoPoser8);
         }
 
         private void tsmiLoadPoser8_MouseUp(object sender, MouseEventArgs e)
         {
+            SetDefaultLoadAction(sender);
         }
 
         private void tsmiLoadViaPRPC_Click(object sender, EventArgs e)
         {
+            if (milBrowser.SelectedItem != null)
+                milBrowser.LoadItem(milBrowser.SelectedItem.PoserFileFullname, milBrowser.SelectedItem.NodePath, LoadViaPRPC);
         }
 
         private void tsmiLoadViaPRPC_MouseUp(object sender, MouseEventArgs e)
         {
+            SetDefaultLoadAction(sender);
         }
 
         private void tsmiLoad_Click(object sender, EventArgs e)
         {
+            milBrowser.LoadSelected();
         }
 
         private void tsmiMorphScale_Click(object sender, EventArgs e)
         {
+            bMorphScale = !bMorphScale;
         }
 
         private void tsmiPRPCdScriptExecution_Click(object sender, EventArgs e)
         {
+            RunPRPCdScript();
         }
 
         private void tsmiPythonScriptExecution_Click(object sender, EventArgs e)
         {
+            openFileDialog1.FileName = "";
+            openFileDialog1.Filter = "Python Script (*.py)|*.py";
+            if (openFileDialog1.ShowDialog(this) == DialogResult.OK)
+                RunPythonScript(openFileDialog1.FileName);
         }
 
         private void tsmiStartAutoConform_Click(object sender, EventArgs e)
         {
+            if (SendToPRPCShowError(Path.Combine(Util.ResourcePath, "al_set_conform.cm2")))
+                bAutoConform = true;
         }
 
         private void tsmiStopAutoConform_Click(object sender, EventArgs e)
         {
+            if (SendToPRPCShowError(Path.Combine(Util.ResourcePath, "al_reset_conform.cm2")))
+                bAutoConform = false;
         }
 
         #endregion
 
         #region Hand items to DAZ Studio, Carrara, clipboard and folders (issue 7)
 
+        [DllImport("User32.dll")]
+        public static extern bool ScreenToClient(IntPtr hWnd, ref Point lpPoint);
+
+        private List<ToolStripItem> lTsmiPrograms = new List<ToolStripItem>();
+
+        private string[] RuntimeFolders
+        {
+            get { return new string[] { sRuntimeFolder1, sRuntimeFolder2, sRuntimeFolder3, sRuntimeFolder4 }; }
+        }
+
+        private bool[] RuntimeFolderShortCuts
+        {
+            get { return new bool[] { bRuntimeFolder1ShortCut, bRuntimeFolder2ShortCut, bRuntimeFolder3ShortCut, bRuntimeFolder4ShortCut }; }
+        }
+
+        /// <summary>
+        /// Sends one line to the DRPC/PRPC daemon on the local port and returns its answer line
+        /// </summary>
+        private string SendRpcRequest(ushort Port, string Request)
+        {
+            using (TcpClient client = new TcpClient("127.0.0.1", Port))
+            {
+                NetworkStream ns = client.GetStream();
+                byte[] line = Encoding.UTF8.GetBytes(Request + "\n");
+                ns.Write(line, 0, line.Length);
+                return new StreamReader(ns, Encoding.UTF8).ReadLine();
+            }
+        }
+
+        private IntPtr GetApplicationWindowHandle(string Application, string ProcessName)
+        {
+            IntPtr hWnd = IntPtr.Zero;
+            Process[] p = Process.GetProcessesByName(ProcessName);
+            if (p.Length > 0)
+                hWnd = p[0].MainWindowHandle;
+            if (hWnd == IntPtr.Zero)
+                MessageBox.Show(this, Application + " is not running.", Application + " not running", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            return hWnd;
+        }
+
+        private IntPtr ActivateApplication(string Application, string ProcessName)
+        {
+            IntPtr hWnd = GetApplicationWindowHandle(Application, ProcessName);
+            if (hWnd == IntPtr.Zero)
+                throw new InvalidOperationException(Application + " is not running.");
+            SetForegroundWindow(hWnd);
+            return hWnd;
+        }
+
+        private static string SendKeysShortcut(Keys Key, bool Alt, bool Ctrl, bool Shift)
+        {
+            Keys code = Key & Keys.KeyCode;
+            string key = (code >= Keys.A && code <= Keys.Z) ? code.ToString().ToLower() : (code >= Keys.D0 && code <= Keys.D9) ? ((int)(code - Keys.D0)).ToString() : "{" + code.ToString().ToUpper() + "}";
+            return (Ctrl ? "^" : "") + (Alt ? "%" : "") + (Shift ? "+" : "") + key;
+        }
+
+        private static string SendKeysText(string Text)
+        {
+            return Regex.Replace(Text, @"[+^%~(){}\[\]]", "{$0}");
+        }
+
+        private static void ClickAt(IntPtr hWnd, Point p)
+        {
+            int lParam = (p.Y << 16) | (p.X & 0xFFFF);
+            SendMessage(hWnd, 0x0201, 1, lParam);   // WM_LBUTTONDOWN, MK_LBUTTON
+            SendMessage(hWnd, 0x0202, 0, lParam);   // WM_LBUTTONUP
+        }
+
+        private static bool IsPoseFile(string Filename)
+        {
+            string ext = Path.GetExtension(Filename).ToLower();
+            return ext == ".pz2" || ext == ".p2z";
+        }
+
+        /// <summary>
+        /// Carrara's window is brought to front, the user points at the button and presses Enter;
+        /// the point is kept in the window's client coordinates
+        /// </summary>
+        private bool GetCarraraButtonLocation(string Button, ref Point Location)
+        {
+            IntPtr hWnd = GetApplicationWindowHandle("Carrara", "Carrara");
+            if (hWnd == IntPtr.Zero)
+                return false;
+            SetForegroundWindow(hWnd);
+            MessageBox.Show("Place the mouse pointer over the \"" + Button + "\" button in Carrara and press Enter.", "Set button location", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            Point p = Cursor.Position;
+            ScreenToClient(hWnd, ref p);
+            Location = p;
+            return true;
+        }
+
+        private void LoadIntoDAZStudio(string Filename)
+        {
+            if (bEnableDRPC)
+            {
+                SendRpcRequest(iDrpcPort, Filename);
+                return;
+            }
+            ActivateApplication("DAZ Studio", "DAZStudio");
+            SendKeys.SendWait(SendKeysShortcut(kDAZSCImportChar, bDAZSCImportAlt, bDAZSCImportCtrl, bDAZSCImportShift));
+            SendKeys.SendWait(SendKeysText(Filename) + "{ENTER}");
+        }
+
+        private void LoadIntoCarrara(string Filename, bool Cloth)
+        {
+            IntPtr hWnd = ActivateApplication("Carrara", "Carrara");
+            if (Cloth || (bCarraraImportPose && IsPoseFile(Filename)))
+                ClickAt(hWnd, pCarraraPoseButton);
+            else
+                SendKeys.SendWait(SendKeysShortcut(kCarraraSCImportChar, bCarraraSCImportAlt, bCarraraSCImportCtrl, bCarraraSCImportShift));
+            SendKeys.SendWait(SendKeysText(Filename) + "{ENTER}");
+        }
+
+        /// <summary>
+        /// Index of the enabled Carrara 6 import type whose modifier keys are held: 0-2 "File->Import"
+        /// (auto confirmed, with runtime select, with import dialog), 3 button import, 4 button import
+        /// using "Clip" for poses; -1 when none fits
+        /// </summary>
+        private int Carrara6ImportType(Keys Modifiers)
+        {
+            bool[] enabled = { bCarrara6ImportFileType1, bCarrara6ImportFileType2, bCarrara6ImportFileType3, bCarrara6ImportButtonRegular, bCarrara6ImportButtonClip };
+            Keys[] keys = { kCarrara6ImportFileType1, kCarrara6ImportFileType2, kCarrara6ImportFileType3, kCarrara6ImportButtonRegular, kCarrara6ImportButtonClip };
+            for (int i = 0; i < enabled.Length; i++)
+                if (enabled[i] && keys[i] == Modifiers)
+                    return i;
+            return -1;
+        }
+
+        private void LoadIntoCarrara6(string Filename, Keys Modifiers)
+        {
+            int type = Carrara6ImportType(Modifiers);
+            if (type < 0)
+                throw new InvalidOperationException("No Carrara 6 import type is set for these modifier keys.");
+            IntPtr hWnd = ActivateApplication("Carrara", "Carrara");
+            if (type < 3)
+                SendKeys.SendWait(SendKeysShortcut(kCarrara6ImportShortcut, (kCarrara6ImportShortcut & Keys.Alt) != 0, (kCarrara6ImportShortcut & Keys.Control) != 0, (kCarrara6ImportShortcut & Keys.Shift) != 0));
+            else
+                ClickAt(hWnd, pCarrara6ButtonLocation);
+            SendKeys.SendWait(SendKeysText(Filename) + "{ENTER}");
+            if (type == 0)
+                SendKeys.SendWait("{ENTER}");
+            else if (type == 4 && IsPoseFile(Filename))
+                SendKeys.SendWait("%c");
+        }
+
+        private void CopyToRuntimeFolder(int Folder, string Filename)
+        {
+            string dir = RuntimeFolders[Folder];
+            if (string.IsNullOrEmpty(dir))
+                throw new InvalidOperationException("Folder " + (Folder + 1) + " is not set.");
+            if (RuntimeFolderShortCuts[Folder])
+            {
+                Util.CreateShortcut(shell, dir, Path.GetFileName(Filename), Path.GetDirectoryName(Filename), Path.GetFileName(Filename));
+                return;
+            }
+            foreach (string f in new string[] { Filename, Path.ChangeExtension(Filename, ".png"), Path.ChangeExtension(Filename, ".rsr") })
+                if (File.Exists(f))
+                    File.Copy(f, Path.Combine(dir, Path.GetFileName(f)), true);
+        }
+
+        /// <summary>
+        /// Deletes the files in the runtime folder; its subfolders stay
+        /// </summary>
+        private void ClearRuntimeFolder(int Folder)
+        {
+            string dir = RuntimeFolders[Folder];
+            if (string.IsNullOrEmpty(dir) || !Directory.Exists(dir))
+                return;
+            foreach (string f in Directory.GetFiles(dir))
+                File.Delete(f);
+        }
+
+        private void AskClearRuntimeFolders(params int[] Folders)
+        {
+            List<string> dirs = new List<string>();
+            foreach (int i in Folders)
+                if (!string.IsNullOrEmpty(RuntimeFolders[i]))
+                    dirs.Add(RuntimeFolders[i]);
+            if (dirs.Count == 0)
+                return;
+            if (MessageBox.Show(this, "Delete all files in\n" + string.Join("\n", dirs.ToArray()) + " ?", "Clear Folders", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+                return;
+            foreach (int i in Folders)
+                ClearRuntimeFolder(i);
+        }
+
+        private string SelectRuntimeFolder(string Folder)
+        {
+            FolderBrowserDialog fbd = new FolderBrowserDialog();
+            fbd.SelectedPath = Folder;
+            return fbd.ShowDialog(this) == DialogResult.OK ? fbd.SelectedPath : Folder;
+        }
+
+        /// <summary>
+        /// Load entries and the entries for one item are enabled only with a selected item
+        /// </summary>
+        private void EnableItemEntries(bool Enable)
+        {
+            CheckLoadApplication();
+            tsmiLoad.Enabled &= Enable;
+            tsmiShowReferences.Enabled = tsmiExploreFolder.Enabled = Enable;
+        }
+
+        private void OpenWithProgram_Click(object sender, EventArgs e)
+        {
+            if (milBrowser.SelectedItem != null)
+                Process.Start((string)((ToolStripItem)sender).Tag, "\"" + milBrowser.SelectedItem.PoserFileFullname + "\"");
+        }
+
         private void ProgramsForFileType_OnOpening(object sender, EventArgs e)
         {
+            ToolStripMenuItem menu = (ToolStripMenuItem)sender;
+            int pos = menu.DropDownItems.IndexOf(tssMore);
+            if (pos < 0)
+                return;
+            foreach (ToolStripItem tsi in lTsmiPrograms)
+                menu.DropDownItems.Remove(tsi);
+            lTsmiPrograms.Clear();
+            ContainerImage Item = milBrowser.SelectedItem;
+            RegistryKey list = Item == null ? null : Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Explorer\FileExts\" + Item.PoserFileExtension + @"\OpenWithList");
+            if (list != null)
+            {
+                foreach (string value in list.GetValueNames())
+                {
+                    string exe = value == "MRUList" ? null : list.GetValue(value) as string;
+                    if (exe == null)
+                        continue;
+                    ToolStripMenuItem tsmi = new ToolStripMenuItem(Path.GetFileNameWithoutExtension(exe), null, OpenWithProgram_Click);
+                    tsmi.Tag = exe;
+                    menu.DropDownItems.Insert(++pos, tsmi);
+                    lTsmiPrograms.Add(tsmi);
+                }
+                list.Close();
+            }
+            tssMore.Visible = lTsmiPrograms.Count > 0;
         }
 
         private void btCarrara6ImportButton_Click(object sender, EventArgs e)
         {
+            Point p = pCarrara6ButtonLocation;
+            if (GetCarraraButtonLocation("Preset (Pose, Material)", ref p))
+                pCarrara6ButtonLocation = p;
         }
 
         private void btCarraraImportButton_Click(object sender, EventArgs e)
         {
+            Point p = pCarraraPoseButton;
+            if (GetCarraraButtonLocation("Import Pose", ref p))
+                pCarraraPoseButton = p;
         }
 
         private void btnRuntimeFolder1_Click(object sender, EventArgs e)
         {
+            tbRuntimeFolder1.Text = SelectRuntimeFolder(tbRuntimeFolder1.Text);
         }
 
         private void btnRuntimeFolder2_Click(object sender, EventArgs e)
         {
+            tbRuntimeFolder2.Text = SelectRuntimeFolder(tbRuntimeFolder2.Text);
         }
 
         private void btnRuntimeFolder3_Click(object sender, EventArgs e)
         {
+            tbRuntimeFolder3.Text = SelectRuntimeFolder(tbRuntimeFolder3.Text);
         }
 
         private void btnRuntimeFolder4_Click(object sender, EventArgs e)
         {
+            tbRuntimeFolder4.Text = SelectRuntimeFolder(tbRuntimeFolder4.Text);
         }
 
         private void cmBrowserLibrary_Closed(object sender, ToolStripDropDownClosedEventArgs e)
         {
+            // keyboard shortcuts reach enabled entries only
+            EnableItemEntries(true);
         }
 
         private void cmBrowser_Opening(object sender, System.ComponentModel.CancelEventArgs e)
         {
+            EnableItemEntries(milBrowser.SelectedItem != null);
+            ToolStripMenuItem[] ClearItems = { tsmiClearFolder1, tsmiClearFolder2, tsmiClearFolder3, tsmiClearFolder4 };
+            tsmiCopyToRuntimeFolder.DropDownItems.Clear();
+            for (int i = 0; i < ClearItems.Length; i++)
+            {
+                string dir = RuntimeFolders[i];
+                ClearItems[i].Enabled = !string.IsNullOrEmpty(dir);
+                ClearItems[i].Text = ClearItems[i].Enabled ? "Clear " + dir : (string)ClearItems[i].Tag;
+                if (ClearItems[i].Enabled)
+                    tsmiCopyToRuntimeFolder.DropDownItems.Add(dir, null, tsmiCopyToRuntimeFolder_Click).Tag = i;
+            }
         }
 
         private void setPresetPoseMaterialButtonLocationToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            btCarrara6ImportButton_Click(sender, e);
         }
 
         private void tsmiCararaSetPoseButton_Click(object sender, EventArgs e)
         {
+            btCarraraImportButton_Click(sender, e);
         }
 
         private void tsmiCarraraLoadCloth_Click(object sender, EventArgs e)
         {
+            if (milBrowser.SelectedItem == null)
+                return;
+            try
+            {
+                LoadIntoCarrara(milBrowser.SelectedItem.PoserFileFullname, true);
+            }
+            catch (Exception ex)
+            {
+                SetStatusText(ex.Message);
+            }
         }
 
         private void tsmiCarraraLoadCloth_MouseUp(object sender, MouseEventArgs e)
         {
+            if (e.Button == MouseButtons.Right)
+                SetDefaultLoadAction(sender);
         }
 
         private void tsmiCarraraLoadImport_Click(object sender, EventArgs e)
         {
+            if (milBrowser.SelectedItem == null)
+                return;
+            try
+            {
+                LoadIntoCarrara(milBrowser.SelectedItem.PoserFileFullname, false);
+            }
+            catch (Exception ex)
+            {
+                SetStatusText(ex.Message);
+            }
         }
 
         private void tsmiCarraraLoadImport_MouseUp(object sender, MouseEventArgs e)
         {
+            if (e.Button == MouseButtons.Right)
+                SetDefaultLoadAction(sender);
         }
 
         private void tsmiClearFolder1_Click(object sender, EventArgs e)
         {
+            AskClearRuntimeFolders(0);
         }
 
         private void tsmiClearFolder2_Click(object sender, EventArgs e)
         {
+            AskClearRuntimeFolders(1);
         }
 
         private void tsmiClearFolder3_Click(object sender, EventArgs e)
         {
+            AskClearRuntimeFolders(2);
         }
 
         private void tsmiClearFolder4_Click(object sender, EventArgs e)
         {
+            AskClearRuntimeFolders(3);
         }
 
         private void tsmiClearFolders_Click(object sender, EventArgs e)
         {
+            AskClearRuntimeFolders(0, 1, 2, 3);
         }
 
         private void tsmiCopyToClipboard_Click(object sender, EventArgs e)
         {
+            if (milBrowser.SelectedItem != null)
+                Clipboard.SetText(milBrowser.SelectedItem.PoserFileFullname);
         }
 
         private void tsmiCopyToClipboard_MouseUp(object sender, MouseEventArgs e)
         {
+            if (e.Button == MouseButtons.Right)
+                SetDefaultLoadAction(sender);
         }
 
         private void tsmiCopyToRuntimeFolder_Click(object sender, EventArgs e)
         {
+            if (milBrowser.SelectedItem == null)
+                return;
+            // the entry itself copies to the first folder that is set
+            object folder = ((ToolStripItem)sender).Tag;
+            int i = folder is int ? (int)folder : Array.FindIndex(RuntimeFolders, delegate(string dir) { return !string.IsNullOrEmpty(dir); });
+            try
+            {
+                CopyToRuntimeFolder(Math.Max(i, 0), milBrowser.SelectedItem.PoserFileFullname);
+            }
+            catch (Exception ex)
+            {
+                SetStatusText(ex.Message);
+            }
         }
 
         private void tsmiCopyToRuntimeFolder_MouseUp(object sender, MouseEventArgs e)
         {
+            if (e.Button == MouseButtons.Right)
+                SetDefaultLoadAction(sender);
         }
 
         private void tsmiExploreFolder_Click(object sender, EventArgs e)
         {
+            if (milBrowser.SelectedItem != null)
+                Util.OpenWindowsExplorer(milBrowser.SelectedItem.Path);
         }
 
         private void tsmiLoadCarrara6_Click(object sender, EventArgs e)
         {
+            if (milBrowser.SelectedItem == null)
+                return;
+            try
+            {
+                LoadIntoCarrara6(milBrowser.SelectedItem.PoserFileFullname, Control.ModifierKeys);
+            }
+            catch (Exception ex)
+            {
+                SetStatusText(ex.Message);
+            }
         }
 
         private void tsmiLoadCarrara6_MouseUp(object sender, MouseEventArgs e)
         {
+            if (e.Button == MouseButtons.Right)
+                SetDefaultLoadAction(sender);
         }
 
         private void tsmiLoadCarrara_Click(object sender, EventArgs e)
         {
+            // the entry itself runs the default Carrara action
+            if (LoadCarraraItems[iDefaultActionCarrara].Enabled)
+                LoadCarraraItems[iDefaultActionCarrara].PerformClick();
         }
 
         private void tsmiLoadCarrara_MouseUp(object sender, MouseEventArgs e)
         {
+            if (e.Button == MouseButtons.Right)
+                SetDefaultLoadAction(sender);
         }
 
         private void tsmiLoadDAZ_Click(object sender, EventArgs e)
         {
+            if (milBrowser.SelectedItem == null)
+                return;
+            try
+            {
+                LoadIntoDAZStudio(milBrowser.SelectedItem.PoserFileFullname);
+            }
+            catch (Exception ex)
+            {
+                SetStatusText(ex.Message);
+            }
         }
 
         private void tsmiLoadDAZ_MouseUp(object sender, MouseEventArgs e)
         {
+            if (e.Button == MouseButtons.Right)
+                SetDefaultLoadAction(sender);
         }
 
         #endregion
@@ -3075,11 +3696,17 @@ namespace Advanced_Library
         private void sctbCarraraSCImportChar_Leave(object sender, EventArgs e)
         {
             kCarraraSCImportChar = sctbCarraraSCImportChar.Keys;
+            bCarraraSCImportAlt = sctbCarraraSCImportChar.Alt;
+            bCarraraSCImportCtrl = sctbCarraraSCImportChar.Ctrl;
+            bCarraraSCImportShift = sctbCarraraSCImportChar.Shift;
         }
 
         private void sctbDAZSCImportChar_Leave(object sender, EventArgs e)
         {
             kDAZSCImportChar = sctbDAZSCImportChar.Keys;
+            bDAZSCImportAlt = sctbDAZSCImportChar.Alt;
+            bDAZSCImportCtrl = sctbDAZSCImportChar.Ctrl;
+            bDAZSCImportShift = sctbDAZSCImportChar.Shift;
         }
 
         private void tbPoserContentCollectionVersion_TextChanged(object sender, EventArgs e)
@@ -3144,28 +3771,64 @@ namespace Advanced_Library
 
         private void tsmiUseQueue_Click(object sender, EventArgs e)
         {
-            bUseQueue = tsmiUseQueue.Checked;
+            bUseQueue = !bUseQueue;
         }
 
         #endregion
 
         #region Settings pages, shortcuts and window (issue 8)
 
+        private bool bCollapsed = false;
+
         private void ArrangeLayout()
         {
+            if (LeftControls.Count == 0)
+            {
+                foreach (Control c in splitContainer1.Panel1.Controls)
+                    LeftControls.Add(c);
+                foreach (Control c in splitContainer1.Panel2.Controls)
+                    RightControls.Add(c);
+            }
+            bool bLibraryFirst = iLibraryDisplayLayout == 0 || iLibraryDisplayLayout == 2;
+            splitContainer1.Orientation = iLibraryDisplayLayout < 2 ? Orientation.Vertical : Orientation.Horizontal;
+            splitContainer1.FixedPanel = bLibraryFirst ? FixedPanel.Panel1 : FixedPanel.Panel2;
+            MoveControls(LeftControls, bLibraryFirst ? splitContainer1.Panel1 : splitContainer1.Panel2);
+            MoveControls(RightControls, bLibraryFirst ? splitContainer1.Panel2 : splitContainer1.Panel1);
+            if (arbLibraryTaglistLayout == null)
+                return;
+            bLibraryFirst = iLibraryTaglistLayout != 2 && iLibraryTaglistLayout != 4;
+            splitContainer2.Panel2Collapsed = iLibraryTaglistLayout == 0;
+            splitContainer2.Orientation = iLibraryTaglistLayout < 3 ? Orientation.Vertical : Orientation.Horizontal;
+            MoveControls(new List<Control> { plContainerLibraries }, bLibraryFirst ? splitContainer2.Panel1 : splitContainer2.Panel2);
+            MoveControls(new List<Control> { plContainerTags }, bLibraryFirst ? splitContainer2.Panel2 : splitContainer2.Panel1);
+        }
+
+        private void MoveControls(List<Control> Moved, Control Target)
+        {
+            foreach (Control c in Moved)
+                Target.Controls.Add(c);
         }
 
         private void Form1_Activated(object sender, EventArgs e)
         {
+            if (!bCollapsed)
+                return;
+            Size = sizeWindowsize;
+            bCollapsed = false;
         }
 
         private void Form1_Deactivate(object sender, EventArgs e)
         {
+            if (!bCollapseOnLostFocus || bCollapsed || WindowState != FormWindowState.Normal)
+                return;
+            bCollapsed = true;
+            Size = new Size(Width, Height - ClientSize.Height);
         }
 
         private void Form1_FormClosing(object sender, FormClosingEventArgs e)
         {
             notifyIcon1.Visible = false;
+            SavePendingTags();
             if (IsChildForm) return;
             Util.Export("sizeAppFormSize", sizeWindowsize);
             Util.Export("pointAppFormLocation", pointWindowlocation);
@@ -3174,182 +3837,391 @@ namespace Advanced_Library
 
         private void Form1_KeyPress(object sender, KeyPressEventArgs e)
         {
+            // shortcut keys must not reach the trees' incremental search; Form1_KeyUp and milBrowser_KeyUp run them
+            Keys key = (Keys)char.ToUpper(e.KeyChar);
+            e.Handled = htKeyboardShortcuts.ContainsKey(key) || htPythonShortcuts.ContainsKey(key) || htTagShortcuts.ContainsKey(key);
         }
 
         private void Form1_KeyUp(object sender, KeyEventArgs e)
         {
-        }
-
-        private void Form1_LocationChanged(object sender, EventArgs e)
-        {
-        }
-
-        private void Form1_Move(object sender, EventArgs e)
-        {
-        }
-
-        private void Form1_SizeChanged(object sender, EventArgs e)
-        {
-        }
-
-        private void LibraryDisplayLayoutChanged(object sender, EventArgs e)
-        {
-        }
-
-        private void LibraryTaglistLayoutChanged(object sender, EventArgs e)
-        {
-        }
-
-        private void btColorCamera_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void btColorCharacter_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void btColorContentAreaBackground_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void btColorFace_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void btColorHair_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void btColorHand_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void btColorImage_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void btColorLights_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void btColorMaterials_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void btColorPose_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void btColorProps_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void btColorScene_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void btColorSelection_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void btColorStudio_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void btColorUserDefined_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void btFileExtensionAdd_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void btFileExtensionRemove_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void btnColorDisplayBackground_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void btnColorDisplayFont_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void btnColorTreesBackground_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void btnColorTrees_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void btnConfigPathChangeToDefault_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void btnConfigPathChange_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void btnConfigPathExplore_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void btnFontDisplay_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void btnFontTrees_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void btnKeyboadShortcutApply_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void btnStartBackgroundIndexer_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void btnStartInstallationHelper_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void cbAutostartBackgroundIndexer_CheckedChanged(object sender, EventArgs e)
-        {
-        }
-
-        private void cbFolderEntryForBackgroundIndexer_CheckedChanged(object sender, EventArgs e)
-        {
+            e.Handled = RunShortcut((Control)sender, e.KeyData);
         }
 
         private void milBrowser_KeyUp(object sender, KeyEventArgs e)
         {
+            e.Handled = RunShortcut((Control)sender, e.KeyData);
         }
 
-        private void notifyIcon1_Click(object sender, EventArgs e)
+        private bool RunShortcut(Control Source, Keys Key)
         {
+            string name = (string)htKeyboardShortcuts[Key];
+            if (name != null)
+            {
+                // entries of the focused control's own context menu already ran through their ShortcutKeys
+                if (Source.ContextMenuStrip == null || Source.ContextMenuStrip.Items.Find(name, true).Length == 0)
+                {
+                    ToolStripMenuItem tsmi = FindMenuItem(name);
+                    if (tsmi != null)
+                        tsmi.PerformClick();
+                }
+                return true;
+            }
+            string script = (string)htPythonShortcuts[Key];
+            if (script != null)
+            {
+                RunPythonScript(script);
+                return true;
+            }
+            if (!htTagShortcuts.ContainsKey(Key))
+                return false;
+            ToggleTagShortcut(Key);
+            return true;
         }
 
-        private void notifyIcon1_DoubleClick(object sender, EventArgs e)
+        private ToolStripMenuItem FindMenuItem(string Name)
         {
+            if (Name == null)
+                return null;
+            foreach (ContextMenuStrip cm in new ContextMenuStrip[] { cmBrowser, cmLibrary })
+            {
+                ToolStripItem[] found = cm.Items.Find(Name, true);
+                if (found.Length > 0)
+                    return found[0] as ToolStripMenuItem;
+            }
+            return null;
+        }
+
+        private void Form1_LocationChanged(object sender, EventArgs e)
+        {
+            if (WindowState == FormWindowState.Normal)
+                pointWindowlocation = Location;
+        }
+
+        private void Form1_Move(object sender, EventArgs e)
+        {
+            Form1_LocationChanged(sender, e);
+        }
+
+        private void Form1_SizeChanged(object sender, EventArgs e)
+        {
+            if (WindowState == FormWindowState.Normal && !bCollapsed)
+                sizeWindowsize = Size;
+            if (WindowState != FormWindowState.Minimized)
+                wsLast = WindowState;
+            else if (bShowInTrayOnly)
+                Hide();
+        }
+
+        private void LibraryDisplayLayoutChanged(object sender, EventArgs e)
+        {
+            if (arbLibraryDisplayLayout != null && ((RadioButton)sender).Checked)
+                iLibraryDisplayLayout = Array.IndexOf(arbLibraryDisplayLayout, sender);
+        }
+
+        private void LibraryTaglistLayoutChanged(object sender, EventArgs e)
+        {
+            if (arbLibraryTaglistLayout != null && ((RadioButton)sender).Checked)
+                iLibraryTaglistLayout = Array.IndexOf(arbLibraryTaglistLayout, sender);
+        }
+
+        private Color PickColor(Color c)
+        {
+            colorDialog1.Color = c;
+            return colorDialog1.ShowDialog(this) == DialogResult.OK ? colorDialog1.Color : c;
+        }
+
+        private Font PickFont(Font f)
+        {
+            if (f != null)
+                fontDialog1.Font = f;
+            return fontDialog1.ShowDialog(this) == DialogResult.OK ? fontDialog1.Font : f;
+        }
+
+        private void btColorCamera_Click(object sender, EventArgs e)
+        {
+            cCamera = PickColor(cCamera);
+        }
+
+        private void btColorCharacter_Click(object sender, EventArgs e)
+        {
+            cCharacter = PickColor(cCharacter);
+        }
+
+        private void btColorContentAreaBackground_Click(object sender, EventArgs e)
+        {
+            cContentAreaBackground = PickColor(cContentAreaBackground);
+        }
+
+        private void btColorFace_Click(object sender, EventArgs e)
+        {
+            cFace = PickColor(cFace);
+        }
+
+        private void btColorHair_Click(object sender, EventArgs e)
+        {
+            cHair = PickColor(cHair);
+        }
+
+        private void btColorHand_Click(object sender, EventArgs e)
+        {
+            cHand = PickColor(cHand);
+        }
+
+        private void btColorImage_Click(object sender, EventArgs e)
+        {
+            cImage = PickColor(cImage);
+        }
+
+        private void btColorLights_Click(object sender, EventArgs e)
+        {
+            cLight = PickColor(cLight);
+        }
+
+        private void btColorMaterials_Click(object sender, EventArgs e)
+        {
+            cMaterial = PickColor(cMaterial);
+        }
+
+        private void btColorPose_Click(object sender, EventArgs e)
+        {
+            cPose = PickColor(cPose);
+        }
+
+        private void btColorProps_Click(object sender, EventArgs e)
+        {
+            cProp = PickColor(cProp);
+        }
+
+        private void btColorScene_Click(object sender, EventArgs e)
+        {
+            cScene = PickColor(cScene);
+        }
+
+        private void btColorSelection_Click(object sender, EventArgs e)
+        {
+            cSelectedImage = PickColor(cSelectedImage);
+        }
+
+        private void btColorStudio_Click(object sender, EventArgs e)
+        {
+            cStudio = PickColor(cStudio);
+        }
+
+        private void btColorUserDefined_Click(object sender, EventArgs e)
+        {
+            cUserDefined = PickColor(cUserDefined);
+        }
+
+        private void btFileExtensionAdd_Click(object sender, EventArgs e)
+        {
+            string ext = tbUserDefinedExtensions.Text.Trim().TrimStart('.').ToLower();
+            if (ext.Length == 0 || lbUserDefinedExtensions.Items.Contains(ext))
+                return;
+            lbUserDefinedExtensions.Items.Add(ext);
+            alPoserFiles.Add("." + ext);
+            alBorderColor.Add(cUserDefined);
+            milBrowser.AddExtension("." + ext, true);
+            tbUserDefinedExtensions.Text = "";
+            SaveUserDefinedExtensions();
+        }
+
+        private void btFileExtensionRemove_Click(object sender, EventArgs e)
+        {
+            string ext = (string)lbUserDefinedExtensions.SelectedItem;
+            if (ext == null)
+                return;
+            lbUserDefinedExtensions.Items.Remove(ext);
+            int i = alPoserFiles.IndexOf("." + ext);
+            if (i >= 0)
+            {
+                alPoserFiles.RemoveAt(i);
+                alBorderColor.RemoveAt(i);
+            }
+            milBrowser.RemoveExtension("." + ext, true);
+            SaveUserDefinedExtensions();
+        }
+
+        private void SaveUserDefinedExtensions()
+        {
+            List<string> l = new List<string>();
+            foreach (string ext in lbUserDefinedExtensions.Items)
+                l.Add(ext);
+            Util.Export("sUserDefinedExtensions", string.Join(Path.PathSeparator.ToString(), l.ToArray()));
+        }
+
+        private void btnColorDisplayBackground_Click(object sender, EventArgs e)
+        {
+            cDisplayBackground = PickColor(cDisplayBackground);
+        }
+
+        private void btnColorDisplayFont_Click(object sender, EventArgs e)
+        {
+            cDisplayFont = PickColor(cDisplayFont);
+        }
+
+        private void btnColorTreesBackground_Click(object sender, EventArgs e)
+        {
+            cTreesBackground = PickColor(cTreesBackground);
+        }
+
+        private void btnColorTrees_Click(object sender, EventArgs e)
+        {
+            cTrees = PickColor(cTrees);
+        }
+
+        private void btnConfigPathChangeToDefault_Click(object sender, EventArgs e)
+        {
+            Util.SettingsPath = "";
+            ConfigPathChanged();
+        }
+
+        private void btnConfigPathChange_Click(object sender, EventArgs e)
+        {
+            folderBrowserDialog1.SelectedPath = Util.SettingsPath;
+            if (folderBrowserDialog1.ShowDialog(this) != DialogResult.OK || folderBrowserDialog1.SelectedPath.Length == 0)
+                return;
+            string path = folderBrowserDialog1.SelectedPath;
+            Util.SettingsPath = path.EndsWith(Path.DirectorySeparatorChar.ToString()) ? path : path + Path.DirectorySeparatorChar;
+            ConfigPathChanged();
+        }
+
+        private void ConfigPathChanged()
+        {
+            tbConfigurationFiles.Text = Util.SettingsPath;
+            MessageBox.Show("Please restart Advanced Library to use the configuration folder " + Util.SettingsPath + ".", "Restart needed", MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+
+        private void btnConfigPathExplore_Click(object sender, EventArgs e)
+        {
+            Util.OpenWindowsExplorer(Util.SettingsPath);
+        }
+
+        private void btnFontDisplay_Click(object sender, EventArgs e)
+        {
+            fntDisplay = PickFont(fntDisplay);
+        }
+
+        private void btnFontTrees_Click(object sender, EventArgs e)
+        {
+            fntTrees = PickFont(fntTrees);
+        }
+
+        private void btnKeyboadShortcutApply_Click(object sender, EventArgs e)
+        {
+            MyShortcutTreeNode node = tvKeyboardShortcuts.SelectedNode as MyShortcutTreeNode;
+            Keys key = sctbKeyboardShortcutNew.Keys;
+            if (node == null || node.tsmi == null || key == Keys.None)
+                return;
+            ToolStripMenuItem owner = FindMenuItem((string)htKeyboardShortcuts[key]);
+            if (owner != null)
+            {
+                owner.ShortcutKeys = Keys.None;
+                foreach (TreeNode tn in tvKeyboardShortcuts.Nodes.Find("msct" + owner.Name, true))
+                    ((MyShortcutTreeNode)tn).Keys = Keys.None;
+            }
+            htKeyboardShortcuts.Remove(node.Keys);
+            htKeyboardShortcuts[key] = node.tsmi.Name;
+            node.tsmi.ShortcutKeys = node.Keys = key;
+            sctbKeyboardShortcutCurrent.Keys = key;
+            sctbKeyboardShortcutNew.Keys = Keys.None;
+            btnKeyboadShortcutApply.Enabled = false;
+            lblKeyboadShortcutAlreadyAssigned.Text = "";
+            SaveKeyboardShortcuts();
         }
 
         private void sctbKeyboardShortcutNew_OnTextChanged()
         {
+            Keys key = sctbKeyboardShortcutNew.Keys;
+            ToolStripMenuItem owner = FindMenuItem((string)htKeyboardShortcuts[key]);
+            object other = owner != null ? owner.Text : htPythonShortcuts[key] ?? htTagShortcuts[key];
+            lblKeyboadShortcutAlreadyAssigned.Text = other == null ? "" : "Already assigned to: " + other;
+            btnKeyboadShortcutApply.Enabled = key != Keys.None;
+        }
+
+        private void tvKeyboardShortcuts_AfterSelect(object sender, TreeViewEventArgs e)
+        {
+            MyShortcutTreeNode node = e.Node as MyShortcutTreeNode;
+            bool bAssignable = node != null && node.tsmi != null && !node.IsSeparator && !node.HasSubitems;
+            sctbKeyboardShortcutCurrent.Keys = bAssignable ? node.Keys : Keys.None;
+            sctbKeyboardShortcutNew.Keys = Keys.None;
+            sctbKeyboardShortcutNew.Enabled = bAssignable;
+            btnKeyboadShortcutApply.Enabled = false;
+            lblKeyboadShortcutAlreadyAssigned.Text = "";
+        }
+
+        private void btnStartBackgroundIndexer_Click(object sender, EventArgs e)
+        {
+            System.Diagnostics.Process.Start(Application.ExecutablePath, "-fileindexer");
+        }
+
+        private void btnStartInstallationHelper_Click(object sender, EventArgs e)
+        {
+            System.Diagnostics.Process.Start(Application.ExecutablePath, "-installhelper");
+        }
+
+        private void cbAutostartBackgroundIndexer_CheckedChanged(object sender, EventArgs e)
+        {
+            bAutostartBackgroundIndexer = cbAutostartBackgroundIndexer.Checked;
+            SetIndexerShortcut(Environment.GetFolderPath(Environment.SpecialFolder.Startup), bAutostartBackgroundIndexer);
+        }
+
+        private void cbFolderEntryForBackgroundIndexer_CheckedChanged(object sender, EventArgs e)
+        {
+            bFolderEntryForBackgroundIndexer = cbFolderEntryForBackgroundIndexer.Checked;
+            string programs = Environment.GetFolderPath(Environment.SpecialFolder.Programs);
+            SetIndexerShortcut(programs.Length == 0 ? "" : Path.Combine(programs, "Advanced Library"), bFolderEntryForBackgroundIndexer);
+        }
+
+        /// <summary>
+        /// Creates or deletes the Background Indexer shortcut in a folder; "" is a folder the system does not have
+        /// </summary>
+        private void SetIndexerShortcut(string Folder, bool Create)
+        {
+            const string name = "Advanced Library Background Indexer";
+            if (bIsInitializing || Folder.Length == 0)
+                return;
+            if (Create)
+            {
+                Directory.CreateDirectory(Folder);
+                Util.CreateShortcut(shell, Folder, name, Path.GetDirectoryName(Application.ExecutablePath), Path.GetFileName(Application.ExecutablePath), "-fileindexer");
+            }
+            else if (File.Exists(Path.Combine(Folder, name + ".lnk")))
+                File.Delete(Path.Combine(Folder, name + ".lnk"));
+        }
+
+        private void notifyIcon1_Click(object sender, EventArgs e)
+        {
+            Show();
+            WindowState = wsLast;
+            Activate();
+        }
+
+        private void notifyIcon1_DoubleClick(object sender, EventArgs e)
+        {
+            notifyIcon1_Click(sender, e);
         }
 
         private void splitContainer1_SplitterMoved(object sender, SplitterEventArgs e)
         {
+            if (bIsInitializing)
+                return;
+            if (tabLists.SelectedTab == tpLibrary) Util.Export("iSplitLibrary", splitContainer1.SplitterDistance);
+            else if (tabLists.SelectedTab == tpExplorer) Util.Export("iSplitExplorer", splitContainer1.SplitterDistance);
+            else if (tabLists.SelectedTab == tpSettings) Util.Export("iSplitSettings", splitContainer1.SplitterDistance);
+            else if (tabLists.SelectedTab == tpPython) Util.Export("iSplitPython", splitContainer1.SplitterDistance);
         }
 
         private void tabLists_Deselecting(object sender, TabControlCancelEventArgs e)
         {
+            if (e.TabPage == tpSettings && !IsChildForm)
+                SaveAllSettings();
         }
 
         private void tabLists_SelectedIndexChanged(object sender, EventArgs e)
         {
+            tcSettings.Visible = tabLists.SelectedTab == tpSettings;
+            milBrowser.Visible = !tcSettings.Visible;
+            SetSplitterDistance();
         }
 
         private void tsmiCategoryMoveDown_Click(object sender, EventArgs e)
@@ -3362,15 +4234,26 @@ namespace Advanced_Library
             MoveCategory(-1);
         }
 
-        private void tsmiRenameCategory_Click(object sender, EventArgs e)
+        private void MoveCategory(int Offset)
         {
-            MyTreeNode node = (MyTreeNode)tvSettings.SelectedNode;
-            if (node != null && node.Level > 0 && node.isCategory)
-                node.BeginEdit();
+            TreeNode n = tvSettings.SelectedNode;
+            if (n == null || n.Parent == null)
+                return;
+            TreeNode parent = n.Parent;
+            int i = n.Index + Offset;
+            if (i < 0 || i >= parent.Nodes.Count)
+                return;
+            n.Remove();
+            parent.Nodes.Insert(i, n);
+            tvSettings.SelectedNode = n;
+            SaveXml();
         }
 
-        private void tvKeyboardShortcuts_AfterSelect(object sender, TreeViewEventArgs e)
+        private void tsmiRenameCategory_Click(object sender, EventArgs e)
         {
+            MyTreeNode n = tvSettings.SelectedNode as MyTreeNode;
+            if (n != null && n.Level > 0 && n.isCategory)
+                n.BeginEdit();
         }
 
         #endregion
