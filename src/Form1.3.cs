@@ -31,7 +31,7 @@ namespace Advanced_Library {
 			
 			bCategoriesSorted = Util.ImportBool("bSortCategories");
 			cDisplayBackground = Util.ImportColor("cDisplayBackground", Color.White);
-			cDisplayFont = Util.ImportColor("cDisplayFont", Color.White);
+			cDisplayFont = Util.ImportColor("cDisplayFont", Color.Black);
 			try {
 				fntDisplay = Advanced_Library.Properties.Settings.Default.fontDisplay;
 			} catch {
@@ -531,7 +531,8 @@ namespace Advanced_Library {
 			
 			try {
 				Directory.CreateDirectory(Util.ResourcePath);
-				File.WriteAllText(filename, Resource);
+				// the library files name their script without folder: Poser needs the full path
+				File.WriteAllText(filename, Resource.Replace("runPythonScript \"", "runPythonScript \"" + Util.ResourcePath));
 			} catch {}
 		}
 		
@@ -667,7 +668,7 @@ namespace Advanced_Library {
 			if(nodeCurrent.Path != null)
 				localDi = new DirectoryInfo(nodeCurrent.Path);
 			else
-				localDi = new DirectoryInfo(nodeCurrent.FullPath);
+				localDi = new DirectoryInfo(ExplorerPath(nodeCurrent));
 			
 			if(!localDi.Exists) {
 				return;
@@ -717,7 +718,7 @@ namespace Advanced_Library {
 			this.Cursor = Cursors.WaitCursor;
 			
 			MyTreeNode localNode = (MyTreeNode)e.Node;
-			Array files = GetPoserFiles(localNode.Path);
+			Array files = GetPoserFiles(ExplorerPath(localNode));
 			if (bAutoClear) milBrowser.ClearImages();
 			if (files != null) {
 				foreach (FileInfo fi in files) {
@@ -738,8 +739,8 @@ namespace Advanced_Library {
 			if(tvSettings.SelectedNode == null || tvSettings.SelectedNode.Level == 0 || !((MyTreeNode)tvSettings.SelectedNode).isCategory) return;
 			
 			MyTreeNode New = new MyTreeNode(
-				tvExplorer.SelectedNode.FullPath.Replace(Path.DirectorySeparatorChar + "" + Path.DirectorySeparatorChar, Path.DirectorySeparatorChar + ""),
-				tvExplorer.SelectedNode.FullPath.Replace(Path.DirectorySeparatorChar + "" + Path.DirectorySeparatorChar, Path.DirectorySeparatorChar + "")
+				ExplorerPath((MyTreeNode)tvExplorer.SelectedNode),
+				ExplorerPath((MyTreeNode)tvExplorer.SelectedNode)
 			);
 			
 			tvSettings.SelectedNode.Nodes.Add(New);

@@ -1,13 +1,19 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
 using System.Resources;
 using System.Runtime.InteropServices;
+using System.Text;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using System.Xml;
+using Microsoft.Win32;
 using Shell32;
 
 using System.DirectoryServices;
@@ -923,7 +929,7 @@ namespace Advanced_Library
         private double dOpacity
         {
             get { return _dOpacity; }
-            set { _dOpacity = value; tbarOpacity.Value = (int)(value * 100); Opacity = value; Util.Export("dOpacity", value); }
+            set { _dOpacity = value; tbarOpacity.Value = (int)Math.Round(value * 100); Opacity = value; Util.Export("dOpacity", value); }
         }
 
         private int iItemBorderWidth
@@ -1211,19 +1217,19 @@ namespace Advanced_Library
         private bool bCarraraSCImportAlt
         {
             get { return _bCarraraSCImportAlt; }
-            set { _bCarraraSCImportAlt = value; Util.Export("bCarraraSCImportAlt", value); }
+            set { _bCarraraSCImportAlt = value; sctbCarraraSCImportChar.Alt = value; Util.Export("bCarraraSCImportAlt", value); }
         }
 
         private bool bCarraraSCImportCtrl
         {
             get { return _bCarraraSCImportCtrl; }
-            set { _bCarraraSCImportCtrl = value; Util.Export("bCarraraSCImportCtrl", value); }
+            set { _bCarraraSCImportCtrl = value; sctbCarraraSCImportChar.Ctrl = value; Util.Export("bCarraraSCImportCtrl", value); }
         }
 
         private bool bCarraraSCImportShift
         {
             get { return _bCarraraSCImportShift; }
-            set { _bCarraraSCImportShift = value; Util.Export("bCarraraSCImportShift", value); }
+            set { _bCarraraSCImportShift = value; sctbCarraraSCImportChar.Shift = value; Util.Export("bCarraraSCImportShift", value); }
         }
 
         private Point pCarraraPoseButton
@@ -1253,19 +1259,19 @@ namespace Advanced_Library
         private bool bDAZSCImportAlt
         {
             get { return _bDAZSCImportAlt; }
-            set { _bDAZSCImportAlt = value; Util.Export("bDAZSCImportAlt", value); }
+            set { _bDAZSCImportAlt = value; sctbDAZSCImportChar.Alt = value; Util.Export("bDAZSCImportAlt", value); }
         }
 
         private bool bDAZSCImportCtrl
         {
             get { return _bDAZSCImportCtrl; }
-            set { _bDAZSCImportCtrl = value; Util.Export("bDAZSCImportCtrl", value); }
+            set { _bDAZSCImportCtrl = value; sctbDAZSCImportChar.Ctrl = value; Util.Export("bDAZSCImportCtrl", value); }
         }
 
         private bool bDAZSCImportShift
         {
             get { return _bDAZSCImportShift; }
-            set { _bDAZSCImportShift = value; Util.Export("bDAZSCImportShift", value); }
+            set { _bDAZSCImportShift = value; sctbDAZSCImportChar.Shift = value; Util.Export("bDAZSCImportShift", value); }
         }
 
         private bool bEnableDRPC
@@ -1519,6 +1525,7 @@ namespace Advanced_Library
             LoadXmlNodes(root, xDoc.DocumentElement);
             References.CleanUp();
             ColorCategoryNodes(tvSettings.Nodes);
+            BuildLibrary();
         }
 
         private void LoadXmlNodes(MyTreeNode parent, XmlElement xParent)
@@ -1552,6 +1559,7 @@ namespace Advanced_Library
             xDoc.Save(Path.Combine(Util.SettingsPath, Util.LIBRARY_CATEGORIES_XML));
             ColorCategoryNodes(tvSettings.Nodes);
             BuildSyncedLibrary();
+            BuildLibrary();
         }
 
         private void SaveXmlNodes(TreeNode parent, XmlElement xParent)
@@ -1618,19 +1626,21 @@ namespace Advanced_Library
             tvLibrary.Nodes.Clear();
             foreach (MyTreeNode category in tvSettings.Nodes[0].Nodes)
             {
-                MyLibraryTreeNode node = BuildLibraryCategory(category, category.Text);
+                MyLibraryTreeNode node = BuildLibraryCategory(category, category.Text, true);
                 if (node != null)
                     tvLibrary.Nodes.Add(node);
             }
+            AddSpecialNodes(tvLibrary);
+            SetLibraryIcons(tvLibrary.Nodes);
             tvLibrary.EndUpdate();
         }
 
-        private MyLibraryTreeNode BuildLibraryCategory(MyTreeNode category, string Text)
+        private MyLibraryTreeNode BuildLibraryCategory(MyTreeNode category, string Text, bool Synced)
         {
             if (category.referenceId >= 0)
             {
                 MyTreeNode reference = References.GetReference(category);
-                return reference == null ? null : BuildLibraryCategory(reference, Text);
+                return reference == null ? null : BuildLibraryCategory(reference, Text, Synced);
             }
             MyLibraryTreeNode node = new MyLibraryTreeNode(Text);
             foreach (MyTreeNode sub in category.Nodes)
@@ -1639,12 +1649,13 @@ namespace Advanced_Library
                     node.AddPath(sub.Path);
                 else
                 {
-                    MyLibraryTreeNode child = BuildLibraryCategory(sub, sub.Text);
+                    MyLibraryTreeNode child = BuildLibraryCategory(sub, sub.Text, Synced);
                     if (child != null)
                         node.Nodes.Add(child);
                 }
             }
-            AddIndexedFolders(node);
+            if (Synced)
+                AddIndexedFolders(node);
             return node;
         }
 
@@ -1990,116 +2001,507 @@ namespace Advanced_Library
 
         #region Library and categories (issue 4)
 
+        private MyTreeNode CopiedCategory = null;
+        private MyTreeNode DragNode = null;
+        private bool bSelectingNode = false;
+
+        private TreeView LibraryTree
+        {
+            get { return bSyncedLibrary ? tvLibrary : tvUSLibrary; }
+        }
+
+        /// <summary>
+        /// Live library: the categories, their folders read from disk when a node expands
+        /// </summary>
+        private void BuildLibrary()
+        {
+            if (IsChildForm) return;
+            tvUSLibrary.BeginUpdate();
+            tvUSLibrary.Nodes.Clear();
+            foreach (MyTreeNode category in tvSettings.Nodes[0].Nodes)
+            {
+                MyLibraryTreeNode node = BuildLibraryCategory(category, category.Text, false);
+                if (node != null)
+                {
+                    tvUSLibrary.Nodes.Add(node);
+                    RuntimeInstallationHelper.getUSLibraryNodes(node, false, shell);
+                }
+            }
+            AddSpecialNodes(tvUSLibrary);
+            SetLibraryIcons(tvUSLibrary.Nodes);
+            tvUSLibrary.EndUpdate();
+        }
+
+        private void AddSpecialNodes(TreeView tv)
+        {
+            tv.Nodes.Add(new MyLibraryTreeNode(MyLibraryTreeNode.MyLibraryTreeNodeType.History));
+            tv.Nodes.Add(new MyLibraryTreeNode(MyLibraryTreeNode.MyLibraryTreeNodeType.Queue));
+        }
+
+        private void SetLibraryIcons(TreeNodeCollection nodes)
+        {
+            foreach (MyLibraryTreeNode node in nodes)
+            {
+                string name = null;
+                foreach (string path in node.Paths)
+                {
+                    if (name == null && ImageMap != null)
+                        name = ImageMap.GetImageName(path);
+                }
+                node.ImageKey = node.SelectedImageKey = (name != null ? name : "folder.png");
+                SetLibraryIcons(node.Nodes);
+            }
+        }
+
+        /// <summary>
+        /// Folder of an explorer node: its own path (drive, shortcut target) or its parent's folder and its name
+        /// </summary>
+        private string ExplorerPath(MyTreeNode node)
+        {
+            if (node.Path != null) return node.Path;
+            if (node.Parent == null) return node.Text;
+            return Path.Combine(ExplorerPath((MyTreeNode)node.Parent), node.Text);
+        }
+
+        private void ShowLibraryNode(MyLibraryTreeNode node, bool Subfolders)
+        {
+            this.Cursor = Cursors.WaitCursor;
+            if (node.IsHistoryNode)
+                milBrowser.ShowHistory();
+            else if (node.IsQueueNode)
+                milBrowser.ShowQueue();
+            else
+            {
+                if (bAutoClear) milBrowser.ClearImages();
+                if (Subfolders && node.TreeView == tvUSLibrary)
+                    RuntimeInstallationHelper.getUSLibraryNodes(node, true, shell);
+                AddLibraryNodeItems(node, Subfolders);
+            }
+            this.Cursor = Cursors.Default;
+        }
+
+        private void AddLibraryNodeItems(MyLibraryTreeNode node, bool Subfolders)
+        {
+            List<FileInfo> files = new List<FileInfo>();
+            foreach (string path in node.Paths)
+            {
+                if (node.TreeView == tvLibrary)
+                {
+                    FileIndexFolder fif = FileIndex.GetFileIndexFolder(path);
+                    if (fif == null || fif.Deleted) continue;
+                    foreach (string name in fif.dFilenamesAndTags.Keys)
+                        files.Add(GetPoserFile(new FileInfo(Path.Combine(fif.Path, name))));
+                    foreach (FileShortcut fs in fif.lShortcuts)
+                    {
+                        if (!fs.IsFolder && fs.DoesExist)
+                            files.Add(GetPoserFile(new FileInfo(fs.Path)));
+                    }
+                }
+                else
+                {
+                    Array found = GetPoserFiles(path);
+                    if (found != null)
+                        foreach (FileInfo fi in found) files.Add(fi);
+                }
+            }
+            foreach (FileInfo fi in files)
+            {
+                if (fi != null)
+                    milBrowser.AddImage(fi, node.FullPath, bPreload);
+            }
+            if (Subfolders)
+            {
+                foreach (MyLibraryTreeNode child in node.Nodes)
+                    AddLibraryNodeItems(child, true);
+            }
+        }
+
         private void SelectTreeNodeByPath(string NodePath)
         {
+            TreeView tv = LibraryTree;
+            if (NodePath == null) return;
+            TreeNodeCollection nodes = tv.Nodes;
+            TreeNode found = null;
+            while (found == null || !found.FullPath.Equals(NodePath))
+            {
+                TreeNode next = null;
+                foreach (TreeNode tn in nodes)
+                {
+                    if (next == null && (tn.FullPath.Equals(NodePath) || NodePath.StartsWith(tn.FullPath + tv.PathSeparator)))
+                        next = tn;
+                }
+                if (next == null) return;
+                found = next;
+                if (tv == tvUSLibrary)
+                    RuntimeInstallationHelper.getUSLibraryNodes((MyLibraryTreeNode)found, false, shell);
+                nodes = found.Nodes;
+            }
+            bSelectingNode = true;
+            tv.SelectedNode = found;
+            bSelectingNode = false;
+            found.EnsureVisible();
+        }
+
+        /// <summary>
+        /// Saves the index and notes the file's time, so the settings watcher does not reload our own write
+        /// </summary>
+        private void SaveIndex(bool bSaveUnscannedFiles)
+        {
+            Util.SaveFileIndex(FileIndex, bSaveUnscannedFiles);
+            FileIndex.LastUpdated = new FileInfo(Util.SettingsPath + Util.FileIndexFilename).LastWriteTimeUtc;
+        }
+
+        private void SynchronizeFolders(TreeNode parent)
+        {
+            foreach (MyTreeNode node in parent.Nodes)
+            {
+                if (node.Path != null)
+                    FileIndex.CheckIndexDirectory(new DirectoryInfo(node.Path));
+                SynchronizeFolders(node);
+            }
+        }
+
+        internal void SetFolderIcon(MyLibraryTreeNode node, string Filename)
+        {
+            string name = Path.GetFileName(Filename).ToLower();
+            string target = Path.Combine(Util.ImagesPath, name);
+            string cache = Path.Combine(Util.ImagesPath, iTreeImageSize.ToString());
+            if (!Path.GetFullPath(Filename).Equals(Path.GetFullPath(target)))
+                File.Copy(Filename, target, true);
+            File.Delete(Path.Combine(cache, name));
+            ilTrees.Images.RemoveByKey(name);
+            LoadTreeImage(name, Util.ImagesPath, cache, null);
+            foreach (string path in node.Paths)
+                ImageMap.SetImageName(path, name);
+            ImageMap.Save();
+            node.ImageKey = node.SelectedImageKey = name;
+        }
+
+        /// <summary>
+        /// Category references in and referenced categories below a category that is deleted
+        /// </summary>
+        private void DeleteCategoryReferences(MyTreeNode node, bool Referers, bool Keep)
+        {
+            foreach (MyTreeNode child in node.Nodes)
+                DeleteCategoryReferences(child, Referers, Keep);
+            if (Referers && node.referenceId >= 0)
+                References.DeleteReference(node);
+            else if (!Referers && node.id >= 0 && Keep)
+                References.Remove(node);
+            else if (!Referers && node.id >= 0)
+                References.RemoveCompletely(node);
+        }
+
+        private bool IsReferenced(MyTreeNode node)
+        {
+            if (node.id >= 0) return true;
+            foreach (MyTreeNode child in node.Nodes)
+            {
+                if (IsReferenced(child)) return true;
+            }
+            return false;
+        }
+
+        private bool IsInside(TreeNode node, TreeNode ancestor)
+        {
+            for (TreeNode tn = node; tn != null; tn = tn.Parent)
+            {
+                if (tn == ancestor) return true;
+            }
+            return false;
         }
 
         private void addCategory(object sender, EventArgs e)
         {
+            MyTreeNode parent = (MyTreeNode)tvSettings.SelectedNode;
+            if (parent == null)
+                parent = (MyTreeNode)tvSettings.Nodes[0];
+            if (!parent.isCategory)
+                parent = (MyTreeNode)parent.Parent;
+
+            MyTreeNode n = new MyTreeNode("New Category");
+            parent.Nodes.Add(n);
+            SaveXml();
+            parent.Expand();
+            tvSettings.SelectedNode = n;
+            n.BeginEdit();
         }
 
         private void btnColorReferenced_Click(object sender, EventArgs e)
         {
+            colorDialog1.Color = cReferenced;
+            if (colorDialog1.ShowDialog(this) == DialogResult.OK)
+                cReferenced = colorDialog1.Color;
         }
 
         private void btnColorReferences_Click(object sender, EventArgs e)
         {
+            colorDialog1.Color = cReferences;
+            if (colorDialog1.ShowDialog(this) == DialogResult.OK)
+                cReferences = colorDialog1.Color;
         }
 
         private void cmLibrary_Opening(object sender, System.ComponentModel.CancelEventArgs e)
         {
+            TreeView tv = cmLibrary.SourceControl as TreeView;
+            if (tv == null) tv = LibraryTree;
+            TreeNode node = tv.GetNodeAt(tv.PointToClient(System.Windows.Forms.Cursor.Position));
+            if (node != null)
+                tv.SelectedNode = node;
+            tsmiSetFolderIcon.Enabled = iTreeImageSize > 0;
         }
 
         private void deleteCategory_Click(object sender, EventArgs e)
         {
+            MyTreeNode node = (MyTreeNode)tvSettings.SelectedNode;
+            if (node == null || node.Level == 0 || !node.isCategory)
+                return;
+
+            DialogResult dr = DialogResult.No;
+            if (IsReferenced(node))
+            {
+                dr = MessageBox.Show(this, "This category or one below it is used by category references.\n\nYes: the first category reference takes over its content.\nNo: the category references are deleted, too.", "Delete Category", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+                if (dr == DialogResult.Cancel)
+                    return;
+            }
+            DeleteCategoryReferences(node, true, false);
+            DeleteCategoryReferences(node, false, dr == DialogResult.Yes);
+            node.Remove();
+            SaveXml();
         }
 
         private void fswSettings_Changed(object sender, FileSystemEventArgs e)
         {
+            if (e.Name.Equals(Util.FileIndexFilename) && !IsChildForm && !FileIndex.IsIndexCurrent())
+            {
+                LoadIndex();
+                BuildSyncedLibrary();
+            }
+            else if (e.Name.Equals("tags.xml"))
+                myTagAccessTree.ReloadXml();
         }
 
         private void fswSettings_Created(object sender, FileSystemEventArgs e)
         {
+            fswSettings_Changed(sender, e);
         }
 
         private void fswSettings_Deleted(object sender, FileSystemEventArgs e)
         {
+            fswSettings_Changed(sender, e);
         }
 
         private void importPoserRuntimesToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (tvSettings.SelectedNode == null || !((MyTreeNode)tvSettings.SelectedNode).isCategory)
+                tvSettings.SelectedNode = tvSettings.Nodes[0];
+            new RuntimeImport(this).ShowDialog(this);
+            SaveXml();
         }
 
         private void showSubdirectoriesRecursiveToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (LibraryTree.SelectedNode != null)
+                ShowLibraryNode((MyLibraryTreeNode)LibraryTree.SelectedNode, true);
         }
 
         private void synchronizeLibraryToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            this.Cursor = Cursors.WaitCursor;
+            string marker = Util.IndexerPath + "AdvancedLibrary." + System.Diagnostics.Process.GetCurrentProcess().Id;
+            File.WriteAllText(marker, "");
+            foreach (FileIndexFolder fif in FileIndex.htFileIndexFolders.Values)
+                fif.Updated = false;
+            SynchronizeFolders(tvSettings.Nodes[0]);
+            SaveIndex(false);
+            File.Delete(marker);
+            BuildSyncedLibrary();
+            this.Cursor = Cursors.Default;
         }
 
         private void tsmiCopyCategoryReference_Click(object sender, EventArgs e)
         {
+            MyTreeNode node = (MyTreeNode)tvSettings.SelectedNode;
+            if (node != null && node.Level > 0 && node.isCategory)
+                CopiedCategory = node;
         }
 
         private void tsmiDeleteCategoryReference_Click(object sender, EventArgs e)
         {
+            MyTreeNode node = (MyTreeNode)tvSettings.SelectedNode;
+            if (node == null || node.referenceId < 0)
+                return;
+            References.DeleteReference(node);
+            node.Remove();
+            SaveXml();
         }
 
         private void tsmiDeleteReference_Click(object sender, EventArgs e)
         {
+            MyTreeNode node = (MyTreeNode)tvSettings.SelectedNode;
+            if (node == null || node.Path == null)
+                return;
+            node.Remove();
+            SaveXml();
         }
 
         private void tsmiOpenInNewWindowLibrary_Click(object sender, EventArgs e)
         {
+            if (LibraryTree.SelectedNode != null)
+                new Form1(((MyLibraryTreeNode)LibraryTree.SelectedNode).Clone(), FileIndex).Show();
         }
 
         private void tsmiPasteCategoryReference_Click(object sender, EventArgs e)
         {
+            MyTreeNode node = (MyTreeNode)tvSettings.SelectedNode;
+            if (node == null || !node.isCategory || CopiedCategory == null || CopiedCategory.TreeView != tvSettings || IsInside(node, CopiedCategory))
+                return;
+            node.Nodes.Add(References.GetNewReferer(CopiedCategory));
+            node.Expand();
+            SaveXml();
         }
 
         private void tsmiRefreshFolder_Click(object sender, EventArgs e)
         {
+            MyLibraryTreeNode node = (MyLibraryTreeNode)LibraryTree.SelectedNode;
+            if (node == null)
+                return;
+            string nodePath = node.FullPath;
+            if (node.TreeView == tvLibrary)
+            {
+                foreach (string path in node.Paths)
+                {
+                    FileIndexFolder fif = FileIndex.GetFileIndexFolder(path);
+                    if (fif != null) fif.Updated = false;
+                    FileIndex.CheckIndexDirectory(new DirectoryInfo(path));
+                }
+                SaveIndex(true);
+                BuildSyncedLibrary();
+            }
+            else
+                BuildLibrary();
+            SelectTreeNodeByPath(nodePath);
+            if (LibraryTree.SelectedNode != null)
+                ShowLibraryNode((MyLibraryTreeNode)LibraryTree.SelectedNode, bAutoSubdir);
         }
 
         private void tsmiSetFolderIcon_Click(object sender, EventArgs e)
         {
+            MyLibraryTreeNode node = (MyLibraryTreeNode)LibraryTree.SelectedNode;
+            if (node == null || iTreeImageSize == 0 || node.Paths.Count == 0)
+                return;
+            openFileDialog1.FileName = "";
+            openFileDialog1.Filter = "PNG Image (*.png)|*.png";
+            if (openFileDialog1.ShowDialog(this) == DialogResult.OK)
+                SetFolderIcon(node, openFileDialog1.FileName);
         }
 
         private void tsmiShowCategoryReference_Click(object sender, EventArgs e)
         {
+            MyTreeNode node = (MyTreeNode)tvSettings.SelectedNode;
+            MyTreeNode reference = node == null ? null : References.GetReference(node);
+            if (reference != null)
+            {
+                tvSettings.SelectedNode = reference;
+                reference.EnsureVisible();
+            }
         }
 
         private void tvLibraries_AfterSelect(object sender, TreeViewEventArgs e)
         {
+            if (!bSelectingNode)
+                ShowLibraryNode((MyLibraryTreeNode)e.Node, bAutoSubdir);
         }
 
         private void tvSettings_AfterLabelEdit(object sender, NodeLabelEditEventArgs e)
         {
+            if (e.Label == null)
+                return;
+            e.Node.Text = e.Label;
+            SaveXml();
         }
 
         private void tvSettings_BeforeLabelEdit(object sender, NodeLabelEditEventArgs e)
         {
+            if (!((MyTreeNode)e.Node).isCategory)
+                e.CancelEdit = true;
         }
 
         private void tvSettings_DragDrop(object sender, DragEventArgs e)
         {
+            MyTreeNode over = (MyTreeNode)tvSettings.GetNodeAt(tvSettings.PointToClient(new Point(e.X, e.Y)));
+            DragDropEffects effect = SettingsDropEffect(e, over);
+            if (effect == DragDropEffects.Link)
+            {
+                foreach (string dir in (string[])e.Data.GetData(DataFormats.FileDrop))
+                {
+                    if (Directory.Exists(dir))
+                        over.Nodes.Add(new MyTreeNode(dir, dir));
+                }
+            }
+            else if (effect == DragDropEffects.Move)
+            {
+                DragNode.Remove();
+                over.Nodes.Add(DragNode);
+            }
+            else
+                return;
+            DragNode = null;
+            over.Expand();
+            SaveXml();
         }
 
         private void tvSettings_DragEnter(object sender, DragEventArgs e)
         {
+            e.Effect = SettingsDropEffect(e, (MyTreeNode)tvSettings.GetNodeAt(tvSettings.PointToClient(new Point(e.X, e.Y))));
+        }
+
+        /// <summary>
+        /// Folders from a file manager become references of a category, dragged nodes move into a category (folder references not onto the root)
+        /// </summary>
+        private DragDropEffects SettingsDropEffect(DragEventArgs e, MyTreeNode over)
+        {
+            if (over == null || !over.isCategory)
+                return DragDropEffects.None;
+            if (e.Data.GetDataPresent(DataFormats.FileDrop))
+                return over.Level > 0 ? DragDropEffects.Link : DragDropEffects.None;
+            if (DragNode != null && !IsInside(over, DragNode) && (over.Level > 0 || DragNode.Path == null))
+                return DragDropEffects.Move;
+            return DragDropEffects.None;
         }
 
         private void tvSettings_ItemDrag(object sender, ItemDragEventArgs e)
         {
+            DragNode = (MyTreeNode)e.Item;
+            if (DragNode.Level == 0)
+                DragNode = null;
+            else
+                tvSettings.DoDragDrop(e.Item, DragDropEffects.Move);
         }
 
         private void tvSettings_MouseDown(object sender, MouseEventArgs e)
         {
+            MyTreeNode node = (MyTreeNode)tvSettings.GetNodeAt(e.X, e.Y);
+            if (node == null)
+            {
+                tvSettings.ContextMenuStrip = null;
+                return;
+            }
+            tvSettings.ContextMenuStrip = cmSettings;
+            tvSettings.SelectedNode = node;
+            tsmiAddCategory.Enabled = importPoserRuntimesToolStripMenuItem.Enabled = node.isCategory;
+            tsmiDeleteCategory.Enabled = tsmiRenameCategory.Enabled = tsmiCopyCategoryReference.Enabled = node.isCategory && node.Level > 0;
+            tsmiPasteCategoryReference.Enabled = node.isCategory && CopiedCategory != null;
+            tsmiDeleteReference.Enabled = node.Path != null;
+            tsmiDeleteCategoryReference.Enabled = tsmiShowCategoryReference.Enabled = node.referenceId >= 0;
+            tsmiCategoryMoveUp.Enabled = tsmiCategoryMoveDown.Enabled = node.Level > 0 && !bCategoriesSorted;
         }
 
         private void tvUSLibrary_BeforeExpand(object sender, TreeViewCancelEventArgs e)
         {
+            foreach (MyLibraryTreeNode tn in e.Node.Nodes)
+                RuntimeInstallationHelper.getUSLibraryNodes(tn, false, shell);
+            SetLibraryIcons(e.Node.Nodes);
         }
 
         #endregion
@@ -2272,236 +2674,734 @@ namespace Advanced_Library
 
         #region Hand items to Poser (issue 6)
 
+        private bool bAutoConform = false;
+
         private void LoadWithApp(string Filename, string NodePath)
         {
+            ToolStripMenuItem tsmi = LoadItems[iDefaultActionLoad];
+            if (!tsmi.Enabled)
+                throw new Exception("\"" + tsmi.Text + "\" is not enabled.");
+            if (tsmi == tsmiLoadViaPRPC)
+                LoadViaPRPC(Filename, NodePath);
+            else if (tsmi == tsmiLoadPoser8)
+                LoadIntoPoser8(Filename, NodePath);
+            else if (tsmi == tsmiLoadDAZ)
+                LoadIntoDAZStudio(Filename);
+            else if (tsmi == tsmiLoadCarrara6)
+                LoadIntoCarrara6(Filename, Control.ModifierKeys);
+            else if (tsmi == tsmiLoadCarrara)
+                LoadIntoCarrara(Filename, LoadCarraraItems[iDefaultActionCarrara] == tsmiCarraraLoadCloth);
+            else if (tsmi == tsmiCopyToClipboard)
+                Clipboard.SetText(Filename);
+            else
+                tsmi.PerformClick();
+        }
+
+        /// <summary>
+        /// Makes the pressed Load entry the default of "Load" (or of "Carrara").
+        /// </summary>
+        private void SetDefaultLoadAction(object sender)
+        {
+            int i = Array.IndexOf(LoadCarraraItems, sender);
+            if (i >= 0)
+                iDefaultActionCarrara = i;
+            else if ((i = Array.IndexOf(LoadItems, sender)) >= 0)
+                iDefaultActionLoad = i;
+        }
+
+        private void LoadViaPRPC(string Filename, string NodePath)
+        {
+            SendToPRPC(Filename);
+        }
+
+        private void LoadIntoPoser8(string Filename, string NodePath)
+        {
+            SendToPRPC(Filename);
+            if (bAutoConform && Util.IsPoserGeometryFile(Filename))
+            {
+                if (bMorphScale)
+                    SendToPRPC(Path.Combine(Util.ResourcePath, "al_prepare_conformer.cm2"));
+                SendToPRPC(Path.Combine(Util.ResourcePath, "al_conform.cm2"));
+            }
+        }
+
+        /// <summary>
+        /// Hands a file (content file or script) to PRPC; when it cannot be reached, PRPCd is
+        /// started in Poser (bPRPCdAutorun) and the request sent once more.
+        /// </summary>
+        private void SendToPRPC(string Request)
+        {
+            for (int i = 0; ; i++)
+            {
+                try
+                {
+                    SendRpcRequest(iPrpcPort, Request);
+                    return;
+                }
+                catch (SocketException)
+                {
+                    if (i > 0 || !bPRPCdAutorun)
+                        throw new Exception("PRPC cannot be contacted (either because it is busy or not running).");
+                }
+                RunPRPCdScript();
+                System.Threading.Thread.Sleep(1000);
+            }
+        }
+
+        private bool SendToPRPCShowError(string Request)
+        {
+            try
+            {
+                SendToPRPC(Request);
+                return true;
+            }
+            catch (Exception ex)
+            {
+                SetStatusText(ex.Message);
+                return false;
+            }
         }
 
         private void RunPRPCdScript()
         {
+            if (!bPRPCdScriptByShortcut)
+            {
+                RunScriptInPoser(sPRPCdScriptPath);
+                return;
+            }
+            IntPtr hWnd = Util.GetPoserWindowHandle(this);
+            if (hWnd == IntPtr.Zero)
+                return;
+            SetForegroundWindow(hWnd);
+            Keys keys = tsmiPRPCdScriptExecution.ShortcutKeys;
+            SendKeys.SendWait(SendKeysShortcut(keys, (keys & Keys.Alt) != 0, (keys & Keys.Control) != 0, (keys & Keys.Shift) != 0));
+        }
+
+        /// <summary>
+        /// Runs the script through Poser's window: File > Run Python Script, then the path.
+        /// </summary>
+        private void RunScriptInPoser(string Filename)
+        {
+            IntPtr hWnd = Util.GetPoserWindowHandle(this);
+            if (hWnd == IntPtr.Zero)
+                return;
+            SetForegroundWindow(hWnd);
+            SendKeys.SendWait("%fr");
+            SendKeys.SendWait(SendKeysText(Filename) + "{ENTER}");
         }
 
         private void RunPythonScript(string Filename)
         {
+            if (bRunPythonViaPRPC)
+                SendToPRPCShowError(Filename);
+            else
+                RunScriptInPoser(Filename);
+        }
+
+        private void SaveToLibrary(string Item, string Call, string Extension)
+        {
+            TreeView tv = bSyncedLibrary ? tvLibrary : tvUSLibrary;
+            MyLibraryTreeNode node = tv.SelectedNode as MyLibraryTreeNode;
+            if (node == null || node.Paths.Count == 0)
+                return;
+            string script = Path.Combine(Util.ResourcePath, "al_save.py");
+            File.WriteAllText(script, "import poser, os\nscene = poser.Scene()\n" + Call + "(os.path.join(\"" + node.Paths[0].Replace("\\", "\\\\") + "\", " + Item + ".Name() + \"" + Extension + "\"))\n");
+            if (SendToPRPCShowError(script))
+                tvLibraries_AfterSelect(tv, new TreeViewEventArgs(node));
         }
 
         private void btnPRPCdScriptPath_Click(object sender, EventArgs e)
         {
+            openFileDialog1.FileName = sPRPCdScriptPath;
+            openFileDialog1.Filter = "Python Script (*.py)|*.py";
+            if (openFileDialog1.ShowDialog(this) == DialogResult.OK)
+                sPRPCdScriptPath = openFileDialog1.FileName;
         }
 
         private void btnPoserLocation_Click(object sender, EventArgs e)
         {
+            openFileDialog1.FileName = sPoserPath;
+            openFileDialog1.Filter = "Programs (*.exe)|*.exe|All files (*.*)|*.*";
+            if (openFileDialog1.ShowDialog(this) == DialogResult.OK)
+                sPoserPath = openFileDialog1.FileName;
         }
 
         private void loadAllDisplayedItemsToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            foreach (MyImagesContainer.FilenameNodepath fn in milBrowser.GetAllDisplayed())
+                milBrowser.LoadItem(fn.Filename, fn.Nodepath, LoadIntoPoser8);
         }
 
         private void tsbSaveCamera_Click(object sender, EventArgs e)
         {
+            SaveToLibrary("scene.CurrentCamera()", "scene.SaveLibraryCamera", ".cm2");
         }
 
         private void tsbSaveFace_Click(object sender, EventArgs e)
         {
+            SaveToLibrary("scene.CurrentFigure()", "scene.SaveLibraryFace", ".fc2");
         }
 
         private void tsbSaveFigure_Click(object sender, EventArgs e)
         {
+            SaveToLibrary("scene.CurrentFigure()", "scene.SaveLibraryFigure", ".cr2");
         }
 
         private void tsbSaveHair_Click(object sender, EventArgs e)
         {
+            SaveToLibrary("scene.CurrentActor()", "scene.SaveLibraryHair", ".hr2");
         }
 
         private void tsbSaveHand_Click(object sender, EventArgs e)
         {
+            SaveToLibrary("scene.CurrentFigure()", "scene.SaveLibraryHand", ".hd2");
         }
 
         private void tsbSaveLight_Click(object sender, EventArgs e)
         {
+            SaveToLibrary("scene.CurrentLight()", "scene.SaveLibraryLight", ".lt2");
         }
 
         private void tsbSaveMaterial_Click(object sender, EventArgs e)
         {
+            SaveToLibrary("scene.CurrentMaterial()", "scene.CurrentMaterial().SaveMaterialSet", ".mt5");
         }
 
         private void tsbSavePose_Click(object sender, EventArgs e)
         {
+            SaveToLibrary("scene.CurrentFigure()", "scene.SaveLibraryPose", ".pz2");
         }
 
         private void tsbSaveProp_Click(object sender, EventArgs e)
         {
+            SaveToLibrary("scene.CurrentActor()", "scene.SaveLibraryProp", ".pp2");
         }
 
         private void tsmiAutoMagnetize_Click(object sender, EventArgs e)
         {
+            bAutoMagnetize = !bAutoMagnetize;
         }
 
         private void tsmiLoadPoser8_Click(object sender, EventArgs e)
         {
+            if (milBrowser.SelectedItem != null)
+                milBrowser.LoadItem(milBrowser.SelectedItem.PoserFileFullname, milBrowser.SelectedItem.NodePath, LoadIntoPoser8);
         }
 
         private void tsmiLoadPoser8_MouseUp(object sender, MouseEventArgs e)
         {
+            SetDefaultLoadAction(sender);
         }
 
         private void tsmiLoadViaPRPC_Click(object sender, EventArgs e)
         {
+            if (milBrowser.SelectedItem != null)
+                milBrowser.LoadItem(milBrowser.SelectedItem.PoserFileFullname, milBrowser.SelectedItem.NodePath, LoadViaPRPC);
         }
 
         private void tsmiLoadViaPRPC_MouseUp(object sender, MouseEventArgs e)
         {
+            SetDefaultLoadAction(sender);
         }
 
         private void tsmiLoad_Click(object sender, EventArgs e)
         {
+            milBrowser.LoadSelected();
         }
 
         private void tsmiMorphScale_Click(object sender, EventArgs e)
         {
+            bMorphScale = !bMorphScale;
         }
 
         private void tsmiPRPCdScriptExecution_Click(object sender, EventArgs e)
         {
+            RunPRPCdScript();
         }
 
         private void tsmiPythonScriptExecution_Click(object sender, EventArgs e)
         {
+            openFileDialog1.FileName = "";
+            openFileDialog1.Filter = "Python Script (*.py)|*.py";
+            if (openFileDialog1.ShowDialog(this) == DialogResult.OK)
+                RunPythonScript(openFileDialog1.FileName);
         }
 
         private void tsmiStartAutoConform_Click(object sender, EventArgs e)
         {
+            if (SendToPRPCShowError(Path.Combine(Util.ResourcePath, "al_set_conform.cm2")))
+                bAutoConform = true;
         }
 
         private void tsmiStopAutoConform_Click(object sender, EventArgs e)
         {
+            if (SendToPRPCShowError(Path.Combine(Util.ResourcePath, "al_reset_conform.cm2")))
+                bAutoConform = false;
         }
 
         #endregion
 
         #region Hand items to DAZ Studio, Carrara, clipboard and folders (issue 7)
 
+        [DllImport("User32.dll")]
+        public static extern bool ScreenToClient(IntPtr hWnd, ref Point lpPoint);
+
+        private List<ToolStripItem> lTsmiPrograms = new List<ToolStripItem>();
+
+        private string[] RuntimeFolders
+        {
+            get { return new string[] { sRuntimeFolder1, sRuntimeFolder2, sRuntimeFolder3, sRuntimeFolder4 }; }
+        }
+
+        private bool[] RuntimeFolderShortCuts
+        {
+            get { return new bool[] { bRuntimeFolder1ShortCut, bRuntimeFolder2ShortCut, bRuntimeFolder3ShortCut, bRuntimeFolder4ShortCut }; }
+        }
+
+        /// <summary>
+        /// Sends one line to the DRPC/PRPC daemon on the local port and returns its answer line
+        /// </summary>
+        private string SendRpcRequest(ushort Port, string Request)
+        {
+            using (TcpClient client = new TcpClient("127.0.0.1", Port))
+            {
+                NetworkStream ns = client.GetStream();
+                byte[] line = Encoding.UTF8.GetBytes(Request + "\n");
+                ns.Write(line, 0, line.Length);
+                return new StreamReader(ns, Encoding.UTF8).ReadLine();
+            }
+        }
+
+        private IntPtr GetApplicationWindowHandle(string Application, string ProcessName)
+        {
+            IntPtr hWnd = IntPtr.Zero;
+            Process[] p = Process.GetProcessesByName(ProcessName);
+            if (p.Length > 0)
+                hWnd = p[0].MainWindowHandle;
+            if (hWnd == IntPtr.Zero)
+                MessageBox.Show(this, Application + " is not running.", Application + " not running", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            return hWnd;
+        }
+
+        private IntPtr ActivateApplication(string Application, string ProcessName)
+        {
+            IntPtr hWnd = GetApplicationWindowHandle(Application, ProcessName);
+            if (hWnd == IntPtr.Zero)
+                throw new InvalidOperationException(Application + " is not running.");
+            SetForegroundWindow(hWnd);
+            return hWnd;
+        }
+
+        private static string SendKeysShortcut(Keys Key, bool Alt, bool Ctrl, bool Shift)
+        {
+            Keys code = Key & Keys.KeyCode;
+            string key = (code >= Keys.A && code <= Keys.Z) ? code.ToString().ToLower() : (code >= Keys.D0 && code <= Keys.D9) ? ((int)(code - Keys.D0)).ToString() : "{" + code.ToString().ToUpper() + "}";
+            return (Ctrl ? "^" : "") + (Alt ? "%" : "") + (Shift ? "+" : "") + key;
+        }
+
+        private static string SendKeysText(string Text)
+        {
+            return Regex.Replace(Text, @"[+^%~(){}\[\]]", "{$0}");
+        }
+
+        private static void ClickAt(IntPtr hWnd, Point p)
+        {
+            int lParam = (p.Y << 16) | (p.X & 0xFFFF);
+            SendMessage(hWnd, 0x0201, 1, lParam);   // WM_LBUTTONDOWN, MK_LBUTTON
+            SendMessage(hWnd, 0x0202, 0, lParam);   // WM_LBUTTONUP
+        }
+
+        private static bool IsPoseFile(string Filename)
+        {
+            string ext = Path.GetExtension(Filename).ToLower();
+            return ext == ".pz2" || ext == ".p2z";
+        }
+
+        /// <summary>
+        /// Carrara's window is brought to front, the user points at the button and presses Enter;
+        /// the point is kept in the window's client coordinates
+        /// </summary>
+        private bool GetCarraraButtonLocation(string Button, ref Point Location)
+        {
+            IntPtr hWnd = GetApplicationWindowHandle("Carrara", "Carrara");
+            if (hWnd == IntPtr.Zero)
+                return false;
+            SetForegroundWindow(hWnd);
+            MessageBox.Show("Place the mouse pointer over the \"" + Button + "\" button in Carrara and press Enter.", "Set button location", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            Point p = Cursor.Position;
+            ScreenToClient(hWnd, ref p);
+            Location = p;
+            return true;
+        }
+
+        private void LoadIntoDAZStudio(string Filename)
+        {
+            if (bEnableDRPC)
+            {
+                SendRpcRequest(iDrpcPort, Filename);
+                return;
+            }
+            ActivateApplication("DAZ Studio", "DAZStudio");
+            SendKeys.SendWait(SendKeysShortcut(kDAZSCImportChar, bDAZSCImportAlt, bDAZSCImportCtrl, bDAZSCImportShift));
+            SendKeys.SendWait(SendKeysText(Filename) + "{ENTER}");
+        }
+
+        private void LoadIntoCarrara(string Filename, bool Cloth)
+        {
+            IntPtr hWnd = ActivateApplication("Carrara", "Carrara");
+            if (Cloth || (bCarraraImportPose && IsPoseFile(Filename)))
+                ClickAt(hWnd, pCarraraPoseButton);
+            else
+                SendKeys.SendWait(SendKeysShortcut(kCarraraSCImportChar, bCarraraSCImportAlt, bCarraraSCImportCtrl, bCarraraSCImportShift));
+            SendKeys.SendWait(SendKeysText(Filename) + "{ENTER}");
+        }
+
+        /// <summary>
+        /// Index of the enabled Carrara 6 import type whose modifier keys are held: 0-2 "File->Import"
+        /// (auto confirmed, with runtime select, with import dialog), 3 button import, 4 button import
+        /// using "Clip" for poses; -1 when none fits
+        /// </summary>
+        private int Carrara6ImportType(Keys Modifiers)
+        {
+            bool[] enabled = { bCarrara6ImportFileType1, bCarrara6ImportFileType2, bCarrara6ImportFileType3, bCarrara6ImportButtonRegular, bCarrara6ImportButtonClip };
+            Keys[] keys = { kCarrara6ImportFileType1, kCarrara6ImportFileType2, kCarrara6ImportFileType3, kCarrara6ImportButtonRegular, kCarrara6ImportButtonClip };
+            for (int i = 0; i < enabled.Length; i++)
+                if (enabled[i] && keys[i] == Modifiers)
+                    return i;
+            return -1;
+        }
+
+        private void LoadIntoCarrara6(string Filename, Keys Modifiers)
+        {
+            int type = Carrara6ImportType(Modifiers);
+            if (type < 0)
+                throw new InvalidOperationException("No Carrara 6 import type is set for these modifier keys.");
+            IntPtr hWnd = ActivateApplication("Carrara", "Carrara");
+            if (type < 3)
+                SendKeys.SendWait(SendKeysShortcut(kCarrara6ImportShortcut, (kCarrara6ImportShortcut & Keys.Alt) != 0, (kCarrara6ImportShortcut & Keys.Control) != 0, (kCarrara6ImportShortcut & Keys.Shift) != 0));
+            else
+                ClickAt(hWnd, pCarrara6ButtonLocation);
+            SendKeys.SendWait(SendKeysText(Filename) + "{ENTER}");
+            if (type == 0)
+                SendKeys.SendWait("{ENTER}");
+            else if (type == 4 && IsPoseFile(Filename))
+                SendKeys.SendWait("%c");
+        }
+
+        private void CopyToRuntimeFolder(int Folder, string Filename)
+        {
+            string dir = RuntimeFolders[Folder];
+            if (string.IsNullOrEmpty(dir))
+                throw new InvalidOperationException("Folder " + (Folder + 1) + " is not set.");
+            if (RuntimeFolderShortCuts[Folder])
+            {
+                Util.CreateShortcut(shell, dir, Path.GetFileName(Filename), Path.GetDirectoryName(Filename), Path.GetFileName(Filename));
+                return;
+            }
+            foreach (string f in new string[] { Filename, Path.ChangeExtension(Filename, ".png"), Path.ChangeExtension(Filename, ".rsr") })
+                if (File.Exists(f))
+                    File.Copy(f, Path.Combine(dir, Path.GetFileName(f)), true);
+        }
+
+        /// <summary>
+        /// Deletes the files in the runtime folder; its subfolders stay
+        /// </summary>
+        private void ClearRuntimeFolder(int Folder)
+        {
+            string dir = RuntimeFolders[Folder];
+            if (string.IsNullOrEmpty(dir) || !Directory.Exists(dir))
+                return;
+            foreach (string f in Directory.GetFiles(dir))
+                File.Delete(f);
+        }
+
+        private void AskClearRuntimeFolders(params int[] Folders)
+        {
+            List<string> dirs = new List<string>();
+            foreach (int i in Folders)
+                if (!string.IsNullOrEmpty(RuntimeFolders[i]))
+                    dirs.Add(RuntimeFolders[i]);
+            if (dirs.Count == 0)
+                return;
+            if (MessageBox.Show(this, "Delete all files in\n" + string.Join("\n", dirs.ToArray()) + " ?", "Clear Folders", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+                return;
+            foreach (int i in Folders)
+                ClearRuntimeFolder(i);
+        }
+
+        private string SelectRuntimeFolder(string Folder)
+        {
+            FolderBrowserDialog fbd = new FolderBrowserDialog();
+            fbd.SelectedPath = Folder;
+            return fbd.ShowDialog(this) == DialogResult.OK ? fbd.SelectedPath : Folder;
+        }
+
+        /// <summary>
+        /// Load entries and the entries for one item are enabled only with a selected item
+        /// </summary>
+        private void EnableItemEntries(bool Enable)
+        {
+            CheckLoadApplication();
+            tsmiLoad.Enabled &= Enable;
+            tsmiShowReferences.Enabled = tsmiExploreFolder.Enabled = Enable;
+        }
+
+        private void OpenWithProgram_Click(object sender, EventArgs e)
+        {
+            if (milBrowser.SelectedItem != null)
+                Process.Start((string)((ToolStripItem)sender).Tag, "\"" + milBrowser.SelectedItem.PoserFileFullname + "\"");
+        }
+
         private void ProgramsForFileType_OnOpening(object sender, EventArgs e)
         {
+            ToolStripMenuItem menu = (ToolStripMenuItem)sender;
+            int pos = menu.DropDownItems.IndexOf(tssMore);
+            if (pos < 0)
+                return;
+            foreach (ToolStripItem tsi in lTsmiPrograms)
+                menu.DropDownItems.Remove(tsi);
+            lTsmiPrograms.Clear();
+            ContainerImage Item = milBrowser.SelectedItem;
+            RegistryKey list = Item == null ? null : Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Explorer\FileExts\" + Item.PoserFileExtension + @"\OpenWithList");
+            if (list != null)
+            {
+                foreach (string value in list.GetValueNames())
+                {
+                    string exe = value == "MRUList" ? null : list.GetValue(value) as string;
+                    if (exe == null)
+                        continue;
+                    ToolStripMenuItem tsmi = new ToolStripMenuItem(Path.GetFileNameWithoutExtension(exe), null, OpenWithProgram_Click);
+                    tsmi.Tag = exe;
+                    menu.DropDownItems.Insert(++pos, tsmi);
+                    lTsmiPrograms.Add(tsmi);
+                }
+                list.Close();
+            }
+            tssMore.Visible = lTsmiPrograms.Count > 0;
         }
 
         private void btCarrara6ImportButton_Click(object sender, EventArgs e)
         {
+            Point p = pCarrara6ButtonLocation;
+            if (GetCarraraButtonLocation("Preset (Pose, Material)", ref p))
+                pCarrara6ButtonLocation = p;
         }
 
         private void btCarraraImportButton_Click(object sender, EventArgs e)
         {
+            Point p = pCarraraPoseButton;
+            if (GetCarraraButtonLocation("Import Pose", ref p))
+                pCarraraPoseButton = p;
         }
 
         private void btnRuntimeFolder1_Click(object sender, EventArgs e)
         {
+            tbRuntimeFolder1.Text = SelectRuntimeFolder(tbRuntimeFolder1.Text);
         }
 
         private void btnRuntimeFolder2_Click(object sender, EventArgs e)
         {
+            tbRuntimeFolder2.Text = SelectRuntimeFolder(tbRuntimeFolder2.Text);
         }
 
         private void btnRuntimeFolder3_Click(object sender, EventArgs e)
         {
+            tbRuntimeFolder3.Text = SelectRuntimeFolder(tbRuntimeFolder3.Text);
         }
 
         private void btnRuntimeFolder4_Click(object sender, EventArgs e)
         {
+            tbRuntimeFolder4.Text = SelectRuntimeFolder(tbRuntimeFolder4.Text);
         }
 
         private void cmBrowserLibrary_Closed(object sender, ToolStripDropDownClosedEventArgs e)
         {
+            // keyboard shortcuts reach enabled entries only
+            EnableItemEntries(true);
         }
 
         private void cmBrowser_Opening(object sender, System.ComponentModel.CancelEventArgs e)
         {
+            EnableItemEntries(milBrowser.SelectedItem != null);
+            ToolStripMenuItem[] ClearItems = { tsmiClearFolder1, tsmiClearFolder2, tsmiClearFolder3, tsmiClearFolder4 };
+            tsmiCopyToRuntimeFolder.DropDownItems.Clear();
+            for (int i = 0; i < ClearItems.Length; i++)
+            {
+                string dir = RuntimeFolders[i];
+                ClearItems[i].Enabled = !string.IsNullOrEmpty(dir);
+                ClearItems[i].Text = ClearItems[i].Enabled ? "Clear " + dir : (string)ClearItems[i].Tag;
+                if (ClearItems[i].Enabled)
+                    tsmiCopyToRuntimeFolder.DropDownItems.Add(dir, null, tsmiCopyToRuntimeFolder_Click).Tag = i;
+            }
         }
 
         private void setPresetPoseMaterialButtonLocationToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            btCarrara6ImportButton_Click(sender, e);
         }
 
         private void tsmiCararaSetPoseButton_Click(object sender, EventArgs e)
         {
+            btCarraraImportButton_Click(sender, e);
         }
 
         private void tsmiCarraraLoadCloth_Click(object sender, EventArgs e)
         {
+            if (milBrowser.SelectedItem == null)
+                return;
+            try
+            {
+                LoadIntoCarrara(milBrowser.SelectedItem.PoserFileFullname, true);
+            }
+            catch (Exception ex)
+            {
+                SetStatusText(ex.Message);
+            }
         }
 
         private void tsmiCarraraLoadCloth_MouseUp(object sender, MouseEventArgs e)
         {
+            if (e.Button == MouseButtons.Right)
+                SetDefaultLoadAction(sender);
         }
 
         private void tsmiCarraraLoadImport_Click(object sender, EventArgs e)
         {
+            if (milBrowser.SelectedItem == null)
+                return;
+            try
+            {
+                LoadIntoCarrara(milBrowser.SelectedItem.PoserFileFullname, false);
+            }
+            catch (Exception ex)
+            {
+                SetStatusText(ex.Message);
+            }
         }
 
         private void tsmiCarraraLoadImport_MouseUp(object sender, MouseEventArgs e)
         {
+            if (e.Button == MouseButtons.Right)
+                SetDefaultLoadAction(sender);
         }
 
         private void tsmiClearFolder1_Click(object sender, EventArgs e)
         {
+            AskClearRuntimeFolders(0);
         }
 
         private void tsmiClearFolder2_Click(object sender, EventArgs e)
         {
+            AskClearRuntimeFolders(1);
         }
 
         private void tsmiClearFolder3_Click(object sender, EventArgs e)
         {
+            AskClearRuntimeFolders(2);
         }
 
         private void tsmiClearFolder4_Click(object sender, EventArgs e)
         {
+            AskClearRuntimeFolders(3);
         }
 
         private void tsmiClearFolders_Click(object sender, EventArgs e)
         {
+            AskClearRuntimeFolders(0, 1, 2, 3);
         }
 
         private void tsmiCopyToClipboard_Click(object sender, EventArgs e)
         {
+            if (milBrowser.SelectedItem != null)
+                Clipboard.SetText(milBrowser.SelectedItem.PoserFileFullname);
         }
 
         private void tsmiCopyToClipboard_MouseUp(object sender, MouseEventArgs e)
         {
+            if (e.Button == MouseButtons.Right)
+                SetDefaultLoadAction(sender);
         }
 
         private void tsmiCopyToRuntimeFolder_Click(object sender, EventArgs e)
         {
+            if (milBrowser.SelectedItem == null)
+                return;
+            // the entry itself copies to the first folder that is set
+            object folder = ((ToolStripItem)sender).Tag;
+            int i = folder is int ? (int)folder : Array.FindIndex(RuntimeFolders, delegate(string dir) { return !string.IsNullOrEmpty(dir); });
+            try
+            {
+                CopyToRuntimeFolder(Math.Max(i, 0), milBrowser.SelectedItem.PoserFileFullname);
+            }
+            catch (Exception ex)
+            {
+                SetStatusText(ex.Message);
+            }
         }
 
         private void tsmiCopyToRuntimeFolder_MouseUp(object sender, MouseEventArgs e)
         {
+            if (e.Button == MouseButtons.Right)
+                SetDefaultLoadAction(sender);
         }
 
         private void tsmiExploreFolder_Click(object sender, EventArgs e)
         {
+            if (milBrowser.SelectedItem != null)
+                Util.OpenWindowsExplorer(milBrowser.SelectedItem.Path);
         }
 
         private void tsmiLoadCarrara6_Click(object sender, EventArgs e)
         {
+            if (milBrowser.SelectedItem == null)
+                return;
+            try
+            {
+                LoadIntoCarrara6(milBrowser.SelectedItem.PoserFileFullname, Control.ModifierKeys);
+            }
+            catch (Exception ex)
+            {
+                SetStatusText(ex.Message);
+            }
         }
 
         private void tsmiLoadCarrara6_MouseUp(object sender, MouseEventArgs e)
         {
+            if (e.Button == MouseButtons.Right)
+                SetDefaultLoadAction(sender);
         }
 
         private void tsmiLoadCarrara_Click(object sender, EventArgs e)
         {
+            // the entry itself runs the default Carrara action
+            if (LoadCarraraItems[iDefaultActionCarrara].Enabled)
+                LoadCarraraItems[iDefaultActionCarrara].PerformClick();
         }
 
         private void tsmiLoadCarrara_MouseUp(object sender, MouseEventArgs e)
         {
+            if (e.Button == MouseButtons.Right)
+                SetDefaultLoadAction(sender);
         }
 
         private void tsmiLoadDAZ_Click(object sender, EventArgs e)
         {
+            if (milBrowser.SelectedItem == null)
+                return;
+            try
+            {
+                LoadIntoDAZStudio(milBrowser.SelectedItem.PoserFileFullname);
+            }
+            catch (Exception ex)
+            {
+                SetStatusText(ex.Message);
+            }
         }
 
         private void tsmiLoadDAZ_MouseUp(object sender, MouseEventArgs e)
         {
+            if (e.Button == MouseButtons.Right)
+                SetDefaultLoadAction(sender);
         }
 
         #endregion
@@ -2796,11 +3696,17 @@ namespace Advanced_Library
         private void sctbCarraraSCImportChar_Leave(object sender, EventArgs e)
         {
             kCarraraSCImportChar = sctbCarraraSCImportChar.Keys;
+            bCarraraSCImportAlt = sctbCarraraSCImportChar.Alt;
+            bCarraraSCImportCtrl = sctbCarraraSCImportChar.Ctrl;
+            bCarraraSCImportShift = sctbCarraraSCImportChar.Shift;
         }
 
         private void sctbDAZSCImportChar_Leave(object sender, EventArgs e)
         {
             kDAZSCImportChar = sctbDAZSCImportChar.Keys;
+            bDAZSCImportAlt = sctbDAZSCImportChar.Alt;
+            bDAZSCImportCtrl = sctbDAZSCImportChar.Ctrl;
+            bDAZSCImportShift = sctbDAZSCImportChar.Shift;
         }
 
         private void tbPoserContentCollectionVersion_TextChanged(object sender, EventArgs e)
@@ -2872,16 +3778,51 @@ namespace Advanced_Library
 
         #region Settings pages, shortcuts and window (issue 8)
 
+        private bool bCollapsed = false;
+
         private void ArrangeLayout()
         {
+            if (LeftControls.Count == 0)
+            {
+                foreach (Control c in splitContainer1.Panel1.Controls)
+                    LeftControls.Add(c);
+                foreach (Control c in splitContainer1.Panel2.Controls)
+                    RightControls.Add(c);
+            }
+            bool bLibraryFirst = iLibraryDisplayLayout == 0 || iLibraryDisplayLayout == 2;
+            splitContainer1.Orientation = iLibraryDisplayLayout < 2 ? Orientation.Vertical : Orientation.Horizontal;
+            splitContainer1.FixedPanel = bLibraryFirst ? FixedPanel.Panel1 : FixedPanel.Panel2;
+            MoveControls(LeftControls, bLibraryFirst ? splitContainer1.Panel1 : splitContainer1.Panel2);
+            MoveControls(RightControls, bLibraryFirst ? splitContainer1.Panel2 : splitContainer1.Panel1);
+            if (arbLibraryTaglistLayout == null)
+                return;
+            bLibraryFirst = iLibraryTaglistLayout != 2 && iLibraryTaglistLayout != 4;
+            splitContainer2.Panel2Collapsed = iLibraryTaglistLayout == 0;
+            splitContainer2.Orientation = iLibraryTaglistLayout < 3 ? Orientation.Vertical : Orientation.Horizontal;
+            MoveControls(new List<Control> { plContainerLibraries }, bLibraryFirst ? splitContainer2.Panel1 : splitContainer2.Panel2);
+            MoveControls(new List<Control> { plContainerTags }, bLibraryFirst ? splitContainer2.Panel2 : splitContainer2.Panel1);
+        }
+
+        private void MoveControls(List<Control> Moved, Control Target)
+        {
+            foreach (Control c in Moved)
+                Target.Controls.Add(c);
         }
 
         private void Form1_Activated(object sender, EventArgs e)
         {
+            if (!bCollapsed)
+                return;
+            Size = sizeWindowsize;
+            bCollapsed = false;
         }
 
         private void Form1_Deactivate(object sender, EventArgs e)
         {
+            if (!bCollapseOnLostFocus || bCollapsed || WindowState != FormWindowState.Normal)
+                return;
+            bCollapsed = true;
+            Size = new Size(Width, Height - ClientSize.Height);
         }
 
         private void Form1_FormClosing(object sender, FormClosingEventArgs e)
@@ -2896,199 +3837,423 @@ namespace Advanced_Library
 
         private void Form1_KeyPress(object sender, KeyPressEventArgs e)
         {
+            // shortcut keys must not reach the trees' incremental search; Form1_KeyUp and milBrowser_KeyUp run them
+            Keys key = (Keys)char.ToUpper(e.KeyChar);
+            e.Handled = htKeyboardShortcuts.ContainsKey(key) || htPythonShortcuts.ContainsKey(key) || htTagShortcuts.ContainsKey(key);
         }
 
         private void Form1_KeyUp(object sender, KeyEventArgs e)
         {
-        }
-
-        private void Form1_LocationChanged(object sender, EventArgs e)
-        {
-        }
-
-        private void Form1_Move(object sender, EventArgs e)
-        {
-        }
-
-        private void Form1_SizeChanged(object sender, EventArgs e)
-        {
-        }
-
-        private void LibraryDisplayLayoutChanged(object sender, EventArgs e)
-        {
-        }
-
-        private void LibraryTaglistLayoutChanged(object sender, EventArgs e)
-        {
-        }
-
-        private void btColorCamera_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void btColorCharacter_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void btColorContentAreaBackground_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void btColorFace_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void btColorHair_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void btColorHand_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void btColorImage_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void btColorLights_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void btColorMaterials_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void btColorPose_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void btColorProps_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void btColorScene_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void btColorSelection_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void btColorStudio_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void btColorUserDefined_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void btFileExtensionAdd_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void btFileExtensionRemove_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void btnColorDisplayBackground_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void btnColorDisplayFont_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void btnColorTreesBackground_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void btnColorTrees_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void btnConfigPathChangeToDefault_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void btnConfigPathChange_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void btnConfigPathExplore_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void btnFontDisplay_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void btnFontTrees_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void btnKeyboadShortcutApply_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void btnStartBackgroundIndexer_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void btnStartInstallationHelper_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void cbAutostartBackgroundIndexer_CheckedChanged(object sender, EventArgs e)
-        {
-        }
-
-        private void cbFolderEntryForBackgroundIndexer_CheckedChanged(object sender, EventArgs e)
-        {
+            e.Handled = RunShortcut((Control)sender, e.KeyData);
         }
 
         private void milBrowser_KeyUp(object sender, KeyEventArgs e)
         {
-            ToggleTagShortcut(e.KeyData);
+            e.Handled = RunShortcut((Control)sender, e.KeyData);
         }
 
-        private void notifyIcon1_Click(object sender, EventArgs e)
+        private bool RunShortcut(Control Source, Keys Key)
         {
+            string name = (string)htKeyboardShortcuts[Key];
+            if (name != null)
+            {
+                // entries of the focused control's own context menu already ran through their ShortcutKeys
+                if (Source.ContextMenuStrip == null || Source.ContextMenuStrip.Items.Find(name, true).Length == 0)
+                {
+                    ToolStripMenuItem tsmi = FindMenuItem(name);
+                    if (tsmi != null)
+                        tsmi.PerformClick();
+                }
+                return true;
+            }
+            string script = (string)htPythonShortcuts[Key];
+            if (script != null)
+            {
+                RunPythonScript(script);
+                return true;
+            }
+            if (!htTagShortcuts.ContainsKey(Key))
+                return false;
+            ToggleTagShortcut(Key);
+            return true;
         }
 
-        private void notifyIcon1_DoubleClick(object sender, EventArgs e)
+        private ToolStripMenuItem FindMenuItem(string Name)
         {
+            if (Name == null)
+                return null;
+            foreach (ContextMenuStrip cm in new ContextMenuStrip[] { cmBrowser, cmLibrary })
+            {
+                ToolStripItem[] found = cm.Items.Find(Name, true);
+                if (found.Length > 0)
+                    return found[0] as ToolStripMenuItem;
+            }
+            return null;
+        }
+
+        private void Form1_LocationChanged(object sender, EventArgs e)
+        {
+            if (WindowState == FormWindowState.Normal)
+                pointWindowlocation = Location;
+        }
+
+        private void Form1_Move(object sender, EventArgs e)
+        {
+            Form1_LocationChanged(sender, e);
+        }
+
+        private void Form1_SizeChanged(object sender, EventArgs e)
+        {
+            if (WindowState == FormWindowState.Normal && !bCollapsed)
+                sizeWindowsize = Size;
+            if (WindowState != FormWindowState.Minimized)
+                wsLast = WindowState;
+            else if (bShowInTrayOnly)
+                Hide();
+        }
+
+        private void LibraryDisplayLayoutChanged(object sender, EventArgs e)
+        {
+            if (arbLibraryDisplayLayout != null && ((RadioButton)sender).Checked)
+                iLibraryDisplayLayout = Array.IndexOf(arbLibraryDisplayLayout, sender);
+        }
+
+        private void LibraryTaglistLayoutChanged(object sender, EventArgs e)
+        {
+            if (arbLibraryTaglistLayout != null && ((RadioButton)sender).Checked)
+                iLibraryTaglistLayout = Array.IndexOf(arbLibraryTaglistLayout, sender);
+        }
+
+        private Color PickColor(Color c)
+        {
+            colorDialog1.Color = c;
+            return colorDialog1.ShowDialog(this) == DialogResult.OK ? colorDialog1.Color : c;
+        }
+
+        private Font PickFont(Font f)
+        {
+            if (f != null)
+                fontDialog1.Font = f;
+            return fontDialog1.ShowDialog(this) == DialogResult.OK ? fontDialog1.Font : f;
+        }
+
+        private void btColorCamera_Click(object sender, EventArgs e)
+        {
+            cCamera = PickColor(cCamera);
+        }
+
+        private void btColorCharacter_Click(object sender, EventArgs e)
+        {
+            cCharacter = PickColor(cCharacter);
+        }
+
+        private void btColorContentAreaBackground_Click(object sender, EventArgs e)
+        {
+            cContentAreaBackground = PickColor(cContentAreaBackground);
+        }
+
+        private void btColorFace_Click(object sender, EventArgs e)
+        {
+            cFace = PickColor(cFace);
+        }
+
+        private void btColorHair_Click(object sender, EventArgs e)
+        {
+            cHair = PickColor(cHair);
+        }
+
+        private void btColorHand_Click(object sender, EventArgs e)
+        {
+            cHand = PickColor(cHand);
+        }
+
+        private void btColorImage_Click(object sender, EventArgs e)
+        {
+            cImage = PickColor(cImage);
+        }
+
+        private void btColorLights_Click(object sender, EventArgs e)
+        {
+            cLight = PickColor(cLight);
+        }
+
+        private void btColorMaterials_Click(object sender, EventArgs e)
+        {
+            cMaterial = PickColor(cMaterial);
+        }
+
+        private void btColorPose_Click(object sender, EventArgs e)
+        {
+            cPose = PickColor(cPose);
+        }
+
+        private void btColorProps_Click(object sender, EventArgs e)
+        {
+            cProp = PickColor(cProp);
+        }
+
+        private void btColorScene_Click(object sender, EventArgs e)
+        {
+            cScene = PickColor(cScene);
+        }
+
+        private void btColorSelection_Click(object sender, EventArgs e)
+        {
+            cSelectedImage = PickColor(cSelectedImage);
+        }
+
+        private void btColorStudio_Click(object sender, EventArgs e)
+        {
+            cStudio = PickColor(cStudio);
+        }
+
+        private void btColorUserDefined_Click(object sender, EventArgs e)
+        {
+            cUserDefined = PickColor(cUserDefined);
+        }
+
+        private void btFileExtensionAdd_Click(object sender, EventArgs e)
+        {
+            string ext = tbUserDefinedExtensions.Text.Trim().TrimStart('.').ToLower();
+            if (ext.Length == 0 || lbUserDefinedExtensions.Items.Contains(ext))
+                return;
+            lbUserDefinedExtensions.Items.Add(ext);
+            alPoserFiles.Add("." + ext);
+            alBorderColor.Add(cUserDefined);
+            milBrowser.AddExtension("." + ext, true);
+            tbUserDefinedExtensions.Text = "";
+            SaveUserDefinedExtensions();
+        }
+
+        private void btFileExtensionRemove_Click(object sender, EventArgs e)
+        {
+            string ext = (string)lbUserDefinedExtensions.SelectedItem;
+            if (ext == null)
+                return;
+            lbUserDefinedExtensions.Items.Remove(ext);
+            int i = alPoserFiles.IndexOf("." + ext);
+            if (i >= 0)
+            {
+                alPoserFiles.RemoveAt(i);
+                alBorderColor.RemoveAt(i);
+            }
+            milBrowser.RemoveExtension("." + ext, true);
+            SaveUserDefinedExtensions();
+        }
+
+        private void SaveUserDefinedExtensions()
+        {
+            List<string> l = new List<string>();
+            foreach (string ext in lbUserDefinedExtensions.Items)
+                l.Add(ext);
+            Util.Export("sUserDefinedExtensions", string.Join(Path.PathSeparator.ToString(), l.ToArray()));
+        }
+
+        private void btnColorDisplayBackground_Click(object sender, EventArgs e)
+        {
+            cDisplayBackground = PickColor(cDisplayBackground);
+        }
+
+        private void btnColorDisplayFont_Click(object sender, EventArgs e)
+        {
+            cDisplayFont = PickColor(cDisplayFont);
+        }
+
+        private void btnColorTreesBackground_Click(object sender, EventArgs e)
+        {
+            cTreesBackground = PickColor(cTreesBackground);
+        }
+
+        private void btnColorTrees_Click(object sender, EventArgs e)
+        {
+            cTrees = PickColor(cTrees);
+        }
+
+        private void btnConfigPathChangeToDefault_Click(object sender, EventArgs e)
+        {
+            Util.SettingsPath = "";
+            ConfigPathChanged();
+        }
+
+        private void btnConfigPathChange_Click(object sender, EventArgs e)
+        {
+            folderBrowserDialog1.SelectedPath = Util.SettingsPath;
+            if (folderBrowserDialog1.ShowDialog(this) != DialogResult.OK || folderBrowserDialog1.SelectedPath.Length == 0)
+                return;
+            string path = folderBrowserDialog1.SelectedPath;
+            Util.SettingsPath = path.EndsWith(Path.DirectorySeparatorChar.ToString()) ? path : path + Path.DirectorySeparatorChar;
+            ConfigPathChanged();
+        }
+
+        private void ConfigPathChanged()
+        {
+            tbConfigurationFiles.Text = Util.SettingsPath;
+            MessageBox.Show("Please restart Advanced Library to use the configuration folder " + Util.SettingsPath + ".", "Restart needed", MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+
+        private void btnConfigPathExplore_Click(object sender, EventArgs e)
+        {
+            Util.OpenWindowsExplorer(Util.SettingsPath);
+        }
+
+        private void btnFontDisplay_Click(object sender, EventArgs e)
+        {
+            fntDisplay = PickFont(fntDisplay);
+        }
+
+        private void btnFontTrees_Click(object sender, EventArgs e)
+        {
+            fntTrees = PickFont(fntTrees);
+        }
+
+        private void btnKeyboadShortcutApply_Click(object sender, EventArgs e)
+        {
+            MyShortcutTreeNode node = tvKeyboardShortcuts.SelectedNode as MyShortcutTreeNode;
+            Keys key = sctbKeyboardShortcutNew.Keys;
+            if (node == null || node.tsmi == null || key == Keys.None)
+                return;
+            ToolStripMenuItem owner = FindMenuItem((string)htKeyboardShortcuts[key]);
+            if (owner != null)
+            {
+                owner.ShortcutKeys = Keys.None;
+                foreach (TreeNode tn in tvKeyboardShortcuts.Nodes.Find("msct" + owner.Name, true))
+                    ((MyShortcutTreeNode)tn).Keys = Keys.None;
+            }
+            htKeyboardShortcuts.Remove(node.Keys);
+            htKeyboardShortcuts[key] = node.tsmi.Name;
+            node.tsmi.ShortcutKeys = node.Keys = key;
+            sctbKeyboardShortcutCurrent.Keys = key;
+            sctbKeyboardShortcutNew.Keys = Keys.None;
+            btnKeyboadShortcutApply.Enabled = false;
+            lblKeyboadShortcutAlreadyAssigned.Text = "";
+            SaveKeyboardShortcuts();
         }
 
         private void sctbKeyboardShortcutNew_OnTextChanged()
         {
-        }
-
-        private void splitContainer1_SplitterMoved(object sender, SplitterEventArgs e)
-        {
-        }
-
-        private void tabLists_Deselecting(object sender, TabControlCancelEventArgs e)
-        {
-        }
-
-        private void tabLists_SelectedIndexChanged(object sender, EventArgs e)
-        {
-        }
-
-        private void tsmiCategoryMoveDown_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void tsmiCategoryMoveUp_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void tsmiRenameCategory_Click(object sender, EventArgs e)
-        {
+            Keys key = sctbKeyboardShortcutNew.Keys;
+            ToolStripMenuItem owner = FindMenuItem((string)htKeyboardShortcuts[key]);
+            object other = owner != null ? owner.Text : htPythonShortcuts[key] ?? htTagShortcuts[key];
+            lblKeyboadShortcutAlreadyAssigned.Text = other == null ? "" : "Already assigned to: " + other;
+            btnKeyboadShortcutApply.Enabled = key != Keys.None;
         }
 
         private void tvKeyboardShortcuts_AfterSelect(object sender, TreeViewEventArgs e)
         {
+            MyShortcutTreeNode node = e.Node as MyShortcutTreeNode;
+            bool bAssignable = node != null && node.tsmi != null && !node.IsSeparator && !node.HasSubitems;
+            sctbKeyboardShortcutCurrent.Keys = bAssignable ? node.Keys : Keys.None;
+            sctbKeyboardShortcutNew.Keys = Keys.None;
+            sctbKeyboardShortcutNew.Enabled = bAssignable;
+            btnKeyboadShortcutApply.Enabled = false;
+            lblKeyboadShortcutAlreadyAssigned.Text = "";
+        }
+
+        private void btnStartBackgroundIndexer_Click(object sender, EventArgs e)
+        {
+            System.Diagnostics.Process.Start(Application.ExecutablePath, "-fileindexer");
+        }
+
+        private void btnStartInstallationHelper_Click(object sender, EventArgs e)
+        {
+            System.Diagnostics.Process.Start(Application.ExecutablePath, "-installhelper");
+        }
+
+        private void cbAutostartBackgroundIndexer_CheckedChanged(object sender, EventArgs e)
+        {
+            bAutostartBackgroundIndexer = cbAutostartBackgroundIndexer.Checked;
+            SetIndexerShortcut(Environment.GetFolderPath(Environment.SpecialFolder.Startup), bAutostartBackgroundIndexer);
+        }
+
+        private void cbFolderEntryForBackgroundIndexer_CheckedChanged(object sender, EventArgs e)
+        {
+            bFolderEntryForBackgroundIndexer = cbFolderEntryForBackgroundIndexer.Checked;
+            string programs = Environment.GetFolderPath(Environment.SpecialFolder.Programs);
+            SetIndexerShortcut(programs.Length == 0 ? "" : Path.Combine(programs, "Advanced Library"), bFolderEntryForBackgroundIndexer);
+        }
+
+        /// <summary>
+        /// Creates or deletes the Background Indexer shortcut in a folder; "" is a folder the system does not have
+        /// </summary>
+        private void SetIndexerShortcut(string Folder, bool Create)
+        {
+            const string name = "Advanced Library Background Indexer";
+            if (bIsInitializing || Folder.Length == 0)
+                return;
+            if (Create)
+            {
+                Directory.CreateDirectory(Folder);
+                Util.CreateShortcut(shell, Folder, name, Path.GetDirectoryName(Application.ExecutablePath), Path.GetFileName(Application.ExecutablePath), "-fileindexer");
+            }
+            else if (File.Exists(Path.Combine(Folder, name + ".lnk")))
+                File.Delete(Path.Combine(Folder, name + ".lnk"));
+        }
+
+        private void notifyIcon1_Click(object sender, EventArgs e)
+        {
+            Show();
+            WindowState = wsLast;
+            Activate();
+        }
+
+        private void notifyIcon1_DoubleClick(object sender, EventArgs e)
+        {
+            notifyIcon1_Click(sender, e);
+        }
+
+        private void splitContainer1_SplitterMoved(object sender, SplitterEventArgs e)
+        {
+            if (bIsInitializing)
+                return;
+            if (tabLists.SelectedTab == tpLibrary) Util.Export("iSplitLibrary", splitContainer1.SplitterDistance);
+            else if (tabLists.SelectedTab == tpExplorer) Util.Export("iSplitExplorer", splitContainer1.SplitterDistance);
+            else if (tabLists.SelectedTab == tpSettings) Util.Export("iSplitSettings", splitContainer1.SplitterDistance);
+            else if (tabLists.SelectedTab == tpPython) Util.Export("iSplitPython", splitContainer1.SplitterDistance);
+        }
+
+        private void tabLists_Deselecting(object sender, TabControlCancelEventArgs e)
+        {
+            if (e.TabPage == tpSettings && !IsChildForm)
+                SaveAllSettings();
+        }
+
+        private void tabLists_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            tcSettings.Visible = tabLists.SelectedTab == tpSettings;
+            milBrowser.Visible = !tcSettings.Visible;
+            SetSplitterDistance();
+        }
+
+        private void tsmiCategoryMoveDown_Click(object sender, EventArgs e)
+        {
+            MoveCategory(1);
+        }
+
+        private void tsmiCategoryMoveUp_Click(object sender, EventArgs e)
+        {
+            MoveCategory(-1);
+        }
+
+        private void MoveCategory(int Offset)
+        {
+            TreeNode n = tvSettings.SelectedNode;
+            if (n == null || n.Parent == null)
+                return;
+            TreeNode parent = n.Parent;
+            int i = n.Index + Offset;
+            if (i < 0 || i >= parent.Nodes.Count)
+                return;
+            n.Remove();
+            parent.Nodes.Insert(i, n);
+            tvSettings.SelectedNode = n;
+            SaveXml();
+        }
+
+        private void tsmiRenameCategory_Click(object sender, EventArgs e)
+        {
+            MyTreeNode n = tvSettings.SelectedNode as MyTreeNode;
+            if (n != null && n.Level > 0 && n.isCategory)
+                n.BeginEdit();
         }
 
         #endregion
