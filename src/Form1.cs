@@ -678,6 +678,8 @@ namespace Advanced_Library
             {
                 components.Dispose();
             }
+            if (disposing)
+                fswSettings.Dispose();
             base.Dispose(disposing);
         }
 

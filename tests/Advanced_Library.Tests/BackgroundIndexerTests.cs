@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System;
 using System.IO;
 using System.Linq;
@@ -31,7 +32,13 @@ namespace Advanced_Library.Tests
 
         public void Dispose()
         {
-            if (bi != null) bi.Dispose();
+            if (bi == null) return;
+            // a watcher holds an inotify instance until it is disposed; the user's limit is 128
+            foreach (FileSystemWatcher fsw in Sandbox.Get<List<FileSystemWatcher>>(bi, "lFSW") ?? new List<FileSystemWatcher>())
+                fsw.Dispose();
+            Sandbox.Get<FileSystemWatcher>(bi, "BackgroundIndexerSettingsWatch").Dispose();
+            Sandbox.Get<FileSystemWatcher>(bi, "BackgroundIndexerWorkWatch").Dispose();
+            bi.Dispose();
         }
 
         string Index { get { return File.ReadAllText(Path.Combine(settings, "library_index.xml")); } }

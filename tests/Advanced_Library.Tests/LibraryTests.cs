@@ -420,7 +420,7 @@ namespace Advanced_Library.Tests
                             import.BeginInvoke(new MethodInvoker(delegate { Sandbox.Call(import, "btnImport_Click", import, EventArgs.Empty); import.Close(); }));
                             return;
                         }
-                        else if (!(f is Form1) && import == null)
+                        else if (f.GetType().Name == "MessageBoxForm")
                         {
                             f.Close();
                             return;
