@@ -3100,9 +3100,7 @@ namespace Advanced_Library
                 Util.CreateShortcut(shell, dir, Path.GetFileName(Filename), Path.GetDirectoryName(Filename), Path.GetFileName(Filename));
                 return;
             }
-            foreach (string f in new string[] { Filename, Path.ChangeExtension(Filename, ".png"), Path.ChangeExtension(Filename, ".rsr") })
-                if (File.Exists(f))
-                    File.Copy(f, Path.Combine(dir, Path.GetFileName(f)), true);
+            CopyFiles(new List<string> { Filename }, dir);
         }
 
         /// <summary>
