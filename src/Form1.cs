@@ -1413,6 +1413,7 @@ namespace Advanced_Library
             get { return _bSyncedLibrary; }
             set { _bSyncedLibrary = value; tvLibrary.Visible = tsmiUseSyncedLibrary.Checked = tsmiUseSyncedLibraryLibrary.Checked = value; tvUSLibrary.Visible = !value; Util.Export("bSyncedLibrary", value); }
         }
+
         private void SetBorderColor(Button bt, Color c, params string[] Extensions)
         {
             bt.BackColor = c;
