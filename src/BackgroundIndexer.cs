@@ -39,10 +39,7 @@ namespace  Advanced_Library
 			Process_String = Process_Prefix + "." +Process_Id.ToString ();
 
 			// The watchers below need the settings and indexer folders to exist.
-			if (!Directory.Exists (Util.SettingsPath))
-				Directory.CreateDirectory (Util.SettingsPath);
-			if (!Directory.Exists (Util.IndexerPath))
-				Directory.CreateDirectory (Util.IndexerPath);
+			Util.CreateSettingsFolders ();
 
 			FileInfo BackgroundIndexerSettingsLocation = new FileInfo (Util.SettingsPath+BIS.SettingsFile);
 			BackgroundIndexerSettingsWatch = new FileSystemWatcher (BackgroundIndexerSettingsLocation.DirectoryName, BackgroundIndexerSettingsLocation.Name);

@@ -847,73 +847,73 @@ namespace Advanced_Library
         private Color cCamera
         {
             get { return colCamera; }
-            set { colCamera = value; SetBorderColor(btCamera, value, ".cm2", ".cmz"); Util.Export("cCamera", value); }
+            set { colCamera = value; SetBorderColor(btCamera, value, extCamera); Util.Export("cCamera", value); }
         }
 
         private Color cCharacter
         {
             get { return colCharacter; }
-            set { colCharacter = value; SetBorderColor(btCharacter, value, ".cr2", ".crz"); Util.Export("cCharacter", value); }
+            set { colCharacter = value; SetBorderColor(btCharacter, value, extCharacter); Util.Export("cCharacter", value); }
         }
 
         private Color cFace
         {
             get { return colFace; }
-            set { colFace = value; SetBorderColor(btFace, value, ".fc2", ".fcz"); Util.Export("cFace", value); }
+            set { colFace = value; SetBorderColor(btFace, value, extFace); Util.Export("cFace", value); }
         }
 
         private Color cHair
         {
             get { return colHair; }
-            set { colHair = value; SetBorderColor(btHair, value, ".hr2", ".hrz"); Util.Export("cHair", value); }
+            set { colHair = value; SetBorderColor(btHair, value, extHair); Util.Export("cHair", value); }
         }
 
         private Color cHand
         {
             get { return colHand; }
-            set { colHand = value; SetBorderColor(btHand, value, ".hd2", ".hdz"); Util.Export("cHand", value); }
+            set { colHand = value; SetBorderColor(btHand, value, extHand); Util.Export("cHand", value); }
         }
 
         private Color cLight
         {
             get { return colLight; }
-            set { colLight = value; SetBorderColor(btLight, value, ".lt2", ".ltz"); Util.Export("cLight", value); }
+            set { colLight = value; SetBorderColor(btLight, value, extLight); Util.Export("cLight", value); }
         }
 
         private Color cMaterial
         {
             get { return colMaterial; }
-            set { colMaterial = value; SetBorderColor(btMaterials, value, ".mt5", ".mz5", ".mc6", ".mcz"); Util.Export("cMaterial", value); }
+            set { colMaterial = value; SetBorderColor(btMaterials, value, extMaterial); Util.Export("cMaterial", value); }
         }
 
         private Color cPose
         {
             get { return colPose; }
-            set { colPose = value; SetBorderColor(btPose, value, ".pz2", ".p2z"); Util.Export("cPose", value); }
+            set { colPose = value; SetBorderColor(btPose, value, extPose); Util.Export("cPose", value); }
         }
 
         private Color cProp
         {
             get { return colProp; }
-            set { colProp = value; SetBorderColor(btProps, value, ".pp2", ".ppz"); Util.Export("cProp", value); }
+            set { colProp = value; SetBorderColor(btProps, value, extProp); Util.Export("cProp", value); }
         }
 
         private Color cScene
         {
             get { return colScene; }
-            set { colScene = value; SetBorderColor(btScene, value, ".pz3", ".pzz"); Util.Export("cScene", value); }
+            set { colScene = value; SetBorderColor(btScene, value, extScene); Util.Export("cScene", value); }
         }
 
         private Color cImage
         {
             get { return colImage; }
-            set { colImage = value; SetBorderColor(btImage, value, ".jpg", ".avi"); Util.Export("cImage", value); }
+            set { colImage = value; SetBorderColor(btImage, value, extImage); Util.Export("cImage", value); }
         }
 
         private Color cStudio
         {
             get { return colStudio; }
-            set { colStudio = value; SetBorderColor(btStudio, value, ".daz", ".ds", ".dsb", ".dsa", ".dse", ".dae", ".dsf", ".gfa"); Util.Export("cStudio", value); }
+            set { colStudio = value; SetBorderColor(btStudio, value, extStudio); Util.Export("cStudio", value); }
         }
 
         private Color cUserDefined
@@ -1414,6 +1414,22 @@ namespace Advanced_Library
             set { _bSyncedLibrary = value; tvLibrary.Visible = tsmiUseSyncedLibrary.Checked = tsmiUseSyncedLibraryLibrary.Checked = value; tvUSLibrary.Visible = !value; Util.Export("bSyncedLibrary", value); }
         }
 
+        /// <summary>
+        /// Extensions of each file type: its border colour and its type menu
+        /// </summary>
+        private static readonly string[] extCamera = { ".cm2", ".cmz" };
+        private static readonly string[] extCharacter = { ".cr2", ".crz" };
+        private static readonly string[] extFace = { ".fc2", ".fcz" };
+        private static readonly string[] extHair = { ".hr2", ".hrz" };
+        private static readonly string[] extHand = { ".hd2", ".hdz" };
+        private static readonly string[] extLight = { ".lt2", ".ltz" };
+        private static readonly string[] extMaterial = { ".mt5", ".mz5", ".mc6", ".mcz" };
+        private static readonly string[] extPose = { ".pz2", ".p2z" };
+        private static readonly string[] extProp = { ".pp2", ".ppz" };
+        private static readonly string[] extScene = { ".pz3", ".pzz" };
+        private static readonly string[] extImage = { ".jpg", ".avi" };
+        private static readonly string[] extStudio = { ".daz", ".ds", ".dsb", ".dsa", ".dse", ".dae", ".dsf", ".gfa" };
+
         private void SetBorderColor(Button bt, Color c, params string[] Extensions)
         {
             bt.BackColor = c;
@@ -1672,11 +1688,11 @@ namespace Advanced_Library
                 FileIndexFolder fif = FileIndex == null ? null : FileIndex.GetFileIndexFolder(path);
                 if (fif == null) continue;
                 foreach (string folder in fif.scFolders)
-                    InsertLibraryTreeNode(node, folder, Path.Combine(path, folder));
+                    RuntimeInstallationHelper.insertLibraryTreeNode(node, folder, Path.Combine(path, folder));
                 foreach (FileShortcut fs in fif.lShortcuts)
                 {
                     if (fs.IsFolder && fs.DoesExist)
-                        InsertLibraryTreeNode(node, fs.Name.Substring(0, fs.Name.Length - 4), fs.Path);
+                        RuntimeInstallationHelper.insertLibraryTreeNode(node, fs.Name.Substring(0, fs.Name.Length - 4), fs.Path);
                 }
             }
             foreach (MyLibraryTreeNode child in node.Nodes)
@@ -1687,19 +1703,6 @@ namespace Advanced_Library
                     AddIndexedFolders(child);
                 }
             }
-        }
-
-        private void InsertLibraryTreeNode(MyLibraryTreeNode parent, string name, string path)
-        {
-            foreach (MyLibraryTreeNode tn in parent.Nodes)
-            {
-                if (tn.Text.Equals(name))
-                {
-                    tn.AddPath(path);
-                    return;
-                }
-            }
-            parent.Nodes.Add(new MyLibraryTreeNode(name, path));
         }
 
         #endregion
@@ -1919,17 +1922,17 @@ namespace Advanced_Library
 
         private void tsmiCamera_CheckedChanged(object sender, EventArgs e)
         {
-            SetFileTypes(tsmiCamera.Checked, ".cm2", ".cmz");
+            SetFileTypes(tsmiCamera.Checked, extCamera);
         }
 
         private void tsmiCharacter_CheckedChanged(object sender, EventArgs e)
         {
-            SetFileTypes(tsmiCharacter.Checked, ".cr2", ".crz");
+            SetFileTypes(tsmiCharacter.Checked, extCharacter);
         }
 
         private void tsmiFace_CheckedChanged(object sender, EventArgs e)
         {
-            SetFileTypes(tsmiFace.Checked, ".fc2", ".fcz");
+            SetFileTypes(tsmiFace.Checked, extFace);
         }
 
         private void tsmiFocusFilter_Click(object sender, EventArgs e)
@@ -1944,42 +1947,42 @@ namespace Advanced_Library
 
         private void tsmiHair_CheckedChanged(object sender, EventArgs e)
         {
-            SetFileTypes(tsmiHair.Checked, ".hr2", ".hrz");
+            SetFileTypes(tsmiHair.Checked, extHair);
         }
 
         private void tsmiHand_CheckedChanged(object sender, EventArgs e)
         {
-            SetFileTypes(tsmiHand.Checked, ".hd2", ".hdz");
+            SetFileTypes(tsmiHand.Checked, extHand);
         }
 
         private void tsmiImage_CheckedChanged(object sender, EventArgs e)
         {
-            SetFileTypes(tsmiImage.Checked, ".jpg", ".avi");
+            SetFileTypes(tsmiImage.Checked, extImage);
         }
 
         private void tsmiLight_CheckedChanged(object sender, EventArgs e)
         {
-            SetFileTypes(tsmiLight.Checked, ".lt2", ".ltz");
+            SetFileTypes(tsmiLight.Checked, extLight);
         }
 
         private void tsmiMaterial_CheckedChanged(object sender, EventArgs e)
         {
-            SetFileTypes(tsmiMaterial.Checked, ".mt5", ".mz5", ".mc6", ".mcz");
+            SetFileTypes(tsmiMaterial.Checked, extMaterial);
         }
 
         private void tsmiPose_CheckedChanged(object sender, EventArgs e)
         {
-            SetFileTypes(tsmiPose.Checked, ".pz2", ".p2z");
+            SetFileTypes(tsmiPose.Checked, extPose);
         }
 
         private void tsmiProp_CheckedChanged(object sender, EventArgs e)
         {
-            SetFileTypes(tsmiProp.Checked, ".pp2", ".ppz");
+            SetFileTypes(tsmiProp.Checked, extProp);
         }
 
         private void tsmiScene_CheckedChanged(object sender, EventArgs e)
         {
-            SetFileTypes(tsmiScene.Checked, ".pz3", ".pzz");
+            SetFileTypes(tsmiScene.Checked, extScene);
         }
 
         private void tsmiShowUntagged_Click(object sender, EventArgs e)
@@ -1992,7 +1995,7 @@ namespace Advanced_Library
 
         private void tsmiStudio_CheckedChanged(object sender, EventArgs e)
         {
-            SetFileTypes(tsmiStudio.Checked, ".daz", ".ds", ".dsb", ".dsa", ".dse", ".dae", ".dsf", ".gfa");
+            SetFileTypes(tsmiStudio.Checked, extStudio);
         }
 
         private void tsmiUserDefined_CheckedChanged(object sender, EventArgs e)
@@ -2232,16 +2235,12 @@ namespace Advanced_Library
 
         private void btnColorReferenced_Click(object sender, EventArgs e)
         {
-            colorDialog1.Color = cReferenced;
-            if (colorDialog1.ShowDialog(this) == DialogResult.OK)
-                cReferenced = colorDialog1.Color;
+            cReferenced = PickColor(cReferenced);
         }
 
         private void btnColorReferences_Click(object sender, EventArgs e)
         {
-            colorDialog1.Color = cReferences;
-            if (colorDialog1.ShowDialog(this) == DialogResult.OK)
-                cReferences = colorDialog1.Color;
+            cReferences = PickColor(cReferences);
         }
 
         private void cmLibrary_Opening(object sender, System.ComponentModel.CancelEventArgs e)
@@ -2551,8 +2550,7 @@ namespace Advanced_Library
             FileIndexFolder fif = FileIndex == null ? null : FileIndex.GetFileIndexFolder(Item.Path);
             if (fif == null) return;
             fif.SetFileTags(Item.PoserFileName, Tags);
-            Util.SaveFileIndex(FileIndex, true);
-            FileIndex.LastUpdated = File.GetLastWriteTimeUtc(Util.SettingsPath + Util.FileIndexFilename);
+            SaveIndex(true);
         }
 
         /// <summary>

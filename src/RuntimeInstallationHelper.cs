@@ -384,7 +384,7 @@ namespace Advanced_Library
         /// same subfolder under several category folders shows as a single entry with several
         /// paths.
         /// </summary>
-        private static void insertLibraryTreeNode(MyLibraryTreeNode tnc, String name, String path)
+        internal static void insertLibraryTreeNode(MyLibraryTreeNode tnc, String name, String path)
         {
             int c;
             for (int i = 0; i < tnc.Nodes.Count; i++)

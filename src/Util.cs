@@ -191,9 +191,6 @@ namespace Advanced_Library
             }
         }
 
-        /// <summary>
-        /// Every subfolder is built from SettingsPath and ends with a separator.
-        /// </summary>
         internal static void CreateSettingsFolders()
         {
             Directory.CreateDirectory(Util.IndexerPath);
@@ -202,6 +199,9 @@ namespace Advanced_Library
             Directory.CreateDirectory(Util.ReferencesLogPath);
         }
 
+        /// <summary>
+        /// Every subfolder is built from SettingsPath and ends with a separator.
+        /// </summary>
         internal static string IndexerPath
         {
             get
