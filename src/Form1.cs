@@ -2574,7 +2574,7 @@ namespace Advanced_Library
         private void CopyToFolder(bool Library, string Folder)
         {
             List<string> files = new List<string>();
-            MyLibraryTreeNode node = (bSyncedLibrary ? tvLibrary : tvUSLibrary).SelectedNode as MyLibraryTreeNode;
+            MyLibraryTreeNode node = LibraryTree.SelectedNode as MyLibraryTreeNode;
             if (Library && node != null)
                 files.AddRange(GetFolderFiles(node.Paths));
             else if (!Library && milBrowser.SelectedItem != null)
@@ -2646,7 +2646,7 @@ namespace Advanced_Library
         private void tsmiCopy2ContentCollectionLibrary_MouseDown(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Right)
-                iDefaultActionLoad = Array.IndexOf(LoadItems, sender);
+                SetDefaultLoadAction(sender);
         }
 
         private void tsmiCopy2ContentCollection_Click(object sender, EventArgs e)
@@ -2708,6 +2708,15 @@ namespace Advanced_Library
                 iDefaultActionCarrara = i;
             else if ((i = Array.IndexOf(LoadItems, sender)) >= 0)
                 iDefaultActionLoad = i;
+        }
+
+        /// <summary>
+        /// Loads the selected item with the given load entry, through the queue and into the history
+        /// </summary>
+        private void LoadSelectedItem(MyImageList.LoadWithApp Loader)
+        {
+            if (milBrowser.SelectedItem != null)
+                milBrowser.LoadItem(milBrowser.SelectedItem.PoserFileFullname, milBrowser.SelectedItem.NodePath, Loader);
         }
 
         private void LoadViaPRPC(string Filename, string NodePath)
@@ -2775,7 +2784,7 @@ namespace Advanced_Library
                 return;
             SetForegroundWindow(hWnd);
             Keys keys = tsmiPRPCdScriptExecution.ShortcutKeys;
-            SendKeys.SendWait(SendKeysShortcut(keys, (keys & Keys.Alt) != 0, (keys & Keys.Control) != 0, (keys & Keys.Shift) != 0));
+            SendKeys.SendWait(SendKeysShortcut(keys));
         }
 
         /// <summary>
@@ -2801,7 +2810,7 @@ namespace Advanced_Library
 
         private void SaveToLibrary(string Item, string Call, string Extension)
         {
-            TreeView tv = bSyncedLibrary ? tvLibrary : tvUSLibrary;
+            TreeView tv = LibraryTree;
             MyLibraryTreeNode node = tv.SelectedNode as MyLibraryTreeNode;
             if (node == null || node.Paths.Count == 0)
                 return;
@@ -2885,8 +2894,7 @@ namespace Advanced_Library
 
         private void tsmiLoadPoser8_Click(object sender, EventArgs e)
         {
-            if (milBrowser.SelectedItem != null)
-                milBrowser.LoadItem(milBrowser.SelectedItem.PoserFileFullname, milBrowser.SelectedItem.NodePath, LoadIntoPoser8);
+            LoadSelectedItem(LoadIntoPoser8);
         }
 
         private void tsmiLoadPoser8_MouseUp(object sender, MouseEventArgs e)
@@ -2896,8 +2904,7 @@ namespace Advanced_Library
 
         private void tsmiLoadViaPRPC_Click(object sender, EventArgs e)
         {
-            if (milBrowser.SelectedItem != null)
-                milBrowser.LoadItem(milBrowser.SelectedItem.PoserFileFullname, milBrowser.SelectedItem.NodePath, LoadViaPRPC);
+            LoadSelectedItem(LoadViaPRPC);
         }
 
         private void tsmiLoadViaPRPC_MouseUp(object sender, MouseEventArgs e)
@@ -3000,6 +3007,11 @@ namespace Advanced_Library
             return (Ctrl ? "^" : "") + (Alt ? "%" : "") + (Shift ? "+" : "") + key;
         }
 
+        private static string SendKeysShortcut(Keys Key)
+        {
+            return SendKeysShortcut(Key, (Key & Keys.Alt) != 0, (Key & Keys.Control) != 0, (Key & Keys.Shift) != 0);
+        }
+
         private static string SendKeysText(string Text)
         {
             return Regex.Replace(Text, @"[+^%~(){}\[\]]", "{$0}");
@@ -3079,7 +3091,7 @@ namespace Advanced_Library
                 throw new InvalidOperationException("No Carrara 6 import type is set for these modifier keys.");
             IntPtr hWnd = ActivateApplication("Carrara", "Carrara");
             if (type < 3)
-                SendKeys.SendWait(SendKeysShortcut(kCarrara6ImportShortcut, (kCarrara6ImportShortcut & Keys.Alt) != 0, (kCarrara6ImportShortcut & Keys.Control) != 0, (kCarrara6ImportShortcut & Keys.Shift) != 0));
+                SendKeys.SendWait(SendKeysShortcut(kCarrara6ImportShortcut));
             else
                 ClickAt(hWnd, pCarrara6ButtonLocation);
             SendKeys.SendWait(SendKeysText(Filename) + "{ENTER}");
@@ -3130,9 +3142,8 @@ namespace Advanced_Library
 
         private string SelectRuntimeFolder(string Folder)
         {
-            FolderBrowserDialog fbd = new FolderBrowserDialog();
-            fbd.SelectedPath = Folder;
-            return fbd.ShowDialog(this) == DialogResult.OK ? fbd.SelectedPath : Folder;
+            folderBrowserDialog1.SelectedPath = Folder;
+            return folderBrowserDialog1.ShowDialog(this) == DialogResult.OK ? folderBrowserDialog1.SelectedPath : Folder;
         }
 
         /// <summary>
@@ -3246,16 +3257,7 @@ namespace Advanced_Library
 
         private void tsmiCarraraLoadCloth_Click(object sender, EventArgs e)
         {
-            if (milBrowser.SelectedItem == null)
-                return;
-            try
-            {
-                LoadIntoCarrara(milBrowser.SelectedItem.PoserFileFullname, true);
-            }
-            catch (Exception ex)
-            {
-                SetStatusText(ex.Message);
-            }
+            LoadSelectedItem(delegate(string Filename, string NodePath) { LoadIntoCarrara(Filename, true); });
         }
 
         private void tsmiCarraraLoadCloth_MouseUp(object sender, MouseEventArgs e)
@@ -3266,16 +3268,7 @@ namespace Advanced_Library
 
         private void tsmiCarraraLoadImport_Click(object sender, EventArgs e)
         {
-            if (milBrowser.SelectedItem == null)
-                return;
-            try
-            {
-                LoadIntoCarrara(milBrowser.SelectedItem.PoserFileFullname, false);
-            }
-            catch (Exception ex)
-            {
-                SetStatusText(ex.Message);
-            }
+            LoadSelectedItem(delegate(string Filename, string NodePath) { LoadIntoCarrara(Filename, false); });
         }
 
         private void tsmiCarraraLoadImport_MouseUp(object sender, MouseEventArgs e)
@@ -3352,16 +3345,7 @@ namespace Advanced_Library
 
         private void tsmiLoadCarrara6_Click(object sender, EventArgs e)
         {
-            if (milBrowser.SelectedItem == null)
-                return;
-            try
-            {
-                LoadIntoCarrara6(milBrowser.SelectedItem.PoserFileFullname, Control.ModifierKeys);
-            }
-            catch (Exception ex)
-            {
-                SetStatusText(ex.Message);
-            }
+            LoadSelectedItem(delegate(string Filename, string NodePath) { LoadIntoCarrara6(Filename, Control.ModifierKeys); });
         }
 
         private void tsmiLoadCarrara6_MouseUp(object sender, MouseEventArgs e)
@@ -3385,16 +3369,7 @@ namespace Advanced_Library
 
         private void tsmiLoadDAZ_Click(object sender, EventArgs e)
         {
-            if (milBrowser.SelectedItem == null)
-                return;
-            try
-            {
-                LoadIntoDAZStudio(milBrowser.SelectedItem.PoserFileFullname);
-            }
-            catch (Exception ex)
-            {
-                SetStatusText(ex.Message);
-            }
+            LoadSelectedItem(delegate(string Filename, string NodePath) { LoadIntoDAZStudio(Filename); });
         }
 
         private void tsmiLoadDAZ_MouseUp(object sender, MouseEventArgs e)
