@@ -1717,6 +1717,12 @@ namespace Advanced_Library
                 LoadShortcuts(htPythonShortcuts, Util.PYTHON_SHORTCUTS_XML);
                 LoadShortcuts(htTagShortcuts, Util.TAG_SHORTCUTS_XML);
             }
+            foreach (DictionaryEntry de in htKeyboardShortcuts)
+            {
+                ToolStripMenuItem tsmi = FindMenuItem((string)de.Value);
+                if (tsmi != null)
+                    tsmi.ShortcutKeys = (Keys)de.Key;
+            }
             tvKeyboardShortcuts.Nodes.Clear();
             lblKeyboadShortcutAlreadyAssigned.Text = "";
             foreach (ContextMenuStrip cm in new ContextMenuStrip[] { cmBrowser, cmLibrary })
@@ -1732,14 +1738,6 @@ namespace Advanced_Library
             foreach (ToolStripItem tsi in items)
             {
                 ToolStripMenuItem tsmi = tsi as ToolStripMenuItem;
-                if (tsmi != null)
-                {
-                    foreach (DictionaryEntry de in htKeyboardShortcuts)
-                    {
-                        if (tsmi.Name.Equals(de.Value))
-                            tsmi.ShortcutKeys = (Keys)de.Key;
-                    }
-                }
                 MyShortcutTreeNode node = new MyShortcutTreeNode(tsi);
                 parent.Nodes.Add(node);
                 if (tsmi != null)
@@ -1779,13 +1777,24 @@ namespace Advanced_Library
             tslStatus.Text = Text;
         }
 
+        /// <summary>
+        /// Setting that keeps the splitter position of the selected left tab
+        /// </summary>
+        private string SplitSettingName
+        {
+            get
+            {
+                if (tabLists.SelectedTab == tpLibrary) return "iSplitLibrary";
+                if (tabLists.SelectedTab == tpExplorer) return "iSplitExplorer";
+                if (tabLists.SelectedTab == tpSettings) return "iSplitSettings";
+                if (tabLists.SelectedTab == tpPython) return "iSplitPython";
+                return null;
+            }
+        }
+
         private void SetSplitterDistance()
         {
-            int distance = 0;
-            if (tabLists.SelectedTab == tpLibrary) distance = Util.ImportInt("iSplitLibrary", 0);
-            else if (tabLists.SelectedTab == tpExplorer) distance = Util.ImportInt("iSplitExplorer", 0);
-            else if (tabLists.SelectedTab == tpSettings) distance = Util.ImportInt("iSplitSettings", 0);
-            else if (tabLists.SelectedTab == tpPython) distance = Util.ImportInt("iSplitPython", 0);
+            int distance = SplitSettingName == null ? 0 : Util.ImportInt(SplitSettingName, 0);
             if (distance > 0)
                 splitContainer1.SplitterDistance = distance;
         }
@@ -4177,12 +4186,8 @@ namespace Advanced_Library
 
         private void splitContainer1_SplitterMoved(object sender, SplitterEventArgs e)
         {
-            if (bIsInitializing)
-                return;
-            if (tabLists.SelectedTab == tpLibrary) Util.Export("iSplitLibrary", splitContainer1.SplitterDistance);
-            else if (tabLists.SelectedTab == tpExplorer) Util.Export("iSplitExplorer", splitContainer1.SplitterDistance);
-            else if (tabLists.SelectedTab == tpSettings) Util.Export("iSplitSettings", splitContainer1.SplitterDistance);
-            else if (tabLists.SelectedTab == tpPython) Util.Export("iSplitPython", splitContainer1.SplitterDistance);
+            if (!bIsInitializing && SplitSettingName != null)
+                Util.Export(SplitSettingName, splitContainer1.SplitterDistance);
         }
 
         private void tabLists_Deselecting(object sender, TabControlCancelEventArgs e)

@@ -57,7 +57,6 @@ namespace Advanced_Library
             SetStyle(ControlStyles.Selectable | ControlStyles.ResizeRedraw | ControlStyles.OptimizedDoubleBuffer | ControlStyles.AllPaintingInWmPaint | ControlStyles.UserPaint, true);
             vsbImages = new VScrollBar();
             vsbImages.Dock = DockStyle.Right;
-            vsbImages.Scroll += new ScrollEventHandler(vsbImages_Scroll);
             vsbImages.ValueChanged += new EventHandler(vsbImages_ValueChanged);
             Controls.Add(vsbImages);
         }
@@ -194,11 +193,9 @@ namespace Advanced_Library
 
         public void AddImage(FileInfo PoserFile, string NodePath, bool bPreload)
         {
-            container.Add(PoserFile.DirectoryName, PoserFile.Name, Path.GetFileNameWithoutExtension(PoserFile.Name), NodePath, false, null);
+            AddFile(PoserFile.FullName, NodePath, false, null);
             if (bPreload)
                 GetThumbnail(new ContainerImage(PoserFile.DirectoryName, PoserFile.Name, Path.GetFileNameWithoutExtension(PoserFile.Name), NodePath, false, null));
-            UpdateScrollBar();
-            Invalidate();
         }
 
         public void ClearImages()
@@ -554,11 +551,6 @@ namespace Advanced_Library
         {
             base.OnResize(e);
             UpdateScrollBar();
-        }
-
-        private void vsbImages_Scroll(object sender, ScrollEventArgs e)
-        {
-            Invalidate();
         }
 
         private void vsbImages_ValueChanged(object sender, EventArgs e)
