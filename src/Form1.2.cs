@@ -36,7 +36,7 @@ namespace Advanced_Library
             this.tsmiHand.Size = new System.Drawing.Size(239, 22);
             this.tsmiHand.Text = "Hands";
             this.tsmiHand.CheckedChanged += new System.EventHandler(this.tsmiHand_CheckedChanged);
-            this.tsmiHand.MouseUp += new System.Windows.Forms.MouseEventHandler(this.FileType_MouseUp);
+            this.tsmiHand.Click += new System.EventHandler(this.FileType_Click);
             // 
             // tsmiHandAllBut
             // 
@@ -72,7 +72,7 @@ namespace Advanced_Library
             this.tsmiLight.Size = new System.Drawing.Size(239, 22);
             this.tsmiLight.Text = "Lights";
             this.tsmiLight.CheckedChanged += new System.EventHandler(this.tsmiLight_CheckedChanged);
-            this.tsmiLight.MouseUp += new System.Windows.Forms.MouseEventHandler(this.FileType_MouseUp);
+            this.tsmiLight.Click += new System.EventHandler(this.FileType_Click);
             // 
             // tsmiLightAllBut
             // 
@@ -108,7 +108,7 @@ namespace Advanced_Library
             this.tsmiMaterial.Size = new System.Drawing.Size(239, 22);
             this.tsmiMaterial.Text = "Materials";
             this.tsmiMaterial.CheckedChanged += new System.EventHandler(this.tsmiMaterial_CheckedChanged);
-            this.tsmiMaterial.MouseUp += new System.Windows.Forms.MouseEventHandler(this.FileType_MouseUp);
+            this.tsmiMaterial.Click += new System.EventHandler(this.FileType_Click);
             // 
             // tsmiMaterialAllBut
             // 
@@ -144,7 +144,7 @@ namespace Advanced_Library
             this.tsmiPose.Size = new System.Drawing.Size(239, 22);
             this.tsmiPose.Text = "Poses";
             this.tsmiPose.CheckedChanged += new System.EventHandler(this.tsmiPose_CheckedChanged);
-            this.tsmiPose.MouseUp += new System.Windows.Forms.MouseEventHandler(this.FileType_MouseUp);
+            this.tsmiPose.Click += new System.EventHandler(this.FileType_Click);
             // 
             // tsmiPoseAllBut
             // 
@@ -180,7 +180,7 @@ namespace Advanced_Library
             this.tsmiProp.Size = new System.Drawing.Size(239, 22);
             this.tsmiProp.Text = "Props";
             this.tsmiProp.CheckedChanged += new System.EventHandler(this.tsmiProp_CheckedChanged);
-            this.tsmiProp.MouseUp += new System.Windows.Forms.MouseEventHandler(this.FileType_MouseUp);
+            this.tsmiProp.Click += new System.EventHandler(this.FileType_Click);
             // 
             // tsmiPropsAllBut
             // 
@@ -216,7 +216,7 @@ namespace Advanced_Library
             this.tsmiImage.Size = new System.Drawing.Size(239, 22);
             this.tsmiImage.Text = "JPGs / AVIs";
             this.tsmiImage.CheckedChanged += new System.EventHandler(this.tsmiImage_CheckedChanged);
-            this.tsmiImage.MouseUp += new System.Windows.Forms.MouseEventHandler(this.FileType_MouseUp);
+            this.tsmiImage.Click += new System.EventHandler(this.FileType_Click);
             // 
             // tsmiImagesAllBut
             // 
@@ -252,7 +252,7 @@ namespace Advanced_Library
             this.tsmiScene.Size = new System.Drawing.Size(239, 22);
             this.tsmiScene.Text = "Scenes";
             this.tsmiScene.CheckedChanged += new System.EventHandler(this.tsmiScene_CheckedChanged);
-            this.tsmiScene.MouseUp += new System.Windows.Forms.MouseEventHandler(this.FileType_MouseUp);
+            this.tsmiScene.Click += new System.EventHandler(this.FileType_Click);
             // 
             // tsmiSceneAllBut
             // 
@@ -288,7 +288,7 @@ namespace Advanced_Library
             this.tsmiStudio.Size = new System.Drawing.Size(239, 22);
             this.tsmiStudio.Text = "DAZ Studio Files";
             this.tsmiStudio.CheckedChanged += new System.EventHandler(this.tsmiStudio_CheckedChanged);
-            this.tsmiStudio.MouseUp += new System.Windows.Forms.MouseEventHandler(this.FileType_MouseUp);
+            this.tsmiStudio.Click += new System.EventHandler(this.FileType_Click);
             // 
             // tsmiStudioAllBut
             // 
@@ -324,7 +324,7 @@ namespace Advanced_Library
             this.tsmiUserDefined.Size = new System.Drawing.Size(239, 22);
             this.tsmiUserDefined.Text = "User defined files";
             this.tsmiUserDefined.CheckedChanged += new System.EventHandler(this.tsmiUserDefined_CheckedChanged);
-            this.tsmiUserDefined.MouseUp += new System.Windows.Forms.MouseEventHandler(this.FileType_MouseUp);
+            this.tsmiUserDefined.Click += new System.EventHandler(this.FileType_Click);
             // 
             // tsmiUserDefinedAllBut
             // 

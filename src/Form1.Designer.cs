@@ -1016,7 +1016,7 @@ namespace Advanced_Library
             this.tsmiCamera.Size = new System.Drawing.Size(239, 22);
             this.tsmiCamera.Text = "Cameras";
             this.tsmiCamera.CheckedChanged += new System.EventHandler(this.tsmiCamera_CheckedChanged);
-            this.tsmiCamera.MouseUp += new System.Windows.Forms.MouseEventHandler(this.FileType_MouseUp);
+            this.tsmiCamera.Click += new System.EventHandler(this.FileType_Click);
             // 
             // tsmiCameraAllBut
             // 
@@ -1052,7 +1052,7 @@ namespace Advanced_Library
             this.tsmiCharacter.Size = new System.Drawing.Size(239, 22);
             this.tsmiCharacter.Text = "Characters";
             this.tsmiCharacter.CheckedChanged += new System.EventHandler(this.tsmiCharacter_CheckedChanged);
-            this.tsmiCharacter.MouseUp += new System.Windows.Forms.MouseEventHandler(this.FileType_MouseUp);
+            this.tsmiCharacter.Click += new System.EventHandler(this.FileType_Click);
             // 
             // tsmiCharacterAllBut
             // 
@@ -1088,7 +1088,7 @@ namespace Advanced_Library
             this.tsmiFace.Size = new System.Drawing.Size(239, 22);
             this.tsmiFace.Text = "Faces";
             this.tsmiFace.CheckedChanged += new System.EventHandler(this.tsmiFace_CheckedChanged);
-            this.tsmiFace.MouseUp += new System.Windows.Forms.MouseEventHandler(this.FileType_MouseUp);
+            this.tsmiFace.Click += new System.EventHandler(this.FileType_Click);
             // 
             // tsmiFaceAllBut
             // 
@@ -1124,7 +1124,7 @@ namespace Advanced_Library
             this.tsmiHair.Size = new System.Drawing.Size(239, 22);
             this.tsmiHair.Text = "Hairs";
             this.tsmiHair.CheckedChanged += new System.EventHandler(this.tsmiHair_CheckedChanged);
-            this.tsmiHair.MouseUp += new System.Windows.Forms.MouseEventHandler(this.FileType_MouseUp);
+            this.tsmiHair.Click += new System.EventHandler(this.FileType_Click);
             // 
             // tsmiHairAllBut
             // 

@@ -1854,9 +1854,10 @@ namespace Advanced_Library
             ((ToolStripMenuItem)((ToolStripItem)sender).OwnerItem).Checked ^= true;
         }
 
-        private void FileType_MouseUp(object sender, MouseEventArgs e)
+        private void FileType_Click(object sender, EventArgs e)
         {
-            if (e.Button == MouseButtons.Left)
+            MouseEventArgs me = e as MouseEventArgs;
+            if (me != null && me.Button == MouseButtons.Left)
                 ((ToolStripMenuItem)sender).Checked ^= true;
         }
 
@@ -1946,11 +1947,13 @@ namespace Advanced_Library
 
         private void tsmiFocusFilter_Click(object sender, EventArgs e)
         {
+            tabLists.SelectedTab = tpLibrary;
             tbFilter.Focus();
         }
 
         private void tsmiFocusSearch_Click(object sender, EventArgs e)
         {
+            tabLists.SelectedTab = tpLibrary;
             tbSearch.Focus();
         }
 
@@ -3840,13 +3843,14 @@ namespace Advanced_Library
             string name = (string)htKeyboardShortcuts[Key];
             if (name != null)
             {
-                // entries of the focused control's own context menu already ran through their ShortcutKeys
-                if (Source.ContextMenuStrip == null || Source.ContextMenuStrip.Items.Find(name, true).Length == 0)
+                // entries of the focused control's own context menu, and keys that ran an entry at key-down, already ran (ProcessCmdKey)
+                if (Key == KeyPassed && (Source.ContextMenuStrip == null || FindMenuItem(Source.ContextMenuStrip.Items, delegate(ToolStripMenuItem tsmi) { return tsmi.Name == name; }) == null))
                 {
                     ToolStripMenuItem tsmi = FindMenuItem(name);
                     if (tsmi != null)
                         tsmi.PerformClick();
                 }
+                KeyPassed = Keys.None;
                 return true;
             }
             string script = (string)htPythonShortcuts[Key];
@@ -3867,11 +3871,50 @@ namespace Advanced_Library
                 return null;
             foreach (ContextMenuStrip cm in new ContextMenuStrip[] { cmBrowser, cmLibrary })
             {
-                ToolStripItem[] found = cm.Items.Find(Name, true);
-                if (found.Length > 0)
-                    return found[0] as ToolStripMenuItem;
+                ToolStripMenuItem found = FindMenuItem(cm.Items, delegate(ToolStripMenuItem tsmi) { return tsmi.Name == Name; });
+                if (found != null)
+                    return found;
             }
             return null;
+        }
+
+        /// <summary>
+        /// The first menu entry, sub-menus included, that matches
+        /// </summary>
+        private static ToolStripMenuItem FindMenuItem(ToolStripItemCollection Items, Predicate<ToolStripMenuItem> Match)
+        {
+            foreach (ToolStripItem tsi in Items)
+            {
+                ToolStripMenuItem tsmi = tsi as ToolStripMenuItem;
+                if (tsmi == null)
+                    continue;
+                if (Match(tsmi))
+                    return tsmi;
+                tsmi = tsmi.HasDropDownItems ? FindMenuItem(tsmi.DropDownItems, Match) : null;
+                if (tsmi != null)
+                    return tsmi;
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// The last key that reached the form without running a menu entry
+        /// </summary>
+        private Keys KeyPassed = Keys.None;
+
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            if (base.ProcessCmdKey(ref msg, keyData))
+                return true;
+            // the toolkit runs no ShortcutKeys of the focused control's own context menu
+            Control focused = Control.FromHandle(msg.HWnd);
+            ToolStripMenuItem item = (focused == null || focused.ContextMenuStrip == null) ? null
+                : FindMenuItem(focused.ContextMenuStrip.Items, delegate(ToolStripMenuItem tsmi) { return tsmi.Enabled && tsmi.ShortcutKeys == keyData; });
+            KeyPassed = item == null ? keyData : Keys.None;
+            if (item == null)
+                return false;
+            item.PerformClick();
+            return true;
         }
 
         private void Form1_LocationChanged(object sender, EventArgs e)

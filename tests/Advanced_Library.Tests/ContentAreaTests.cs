@@ -189,6 +189,20 @@ namespace Advanced_Library.Tests
             }
         }
 
+        /// <summary>A click on an entry of the content area's open menu, as the toolkit hands it over.</summary>
+        static void ClickMenu(Form1 form, string item, MouseButtons button)
+        {
+            ContextMenuStrip menu = Sandbox.Get<ContextMenuStrip>(form, "cmBrowser");
+            menu.Show(Browser(form), Point.Empty);
+            Rectangle r = Sandbox.Get<ToolStripItem>(form, item).Bounds;
+            MouseEventArgs e = new MouseEventArgs(button, 1, r.X + 5, r.Y + 5, 0);
+            Sandbox.Call(menu, "OnMouseMove", e);
+            Sandbox.Call(menu, "OnMouseDown", e);
+            Sandbox.Call(menu, "OnMouseUp", e);
+            menu.Close();
+            Application.DoEvents();
+        }
+
         [Fact]
         public void TypeMenusKeepOnlyCheckedTypes()
         {
@@ -200,7 +214,9 @@ namespace Advanced_Library.Tests
                 Assert.Equal("walk.pz2", Shown(form));
                 Sandbox.Click(form, "tsmiPropsToggle");
                 Assert.Equal("red hat.pp2,walk.pz2", Shown(form));
-                Sandbox.Call(form, "FileType_MouseUp", Sandbox.Get<ToolStripMenuItem>(form, "tsmiPose"), new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+                ClickMenu(form, "tsmiPose", MouseButtons.Right);
+                Assert.Equal("red hat.pp2,walk.pz2", Shown(form));
+                ClickMenu(form, "tsmiPose", MouseButtons.Left);
                 Assert.Equal("red hat.pp2", Shown(form));
                 Sandbox.Click(form, "tsmiSceneAllBut");
                 Assert.Equal("blue man.cr2,red hat.pp2,walk.pz2", Shown(form));

@@ -124,21 +124,59 @@ namespace Advanced_Library.Tests
             {
                 ShowSettings(form, "tpKeyboardShortcuts");
                 TreeView tree = Sandbox.Get<TreeView>(form, "tvKeyboardShortcuts");
-                tree.SelectedNode = tree.Nodes.Find("msct" + "tsmiAutoSubfolder", true)[0];
+                // More... > Show Hover Image, an entry in a sub-menu
+                tree.SelectedNode = tree.Nodes.Find("msct" + "tsmiShowHoverImage", true)[0];
                 Sandbox.Get<ShortcutTextbox>(form, "sctbKeyboardShortcutNew").Keys = keys;
                 Sandbox.Call(form, "sctbKeyboardShortcutNew_OnTextChanged");
                 Sandbox.Get<Button>(form, "btnKeyboadShortcutApply").PerformClick();
-                bool before = Sandbox.Get<bool>(form, "bAutoSubdir");
+                bool before = Sandbox.Get<bool>(form, "bShowHoverImage");
                 MyImageList browser = Sandbox.Get<MyImageList>(form, "milBrowser");
                 KeyDown(browser, keys);
                 Sandbox.Call(browser, "OnKeyUp", new KeyEventArgs(keys));
-                Assert.NotEqual(before, Sandbox.Get<bool>(form, "bAutoSubdir"));
+                Assert.NotEqual(before, Sandbox.Get<bool>(form, "bShowHoverImage"));
                 // the library tree's menu lacks the entry: its key-up runs it
-                Sandbox.Call(Sandbox.Get<TreeView>(form, "tvUSLibrary"), "OnKeyUp", new KeyEventArgs(keys));
-                Assert.Equal(before, Sandbox.Get<bool>(form, "bAutoSubdir"));
+                TreeView library = Sandbox.Get<TreeView>(form, "tvUSLibrary");
+                KeyDown(library, keys);
+                Sandbox.Call(library, "OnKeyUp", new KeyEventArgs(keys));
+                Assert.Equal(before, Sandbox.Get<bool>(form, "bShowHoverImage"));
             }
             using (Form1 form = Open())
-                Assert.Equal(keys, Sandbox.Get<ToolStripMenuItem>(form, "tsmiAutoSubfolder").ShortcutKeys);
+                Assert.Equal(keys, Sandbox.Get<ToolStripMenuItem>(form, "tsmiShowHoverImage").ShortcutKeys);
+        }
+
+        [Fact]
+        public void KeysOfTheFocusedControlsOwnMenuRunTheirEntryOnce()
+        {
+            string content = Sandbox.NewFolder();
+            Sandbox.File(content, "man.cr2", "{}");
+            Sandbox.File(content, "hat.pp2", "{}");
+            Sandbox.NewSettings();
+            using (Form1 form = Open())
+            {
+                MyImageList browser = Sandbox.Get<MyImageList>(form, "milBrowser");
+                foreach (string f in Directory.GetFiles(content))
+                    browser.AddImage(new FileInfo(f), "props", false);
+                KeyDown(browser, Keys.F2);
+                Sandbox.Call(browser, "OnKeyUp", new KeyEventArgs(Keys.F2));
+                Assert.False(Sandbox.Get<ToolStripMenuItem>(form, "tsmiCharacter").Checked);
+                Assert.Single(browser.GetAllDisplayed());
+                KeyDown(browser, Keys.Control | Keys.D);
+                Assert.Empty(browser.GetAllDisplayed());
+            }
+        }
+
+        [Fact]
+        public void FocusSearchFromTheExplorerTabShowsTheLibraryTab()
+        {
+            Sandbox.NewSettings();
+            using (Form1 form = Open())
+            {
+                TabControl tabs = Sandbox.Get<TabControl>(form, "tabLists");
+                tabs.SelectedTab = Sandbox.Get<TabPage>(form, "tpExplorer");
+                Sandbox.Click(form, "tsmiFocusSearch");
+                Assert.Same(Sandbox.Get<TabPage>(form, "tpLibrary"), tabs.SelectedTab);
+                Assert.True(Sandbox.Get<TextBox>(form, "tbSearch").Focused);
+            }
         }
 
         [Fact]
