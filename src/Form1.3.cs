@@ -509,6 +509,9 @@ namespace Advanced_Library {
 
 			Unpack(System.IO.Path.Combine(Util.ResourcePath, "al_prepare_conformer.cm2"), Advanced_Library.Properties.Resources.al_prepare_conformer);
 
+			Unpack(System.IO.Path.Combine(Util.ResourcePath, "al_magnetize.cm2"), Advanced_Library.Properties.Resources.al_magnetize);
+			Unpack(System.IO.Path.Combine(Util.ResourcePath, "al_magnetize.py"), Advanced_Library.Properties.Resources.al_magnetize_py);
+
 			Unpack(System.IO.Path.Combine(Util.ResourcePath, "al_set_conform.cm2"), Advanced_Library.Properties.Resources.al_set_conform);
 			Unpack(System.IO.Path.Combine(Util.ResourcePath, "al_set_conform.py"), Advanced_Library.Properties.Resources.al_set_conform_py);
 

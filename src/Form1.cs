@@ -1321,31 +1321,31 @@ namespace Advanced_Library
         private bool bCarrara6ImportFileType1
         {
             get { return _bCarrara6ImportFileType1; }
-            set { _bCarrara6ImportFileType1 = value; cbCarrara6ImportFileType1.Checked = value; Util.Export("bCarrara6ImportFileType1", value); }
+            set { _bCarrara6ImportFileType1 = value; cbCarrara6ImportFileType1.Checked = value; CheckLoadApplication(); Util.Export("bCarrara6ImportFileType1", value); }
         }
 
         private bool bCarrara6ImportFileType2
         {
             get { return _bCarrara6ImportFileType2; }
-            set { _bCarrara6ImportFileType2 = value; cbCarrara6ImportFileType2.Checked = value; Util.Export("bCarrara6ImportFileType2", value); }
+            set { _bCarrara6ImportFileType2 = value; cbCarrara6ImportFileType2.Checked = value; CheckLoadApplication(); Util.Export("bCarrara6ImportFileType2", value); }
         }
 
         private bool bCarrara6ImportFileType3
         {
             get { return _bCarrara6ImportFileType3; }
-            set { _bCarrara6ImportFileType3 = value; cbCarrara6ImportFileType3.Checked = value; Util.Export("bCarrara6ImportFileType3", value); }
+            set { _bCarrara6ImportFileType3 = value; cbCarrara6ImportFileType3.Checked = value; CheckLoadApplication(); Util.Export("bCarrara6ImportFileType3", value); }
         }
 
         private bool bCarrara6ImportButtonRegular
         {
             get { return _bCarrara6ImportButtonRegular; }
-            set { _bCarrara6ImportButtonRegular = value; cbCarrara6ImportButtonRegular.Checked = value; Util.Export("bCarrara6ImportButtonRegular", value); }
+            set { _bCarrara6ImportButtonRegular = value; cbCarrara6ImportButtonRegular.Checked = value; CheckLoadApplication(); Util.Export("bCarrara6ImportButtonRegular", value); }
         }
 
         private bool bCarrara6ImportButtonClip
         {
             get { return _bCarrara6ImportButtonClip; }
-            set { _bCarrara6ImportButtonClip = value; cbCarrara6ImportButtonClip.Checked = value; Util.Export("bCarrara6ImportButtonClip", value); }
+            set { _bCarrara6ImportButtonClip = value; cbCarrara6ImportButtonClip.Checked = value; CheckLoadApplication(); Util.Export("bCarrara6ImportButtonClip", value); }
         }
 
         private Point pCarrara6ButtonLocation
@@ -1503,7 +1503,7 @@ namespace Advanced_Library
             tsmiCarraraLoadCloth.Enabled = bCarraraImportCloth;
             tsmiCararaSetPoseButton.Enabled = bCarraraImportPose;
             tsmiLoadCarrara.Enabled = bCarraraFileImport || bCarraraImportCloth || bCarraraImportPose;
-            tsmiLoadCarrara6.Enabled = kCarrara6ImportShortcut != Keys.None;
+            tsmiLoadCarrara6.Enabled = kCarrara6ImportShortcut != Keys.None && (bCarrara6ImportFileType1 || bCarrara6ImportFileType2 || bCarrara6ImportFileType3) || bCarrara6ImportButtonRegular || bCarrara6ImportButtonClip;
             tsmiCopy2ContentCollection.Enabled = tsmiCopy2ContentCollectionLibrary.Enabled = tsmiExport2PoserContentCollection.Visible = bUseP7ContentCollectionTools;
             tsmiLoadViaContentCollection.Enabled = bLoadViaContentCollection;
             tsmiCopy2ContentCollection.Text = tsmiCopy2ContentCollectionLibrary.Text = "Copy to Poser " + sPoserContentCollectionVersion + " Content Collection";
@@ -2741,6 +2741,8 @@ namespace Advanced_Library
                 if (bMorphScale)
                     SendToPRPC(Path.Combine(Util.ResourcePath, "al_prepare_conformer.cm2"));
                 SendToPRPC(Path.Combine(Util.ResourcePath, "al_conform.cm2"));
+                if (bAutoMagnetize)
+                    SendToPRPC(Path.Combine(Util.ResourcePath, "al_magnetize.cm2"));
             }
         }
 
@@ -2826,7 +2828,10 @@ namespace Advanced_Library
             string script = Path.Combine(Util.ResourcePath, "al_save.py");
             File.WriteAllText(script, "import poser, os\nscene = poser.Scene()\n" + Call + "(os.path.join(\"" + node.Paths[0].Replace("\\", "\\\\") + "\", " + Item + ".Name() + \"" + Extension + "\"))\n");
             if (SendToPRPCShowError(script))
+            {
+                milBrowser.ClearImages();
                 tvLibraries_AfterSelect(tv, new TreeViewEventArgs(node));
+            }
         }
 
         private void btnPRPCdScriptPath_Click(object sender, EventArgs e)
@@ -2908,7 +2913,8 @@ namespace Advanced_Library
 
         private void tsmiLoadPoser8_MouseUp(object sender, MouseEventArgs e)
         {
-            SetDefaultLoadAction(sender);
+            if (e.Button == MouseButtons.Right)
+                SetDefaultLoadAction(sender);
         }
 
         private void tsmiLoadViaPRPC_Click(object sender, EventArgs e)
@@ -2918,7 +2924,8 @@ namespace Advanced_Library
 
         private void tsmiLoadViaPRPC_MouseUp(object sender, MouseEventArgs e)
         {
-            SetDefaultLoadAction(sender);
+            if (e.Button == MouseButtons.Right)
+                SetDefaultLoadAction(sender);
         }
 
         private void tsmiLoad_Click(object sender, EventArgs e)

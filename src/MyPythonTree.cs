@@ -188,7 +188,10 @@ namespace Advanced_Library {
         private void cmsPython_Opening(object sender, System.ComponentModel.CancelEventArgs e) {
             //If user right-clicks, not left clicks, select item
             TreeNode tn = this.tvPython.GetNodeAt(this.tvPython.PointToClient(Cursor.Position));
-            if (tn == null) return;
+            if (tn == null) {
+                e.Cancel = true;
+                return;
+            }
             this.tvPython.SelectedNode = tn;
 
             if (tn.Level == 0) {

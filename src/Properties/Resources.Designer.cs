@@ -68,6 +68,24 @@ namespace Advanced_Library.Properties {
         /// <summary>
         ///   Looks up a localized string.
         /// </summary>
+        internal static string al_magnetize {
+            get {
+                return ResourceManager.GetString("al_magnetize", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        internal static string al_magnetize_py {
+            get {
+                return ResourceManager.GetString("al_magnetize_py", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
         internal static string al_prepare_conformer {
             get {
                 return ResourceManager.GetString("al_prepare_conformer", resourceCulture);

@@ -217,6 +217,21 @@ namespace Advanced_Library.Tests
         }
 
         [Fact]
+        public void Carrara6EntryIsEnabledByAButtonImportAlone()
+        {
+            string item;
+            using (Form1 form = OpenWithSelectedItem(out item))
+            {
+                Sandbox.Set(form, "kCarrara6ImportShortcut", Keys.None);
+                Sandbox.Set(form, "bCarrara6ImportButtonRegular", false);
+                Sandbox.Set(form, "bCarrara6ImportButtonClip", false);
+                Assert.False(Sandbox.Get<ToolStripMenuItem>(form, "tsmiLoadCarrara6").Enabled);
+                Sandbox.Get<CheckBox>(form, "cbCarrara6ImportButtonClip").Checked = true;
+                Assert.True(Sandbox.Get<ToolStripMenuItem>(form, "tsmiLoadCarrara6").Enabled);
+            }
+        }
+
+        [Fact]
         public void CarraraImportCharacterKeepsItsKeyAndModifiers()
         {
             string item;

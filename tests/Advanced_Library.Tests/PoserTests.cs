@@ -96,6 +96,9 @@ namespace Advanced_Library.Tests
             {
                 Sandbox.Set(form, "iDefaultActionLoad", 0);
                 ToolStripMenuItem prpc = Sandbox.Get<ToolStripMenuItem>(form, "tsmiLoadViaPRPC");
+                Sandbox.Call(prpc, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+                Sandbox.Call(Sandbox.Get<ToolStripMenuItem>(form, "tsmiLoadPoser8"), "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+                Assert.Equal(0, Properties.Settings.Default.iDefaultActionLoad);
                 Sandbox.Call(prpc, "OnMouseDown", new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0));
                 Assert.Equal(4, Properties.Settings.Default.iDefaultActionLoad);
                 Assert.True(prpc.Font.Bold);
@@ -143,6 +146,21 @@ namespace Advanced_Library.Tests
         }
 
         [Fact]
+        public void PythonMenuDoesNotOpenOverEmptySpace()
+        {
+            using (Rpcd rpcd = new Rpcd())
+            using (Form1 form = Open(rpcd))
+            {
+                Sandbox.Set(form, "bUsePythonTab", true);
+                MyPythonTree python = Sandbox.Get<MyPythonTree>(form, "myPythonTree");
+                Cursor.Position = python.tvPython.PointToScreen(new System.Drawing.Point(5, python.tvPython.Height - 5));
+                System.ComponentModel.CancelEventArgs opening = new System.ComponentModel.CancelEventArgs();
+                Sandbox.Call(python, "cmsPython_Opening", python, opening);
+                Assert.True(opening.Cancel);
+            }
+        }
+
+        [Fact]
         public void LoadAllDisplayedQueuesTheItemsForPoser8InOrder()
         {
             string content = Sandbox.NewFolder();
@@ -175,10 +193,12 @@ namespace Advanced_Library.Tests
                 string res = Util.ResourcePath;
                 Assert.Contains("runPythonScript \"" + res + "al_set_conform.py\"", File.ReadAllText(res + "al_set_conform.cm2"));
                 Sandbox.Set(form, "bMorphScale", true);
+                Sandbox.Set(form, "bAutoMagnetize", true);
                 Sandbox.Click(form, "tsbStartAutoConform");
                 Show(form, shirt);
                 Sandbox.Click(form, "tsmiLoadPoser8");
                 Sandbox.Click(form, "tsbMorphScale");
+                Sandbox.Click(form, "tsbAutoMagnetize");
                 Show(form, hair);
                 Sandbox.Click(form, "tsmiLoadPoser8");
                 Show(form, pose);
@@ -187,7 +207,7 @@ namespace Advanced_Library.Tests
                 Show(form, shirt);
                 Sandbox.Click(form, "tsmiLoadPoser8");
 
-                Assert.Equal(string.Join("\n", res + "al_set_conform.cm2", shirt, res + "al_prepare_conformer.cm2", res + "al_conform.cm2",
+                Assert.Equal(string.Join("\n", res + "al_set_conform.cm2", shirt, res + "al_prepare_conformer.cm2", res + "al_conform.cm2", res + "al_magnetize.cm2",
                     hair, res + "al_conform.cm2", pose, res + "al_reset_conform.cm2", shirt), rpcd.Requests);
             }
         }
@@ -196,18 +216,22 @@ namespace Advanced_Library.Tests
         public void SaveButtonAsksPoserToSaveIntoTheSelectedLibraryFolder()
         {
             string folder = Sandbox.NewFolder().ToLower();
+            Sandbox.File(folder, "hat.pp2", "{}");
             using (Rpcd rpcd = new Rpcd().Start())
             using (Form1 form = Open(rpcd))
             {
                 Sandbox.Set(form, "bSyncedLibrary", false);
+                Sandbox.Set(form, "bAutoClear", false);
                 TreeView library = Sandbox.Get<TreeView>(form, "tvUSLibrary");
                 MyLibraryTreeNode node = new MyLibraryTreeNode("props", folder);
                 library.Nodes.Add(node);
                 library.SelectedNode = node;
+                Sandbox.Click(form, "tsbSavePose");
                 Sandbox.Click(form, "tsbSaveProp");
 
                 string script = Util.ResourcePath + "al_save.py";
-                Assert.Equal(script, rpcd.Requests);
+                Assert.Equal(script + "\n" + script, rpcd.Requests);
+                Assert.Single(Browser(form).GetAllDisplayed());
                 Assert.Contains("scene.SaveLibraryProp(os.path.join(\"" + folder + "\", scene.CurrentActor().Name() + \".pp2\"))", File.ReadAllText(script));
             }
         }
