@@ -541,7 +541,7 @@ namespace Advanced_Library
 
         /// <summary>
         /// An empty filter without tags matches everything, and an item whose folder is not
-        /// indexed never matches.
+        /// indexed matches by its name only.
         /// </summary>
         public bool MatchesFilter(String Filter, bool bFilterTagsWithFilterstring, bool bFilterOnlyTags, List<String> FilterTags, ContainerImage Test)
         {
@@ -555,7 +555,7 @@ namespace Advanced_Library
             ffoTemp = GetFileIndexFolder(Test.Path);
 
             if (ffoTemp == null)
-                return false;
+                return !bFilterOnlyTags && es.IsMatch(Test.PoserFileFullname);
             
 
             bool bMatch;

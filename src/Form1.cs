@@ -1111,7 +1111,7 @@ namespace Advanced_Library
         private bool bShowStatusBar
         {
             get { return _bShowStatusBar; }
-            set { _bShowStatusBar = value; cbShowStatusBar.Checked = tsStatus.Visible = value; Util.Export("bShowStatusBar", value); }
+            set { _bShowStatusBar = value; cbShowStatusBar.Checked = tsStatus.Visible = value; tspContentBottom.Parent.PerformLayout(); Util.Export("bShowStatusBar", value); }
         }
 
         private bool bShowToolStripAutoConform
@@ -1807,7 +1807,7 @@ namespace Advanced_Library
                 tabLists.TabPages.Remove(tpPython);
         }
 
-        #region Content area (issue 3)
+        #region Content area
 
         private void ShowPreviewImage(object sender, EventArgs e)
         {
@@ -2017,7 +2017,7 @@ namespace Advanced_Library
 
         #endregion
 
-        #region Library and categories (issue 4)
+        #region Library and categories
 
         private MyTreeNode CopiedCategory = null;
         private MyTreeNode DragNode = null;
@@ -2520,7 +2520,7 @@ namespace Advanced_Library
 
         #endregion
 
-        #region Tags, references and content collections (issue 5)
+        #region Tags, references and content collections
 
         private ContainerImage ciTags = null;
         private ReferencesForm referencesForm = null;
@@ -2685,7 +2685,7 @@ namespace Advanced_Library
 
         #endregion
 
-        #region Hand items to Poser (issue 6)
+        #region Hand items to Poser
 
         private bool bAutoConform = false;
 
@@ -2968,7 +2968,7 @@ namespace Advanced_Library
 
         #endregion
 
-        #region Hand items to DAZ Studio, Carrara, clipboard and folders (issue 7)
+        #region Hand items to DAZ Studio, Carrara, clipboard and folders
 
         [DllImport("User32.dll")]
         public static extern bool ScreenToClient(IntPtr hWnd, ref Point lpPoint);
@@ -3399,7 +3399,7 @@ namespace Advanced_Library
 
         #endregion
 
-        #region Settings that pass a value to their property (issue 8)
+        #region Settings that pass a value to their property
 
         private void autoclearToolStripMenuItem_CheckedChanged(object sender, EventArgs e)
         {
@@ -3769,7 +3769,7 @@ namespace Advanced_Library
 
         #endregion
 
-        #region Settings pages, shortcuts and window (issue 8)
+        #region Settings pages, shortcuts and window
 
         private bool bCollapsed = false;
 
@@ -3783,17 +3783,45 @@ namespace Advanced_Library
                     RightControls.Add(c);
             }
             bool bLibraryFirst = iLibraryDisplayLayout == 0 || iLibraryDisplayLayout == 2;
+            double share = LibraryShare(splitContainer1, plContainerTabs);
             splitContainer1.Orientation = iLibraryDisplayLayout < 2 ? Orientation.Vertical : Orientation.Horizontal;
             splitContainer1.FixedPanel = bLibraryFirst ? FixedPanel.Panel1 : FixedPanel.Panel2;
             MoveControls(LeftControls, bLibraryFirst ? splitContainer1.Panel1 : splitContainer1.Panel2);
             MoveControls(RightControls, bLibraryFirst ? splitContainer1.Panel2 : splitContainer1.Panel1);
+            SetLibraryShare(splitContainer1, plContainerTabs, share);
             if (arbLibraryTaglistLayout == null)
                 return;
             bLibraryFirst = iLibraryTaglistLayout != 2 && iLibraryTaglistLayout != 4;
+            share = LibraryShare(splitContainer2, plContainerLibraries);
             splitContainer2.Panel2Collapsed = iLibraryTaglistLayout == 0;
             splitContainer2.Orientation = iLibraryTaglistLayout < 3 ? Orientation.Vertical : Orientation.Horizontal;
             MoveControls(new List<Control> { plContainerLibraries }, bLibraryFirst ? splitContainer2.Panel1 : splitContainer2.Panel2);
             MoveControls(new List<Control> { plContainerTags }, bLibraryFirst ? splitContainer2.Panel2 : splitContainer2.Panel1);
+            SetLibraryShare(splitContainer2, plContainerLibraries, share);
+        }
+
+        private static int SplitLength(SplitContainer sc)
+        {
+            return sc.Orientation == Orientation.Vertical ? sc.Width : sc.Height;
+        }
+
+        /// <summary>
+        /// The part of the split container that the panel holding Library takes
+        /// </summary>
+        private static double LibraryShare(SplitContainer sc, Control Library)
+        {
+            int size = Library.Parent == sc.Panel1 ? sc.SplitterDistance : SplitLength(sc) - sc.SplitterDistance - sc.SplitterWidth;
+            return SplitLength(sc) > 0 ? (double)size / SplitLength(sc) : 0;
+        }
+
+        /// <summary>
+        /// Gives Library the same part of the split container; one not laid out yet keeps its splitter
+        /// </summary>
+        private static void SetLibraryShare(SplitContainer sc, Control Library, double Share)
+        {
+            int size = (int)(Share * SplitLength(sc));
+            if (size > 0)
+                sc.SplitterDistance = Library.Parent == sc.Panel1 ? size : SplitLength(sc) - size - sc.SplitterWidth;
         }
 
         private void MoveControls(List<Control> Moved, Control Target)
@@ -4224,8 +4252,11 @@ namespace Advanced_Library
 
         private void notifyIcon1_Click(object sender, EventArgs e)
         {
+            // shown while still minimized, the window would hide itself again (Form1_SizeChanged)
+            SizeChanged -= Form1_SizeChanged;
             Show();
             WindowState = wsLast;
+            SizeChanged += Form1_SizeChanged;
             Activate();
         }
 

@@ -512,7 +512,7 @@ namespace Advanced_Library
 
                 using (Brush b = new SolidBrush(ci == ciSelected ? _colorSelectedImage : _cDisplayBackground))
                     g.FillRectangle(b, cell);
-                Color border = BorderColor(ci);
+                Color border = ci == ciSelected ? _colorSelectedImage : BorderColor(ci);
                 if (border != Color.Empty && _iItemBorderWidth > 0)
                 {
                     using (Brush b = new SolidBrush(border))

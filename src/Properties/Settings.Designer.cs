@@ -215,6 +215,7 @@ namespace Advanced_Library.Properties {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("LightBlue")]
         public global::System.Drawing.Color cSelectedImage {
             get {
                 return ((global::System.Drawing.Color)(this["cSelectedImage"]));

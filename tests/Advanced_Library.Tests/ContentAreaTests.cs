@@ -100,6 +100,26 @@ namespace Advanced_Library.Tests
         }
 
         [Fact]
+        public void ClickedItemIsMarkedInTheSelectionColourWithoutNames()
+        {
+            string content = Content(Sandbox.NewSettings());
+            using (Form1 form = Open())
+            {
+                Sandbox.Set(form, "cSelectedImage", Color.LightBlue);
+                Sandbox.Set(form, "bShowFilenames", false);
+                ShowFolder(form, content);
+                MyImageList mil = Browser(form);
+                int x = 1 + 2 * (95 + 1);
+                Mouse(mil, "OnMouseDown", x + 10, 10);
+                using (Bitmap b = new Bitmap(mil.Width, mil.Height))
+                {
+                    mil.DrawToBitmap(b, new Rectangle(0, 0, mil.Width, mil.Height));
+                    Assert.Equal(Color.LightBlue.ToArgb(), b.GetPixel(x, 1).ToArgb());
+                }
+            }
+        }
+
+        [Fact]
         public void ClickSelectsKeysMoveAndDoubleClickLoadsIntoHistory()
         {
             string content = Content(Sandbox.NewSettings());
@@ -248,9 +268,13 @@ namespace Advanced_Library.Tests
             {
                 ShowFolder(form, content);
                 TextBox filter = Sandbox.Get<TextBox>(form, "tbFilter");
+                // a folder outside the index is filtered by name
+                string loose = Sandbox.NewFolder();
+                Browser(form).AddImage(new FileInfo(Sandbox.File(loose, "red boat.pp2", "{}")), "props", false);
+                Browser(form).AddImage(new FileInfo(Sandbox.File(loose, "green boat.pp2", "{}")), "props", false);
                 filter.Text = "red";
                 Sandbox.Get<Button>(form, "btFilter").PerformClick();
-                Assert.Equal("red car.pz3,red hat.pp2", Shown(form));
+                Assert.Equal("red boat.pp2,red car.pz3,red hat.pp2", Shown(form));
 
                 filter.Text = "";
                 Sandbox.Get<MyTagAccessTree>(form, "myTagAccessTree").Tags = "|animal|";
@@ -260,7 +284,7 @@ namespace Advanced_Library.Tests
                 Assert.Equal("blue man.cr2", Shown(form));
 
                 Sandbox.Get<Button>(form, "btFilterClear").PerformClick();
-                Assert.Equal("blue man.cr2,red car.pz3,red hat.pp2,walk.pz2", Shown(form));
+                Assert.Equal("blue man.cr2,green boat.pp2,red boat.pp2,red car.pz3,red hat.pp2,walk.pz2", Shown(form));
             }
         }
 

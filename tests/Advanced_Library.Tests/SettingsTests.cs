@@ -99,9 +99,13 @@ namespace Advanced_Library.Tests
                 SplitContainer inner = Sandbox.Get<SplitContainer>(form, "splitContainer2");
                 Panel library = Sandbox.Get<Panel>(form, "plContainerTabs"), display = Sandbox.Get<Panel>(form, "plContainerDisplay");
                 Panel tags = Sandbox.Get<Panel>(form, "plContainerTags");
+                int width = library.Width;
                 Check(form, "rbLRDL");
                 Assert.Same(outer.Panel2, library.Parent);
                 Assert.Same(outer.Panel1, display.Parent);
+                Assert.Equal(width, outer.Width - outer.SplitterDistance - outer.SplitterWidth);
+                Check(form, "rbLATB");
+                Assert.InRange(inner.SplitterDistance, 1, inner.Height - inner.SplitterWidth - 1);
                 Check(form, "rbLADB");
                 Assert.Same(outer.Panel1, library.Parent);
                 Assert.Equal(Orientation.Horizontal, outer.Orientation);
@@ -113,6 +117,40 @@ namespace Advanced_Library.Tests
                 Check(form, "rbLLDR");
                 Assert.Equal(Orientation.Vertical, outer.Orientation);
             }
+        }
+
+        [Fact]
+        public void TrayIconClickShowsTheWindowThatMinimizingHid()
+        {
+            Sandbox.NewSettings();
+            // Xvfb alone has no window manager, and without one nothing can be minimized
+            Process wm = Process.Start(new ProcessStartInfo("openbox") { UseShellExecute = false });
+            try
+            {
+                using (Form1 form = Open())
+                {
+                    Sandbox.Set(form, "bShowInTrayOnly", true);
+                    Assert.True(Until(delegate { form.WindowState = FormWindowState.Minimized; return !form.Visible; }));
+                    Sandbox.Call(Sandbox.Get<NotifyIcon>(form, "notifyIcon1"), "OnClick", EventArgs.Empty);
+                    Assert.True(Until(delegate { return form.Visible && form.WindowState == FormWindowState.Normal; }));
+                }
+            }
+            finally
+            {
+                wm.Kill();
+                wm.WaitForExit();
+            }
+        }
+
+        /// <summary>Pumps messages until the condition holds, for at most ten seconds.</summary>
+        static bool Until(Func<bool> condition)
+        {
+            for (int i = 0; i < 100 && !condition(); i++)
+            {
+                System.Threading.Thread.Sleep(100);
+                Application.DoEvents();
+            }
+            return condition();
         }
 
         [Fact]
