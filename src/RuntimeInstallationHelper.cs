@@ -460,6 +460,10 @@ namespace Advanced_Library
             {
                 tvUSLibrary.SelectedNode = node;
             }
+            else
+            {
+                e.Cancel = true;
+            }
         }
 
         private void tvUSLibrary_BeforeLabelEdit(object sender, NodeLabelEditEventArgs e)

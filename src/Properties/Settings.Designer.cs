@@ -7,12 +7,20 @@ namespace Advanced_Library.Properties {
         private static Settings defaultInstance = ((Settings)(global::System.Configuration.ApplicationSettingsBase.Synchronized(new Settings())));
         
         public Settings() {
+            this.SettingsSaving += this.SettingsSavingEventHandler;
         }
 
         private void SettingChangingEventHandler(object sender, global::System.Configuration.SettingChangingEventArgs e) {
         }
 
         private void SettingsSavingEventHandler(object sender, global::System.ComponentModel.CancelEventArgs e) {
+            // Mono's Save writes a setting never assigned in this process as empty, and throws on a
+            // Keys one, so each is assigned its own value first, as the main window's Init does.
+            foreach (global::System.Configuration.SettingsProperty property in this.Properties) {
+                if (property.PropertyType != typeof(global::System.Collections.Hashtable)) {
+                    this[property.Name] = this[property.Name];
+                }
+            }
         }
         
         public static Settings Default {

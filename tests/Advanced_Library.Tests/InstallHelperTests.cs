@@ -1,7 +1,9 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using Advanced_Library.Properties;
 using Xunit;
 
 namespace Advanced_Library.Tests
@@ -68,6 +70,56 @@ namespace Advanced_Library.Tests
                 timer.Start();
                 Sandbox.Click(rih, item);
             }
+        }
+
+        /// <summary>Clicks Change Folder and picks path in its dialog; returns the folder the dialog opened at.</summary>
+        string ChangeFolder(string path)
+        {
+            FolderBrowserDialog fbd = Sandbox.Get<FolderBrowserDialog>(rih, "fbdInstall");
+            Button ok = Sandbox.Get<Button>(fbd, "okButton");
+            string opened = null;
+            using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    if (!ok.Visible || opened != null) return;
+                    opened = fbd.SelectedPath;
+                    fbd.SelectedPath = path;
+                    ok.PerformClick();
+                };
+                timer.Start();
+                Sandbox.Click(rih, "changeFolderToolStripMenuItem");
+            }
+            return opened;
+        }
+
+        [Fact]
+        public void ChangedFolderIsRememberedByTheNextHelper()
+        {
+            // a new helper process on a fresh settings folder has read no setting yet
+            foreach (string config in Directory.GetFiles(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "user.config", SearchOption.AllDirectories))
+                File.Delete(config);
+            Settings.Default.Reload();
+            Start();
+            ChangeFolder(pack);
+            rih.Dispose();
+            Settings.Default.Reload();
+            Start();
+            Assert.Equal(pack, ChangeFolder(pack));
+            Assert.Equal(Color.White, Settings.Default.cTreesBackground);
+        }
+
+        [Fact]
+        public void LibraryMenuDoesNotOpenOverEmptySpace()
+        {
+            Start();
+            TreeView library = Sandbox.Get<TreeView>(rih, "tvUSLibrary");
+            ContextMenuStrip menu = Sandbox.Get<ContextMenuStrip>(rih, "cmsRuntime");
+            Point empty = new Point(5, library.ClientSize.Height - 5);
+            Cursor.Position = library.PointToScreen(empty);
+            menu.Show(library, empty);
+            Application.DoEvents();
+            Assert.False(menu.Visible);
         }
 
         [Fact]
