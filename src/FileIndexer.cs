@@ -163,7 +163,7 @@ namespace Advanced_Library
             if (Directory.Exists(path))
             {
                 di = new DirectoryInfo(path);
-                CheckIndexDirectory(di, true);
+                CheckIndexDirectory(di);
             }
             else if (File.Exists(path))
             {
@@ -634,9 +634,14 @@ namespace Advanced_Library
             newpath = newpath.Substring(0, newpath.Length - 1);
             
 
-            // The parent is taken from the new path, so this assumes a rename within the same
-            // parent folder.
+            // The parent is taken from the new path; a folder moved to another parent goes
+            // through MoveFolder.
             String parentpath = newpath.Substring(0, newpath.LastIndexOf(Path.DirectorySeparatorChar.ToString()));
+            if (!parentpath.Equals(oldpath.Substring(0, oldpath.LastIndexOf(Path.DirectorySeparatorChar.ToString()))))
+            {
+                MoveFolder(oldpath, newpath);
+                return;
+            }
             String oldfoldername = oldpath.Substring(parentpath.Length + 1);
             String newfoldername = newpath.Substring(parentpath.Length + 1);
             FileIndexFolder parent = (FileIndexFolder)htFileIndexFolders[parentpath];
@@ -672,9 +677,15 @@ namespace Advanced_Library
             }
         }
 
+        /// <summary>
+        /// Removes the folder from its old parent's list, re-keys it with its subfolders, then
+        /// checks it at its new place, which lists it under the new parent.
+        /// </summary>
         public void MoveFolder(String OldPath, String NewPath)
         {
-
+            Delete(OldPath);
+            RenameFolderRec(OldPath.ToLower(), NewPath.ToLower());
+            CheckIndexDirectory(new DirectoryInfo(NewPath), true);
         }
 
         public FileIndexFolder GetFileIndexFolder(String DirectoryPath)

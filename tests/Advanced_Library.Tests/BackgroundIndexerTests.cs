@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
+using System.Xml;
 using Xunit;
 
 namespace Advanced_Library.Tests
@@ -164,6 +165,38 @@ namespace Advanced_Library.Tests
             Until(() => false, 1);
             File.WriteAllText(Path.Combine(content2, "hat.hr2"), "");
             Assert.True(Until(() => Index.Contains("hat.hr2")));
+        }
+
+        /// <summary>True when the index lists name as a subfolder of folder.</summary>
+        bool Lists(string folder, string name)
+        {
+            XmlDocument xml = new XmlDocument();
+            xml.LoadXml(Index);
+            return xml.SelectSingleNode("/root/folder[@path='" + folder + "']/subfolder[@name='" + name + "']") != null;
+        }
+
+        [Fact]
+        public void MovedInFolderTreeIsIndexedWithItsSubfolder()
+        {
+            Show();
+            Sandbox.File(content2, "tree/sub/chair.pp2", "");
+            Directory.Move(Path.Combine(content2, "tree"), Path.Combine(content1, "props", "tree"));
+            Assert.True(Until(() => Index.Contains("chair.pp2")));
+            Assert.True(Lists(Path.Combine(content1, "props", "tree"), "sub"));
+        }
+
+        [Fact]
+        public void FolderMovedToAnotherParentIsListedUnderTheNewParentOnly()
+        {
+            Show();
+            string a = Path.Combine(content1, "props", "a"), b = Path.Combine(content1, "props", "b");
+            Directory.CreateDirectory(b);
+            Sandbox.File(a, "hats/sub/cap.hr2", "");
+            Assert.True(Until(() => Index.Contains("cap.hr2") && Lists(a, "hats") && Index.Contains(b + "\"")));
+            Directory.Move(Path.Combine(a, "hats"), Path.Combine(b, "hats"));
+            Assert.True(Until(() => Lists(b, "hats")));
+            Assert.False(Lists(a, "hats"));
+            Assert.True(Lists(Path.Combine(b, "hats"), "sub"));
         }
 
         [Fact]
