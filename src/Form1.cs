@@ -2632,13 +2632,24 @@ namespace Advanced_Library
                 MyTreeNode content = category.referenceId >= 0 ? References.GetReference(category) : category;
                 if (category.Path != null || content == null) continue;
                 string folder = Path.Combine(Folder, category.Text);
-                List<string> paths = new List<string>();
+                MyLibraryTreeNode node = new MyLibraryTreeNode(category.Text);
                 foreach (MyTreeNode reference in content.Nodes)
                     if (reference.Path != null)
-                        paths.Add(reference.Path);
-                CopyFiles(GetFolderFiles(paths), folder);
+                        node.AddPath(reference.Path);
+                ExportFolders(node, folder);
                 ExportCategories(content.Nodes, folder);
             }
+        }
+
+        /// <summary>
+        /// Copies the files of the node's folders, and those of its subfolders as the library tree shows them into same-named subfolders
+        /// </summary>
+        private void ExportFolders(MyLibraryTreeNode Node, string Folder)
+        {
+            CopyFiles(GetFolderFiles(Node.Paths), Folder);
+            RuntimeInstallationHelper.getUSLibraryNodes(Node, false, shell);
+            foreach (MyLibraryTreeNode child in Node.Nodes)
+                ExportFolders(child, Path.Combine(Folder, child.Text));
         }
 
         private void exportToCollectionToolStripMenuItem_Click(object sender, EventArgs e)

@@ -173,7 +173,10 @@ namespace Advanced_Library
         }
 		public void ReloadXml()
 		{			
-			if (fiSettingsFile == null || !fiSettingsFile.Exists)
+			if (fiSettingsFile == null)
+				return;
+			fiSettingsFile.Refresh();
+			if (!fiSettingsFile.Exists)
 				return;
 			
 			xml = new XmlDocument();
@@ -237,13 +240,13 @@ namespace Advanced_Library
 
 			existingTreeTags = new List<string>();
 			unexistingTreeTags = new List<string>();
-			UpdateRec(tags, tvTags.Nodes);
 
-			// remove "Others" entry if set
+			// remove "Others" entry if set, so its tags do not count as known
 			if (tvTags.Nodes.Count == 2)
 			{
 				tvTags.Nodes[1].Remove();
 			}
+			UpdateRec(tags, tvTags.Nodes);
 
 			// make others entry if needed
 			string[] strarr = setTags.Split(new char[] { '|' }, StringSplitOptions.RemoveEmptyEntries);

@@ -99,6 +99,45 @@ namespace Advanced_Library.Tests
         }
 
         [Fact]
+        public void UnknownTagOfAnItemStaysVisibleAfterAnotherTagIsTicked()
+        {
+            string settings = Sandbox.NewSettings();
+            string content = Content(settings);
+            Sandbox.File(settings, "library_index.xml", "<root version=\"1.3\"><folder path=\"" + content + "\" changed=\"\" tags=\"\">" +
+                "<file name=\"a.cr2\" tags=\"|red|oldtag|\"/><file name=\"b.pp2\" tags=\"\"/></folder></root>");
+            using (Form1 form = Open(content))
+            {
+                Mouse(form, "OnMouseMove", 0);
+                TreeView tags = Sandbox.Get<TreeView>(Panel(form), "tvTags");
+                Node(tags.Nodes, "animal").Checked = true;
+                Assert.True(Node(tags.Nodes, "oldtag").Checked);
+                Assert.Equal("other", Node(tags.Nodes, "oldtag").Parent.Text);
+            }
+        }
+
+        [Fact]
+        public void TagAddedOnTheTagsPageOfAFreshSettingsFolderReachesTheTagPanel()
+        {
+            Sandbox.NewSettings();
+            using (Form1 form = new Form1())
+            {
+                form.Show();
+                MyTagTree page = Sandbox.Get<MyTagTree>(form, "myTagTree");
+                TreeView tree = Sandbox.Get<TreeView>(page, "tvTag");
+                tree.SelectedNode = null;
+                Sandbox.Call(page, "tsmiAddTags_Click", page, System.EventArgs.Empty);
+                Sandbox.Call(page, "tvTag_AfterLabelEdit", tree, new NodeLabelEditEventArgs(Node(tree.Nodes, "New Tag"), null));
+                TreeView panel = Sandbox.Get<TreeView>(Panel(form), "tvTags");
+                for (int i = 0; i < 100 && Node(panel.Nodes, "New Tag") == null; i++)
+                {
+                    System.Threading.Thread.Sleep(50);
+                    Application.DoEvents();
+                }
+                Assert.NotNull(Node(panel.Nodes, "New Tag"));
+            }
+        }
+
+        [Fact]
         public void TagsSetOnAnItemSurviveARestartAndFindItByTagSearch()
         {
             string content = Content(Sandbox.NewSettings());
@@ -287,8 +326,10 @@ namespace Advanced_Library.Tests
                 Sandbox.Call(form, "CopyToFolder", true, Path.Combine(target, "copy"));
                 Assert.Equal("a.cr2,a.png,b.pp2", Files(Path.Combine(target, "copy")));
 
+                Sandbox.File(content, "hats/deep/c.pp2", "{}");
                 Sandbox.Call(form, "ExportCategories", form.tvSettings.Nodes[0].Nodes, Path.Combine(target, "export"));
                 Assert.Equal("a.cr2,a.png,b.pp2", Files(Path.Combine(target, "export", "props")));
+                Assert.Equal("c.pp2", Files(Path.Combine(target, "export", "props", "hats", "deep")));
                 Assert.Equal("m.cr2", Files(Path.Combine(target, "export", "people", "men")));
                 Assert.Equal("a.cr2,a.png,b.pp2", Files(Path.Combine(target, "export", "people", "props")));
             }
