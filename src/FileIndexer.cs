@@ -340,6 +340,7 @@ namespace Advanced_Library
                 {
                     // get all existing files
                     foldOld.dFilenamesAndTags.Clear();
+                    foldOld.lShortcuts.Clear();
                     htTagFiles.Clear();
                     TagFunctions.TagsLoad(di.FullName, ref htTagFiles);
 

@@ -670,6 +670,7 @@ namespace Advanced_Library
             tvLibrary.Nodes.Add(node);
             tvUSLibrary.Nodes.Add(node.Clone());
             bSyncedLibrary = Util.ImportBool("bSyncedLibrary");
+            LibraryTree.SelectedNode = LibraryTree.Nodes[0];
         }
 
         protected override void Dispose(bool disposing)
@@ -1571,6 +1572,7 @@ namespace Advanced_Library
 
         private void SaveXml()
         {
+            if (IsChildForm) return;
             XmlDocument xDoc = Util.CreateEmptyXml();
             xDoc.DocumentElement.SetAttribute("name", tvSettings.Nodes[0].Text);
             xDoc.DocumentElement.SetAttribute("version", "1.0");
@@ -2226,6 +2228,20 @@ namespace Advanced_Library
             return false;
         }
 
+        /// <summary>
+        /// A node inside the category or inside a category it refers to, at any depth
+        /// </summary>
+        private bool IsInsideReferenced(TreeNode node, MyTreeNode category)
+        {
+            if (IsInside(node, category)) return true;
+            foreach (MyTreeNode child in category.Nodes)
+            {
+                MyTreeNode sub = child.referenceId >= 0 ? References.GetReference(child) : child;
+                if (sub != null && IsInsideReferenced(node, sub)) return true;
+            }
+            return false;
+        }
+
         private void addCategory(object sender, EventArgs e)
         {
             MyTreeNode parent = (MyTreeNode)tvSettings.SelectedNode;
@@ -2318,6 +2334,7 @@ namespace Advanced_Library
 
         private void synchronizeLibraryToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (IsChildForm) return;
             this.Cursor = Cursors.WaitCursor;
             string marker = Util.IndexerPath + "AdvancedLibrary." + System.Diagnostics.Process.GetCurrentProcess().Id;
             File.WriteAllText(marker, "");
@@ -2365,7 +2382,7 @@ namespace Advanced_Library
         private void tsmiPasteCategoryReference_Click(object sender, EventArgs e)
         {
             MyTreeNode node = (MyTreeNode)tvSettings.SelectedNode;
-            if (node == null || !node.isCategory || CopiedCategory == null || CopiedCategory.TreeView != tvSettings || IsInside(node, CopiedCategory))
+            if (node == null || !node.isCategory || CopiedCategory == null || CopiedCategory.TreeView != tvSettings || IsInsideReferenced(node, CopiedCategory))
                 return;
             node.Nodes.Add(References.GetNewReferer(CopiedCategory));
             node.Expand();

@@ -45,13 +45,13 @@ namespace Advanced_Library
       this.tbFolder.Text = folderBrowserDialog1.SelectedPath;
       string selectedPath = folderBrowserDialog1.SelectedPath;
 
-      // A folder counts as a Poser install only if it has a Runtime subfolder. When its prefs file
+      // A folder counts as a Poser install only if it has a runtime subfolder. When its prefs file
       // is absent, the default libraries folder is offered.
       if (Directory.Exists(selectedPath) &&
-          Directory.Exists(selectedPath+Path.DirectorySeparatorChar+"Runtime"))
+          Directory.Exists(selectedPath+Path.DirectorySeparatorChar+"runtime"))
       {
         runtimeExisting = true;
-        if (File.Exists(selectedPath + Path.DirectorySeparatorChar + "Runtime" + Path.DirectorySeparatorChar + "prefs" + Path.DirectorySeparatorChar + "LibraryPrefs.xml"))
+        if (File.Exists(selectedPath + Path.DirectorySeparatorChar + "runtime" + Path.DirectorySeparatorChar + "prefs" + Path.DirectorySeparatorChar + "LibraryPrefs.xml"))
           libPrefsExisting = true;
       }
 
@@ -64,12 +64,12 @@ namespace Advanced_Library
       if (!libPrefsExisting)
       {
         RuntimePath theRuntime = new RuntimePath();
-        theRuntime.Path = selectedPath + Path.DirectorySeparatorChar + "Runtime" + Path.DirectorySeparatorChar + "libraries";
+        theRuntime.Path = selectedPath + Path.DirectorySeparatorChar + "runtime" + Path.DirectorySeparatorChar + "libraries";
         theRuntime.Type = RuntimePath.RuntimeType.Poser;
         clbRuntimes.Items.Add(theRuntime, true);
       }
       else
-        AddFromLibraryPrefs(selectedPath + Path.DirectorySeparatorChar + "Runtime" + Path.DirectorySeparatorChar + "prefs" + Path.DirectorySeparatorChar, selectedPath);
+        AddFromLibraryPrefs(selectedPath + Path.DirectorySeparatorChar + "runtime" + Path.DirectorySeparatorChar + "prefs" + Path.DirectorySeparatorChar, selectedPath);
 
       // Import options stay disabled until at least one folder is listed, so Import never runs on
       // an empty list.

@@ -194,6 +194,24 @@ namespace Advanced_Library.Tests
         }
 
         [Fact]
+        public void RescansKeepEachShortcutOnceAndDropADeletedOne()
+        {
+            string settings = Sandbox.NewSettings(), a, b;
+            Runtimes(settings, out a, out b);
+            string link = Sandbox.File(b, "props/hats/cane.lnk", a + "/props/cane.pp2"), index = Path.Combine(settings, "library_index.xml");
+            using (Form1 form = Open(true))
+            {
+                for (int i = 1; i <= 3; i++)
+                {
+                    if (i == 3) File.Delete(link);
+                    Directory.SetLastWriteTimeUtc(b + "/props/hats", DateTime.UtcNow.AddMinutes(i));
+                    Sandbox.Click(form, "synchronizeLibraryToolStripMenuItem");
+                    Assert.Equal(i < 3 ? 1 : 0, Regex.Matches(File.ReadAllText(index), "cane.lnk").Count);
+                }
+            }
+        }
+
+        [Fact]
         public void RefreshFolderRescansTheNodeAndKeepsTheRestOfTheIndex()
         {
             string settings = Sandbox.NewSettings(), a, b;
@@ -239,12 +257,14 @@ namespace Advanced_Library.Tests
         }
 
         [Fact]
-        public void OpenInNewWindowShowsTheNodeInAChildWindow()
+        public void OpenInNewWindowShowsTheNodeInAChildWindowThatLeavesTheMainLibraryAlone()
         {
             string settings = Sandbox.NewSettings(), a, b;
             Runtimes(settings, out a, out b);
             using (Form1 form = Open(false))
             {
+                Sandbox.Click(form, "synchronizeLibraryToolStripMenuItem");
+                string index = File.ReadAllText(Path.Combine(settings, "library_index.xml")), categories = Categories(settings);
                 TreeView tv = Tree(form, "tvUSLibrary");
                 Select(tv, Node(tv, "Props", "hats"));
                 Sandbox.Click(form, "tsmiOpenInNewWindowLibrary");
@@ -254,10 +274,12 @@ namespace Advanced_Library.Tests
                 using (child)
                 {
                     Assert.True(Sandbox.Get<bool>(child, "IsChildForm"));
-                    TreeView childTree = Tree(child, "tvUSLibrary");
-                    Assert.Equal("hats", childTree.Nodes[0].Text);
-                    Select(childTree, childTree.Nodes[0]);
+                    Assert.Equal("hats", Tree(child, "tvUSLibrary").Nodes[0].Text);
                     Assert.Equal("blue cap.pp2,red hat.pp2", Shown(child));
+                    Sandbox.Click(child, "synchronizeLibraryToolStripMenuItem");
+                    Sandbox.Click(child, "tsmiAddCategory");
+                    Assert.Equal(index, File.ReadAllText(Path.Combine(settings, "library_index.xml")));
+                    Assert.Equal(categories, Categories(settings));
                 }
             }
         }
@@ -321,8 +343,12 @@ namespace Advanced_Library.Tests
                 Sandbox.Click(form, "tsmiCopyCategoryReference");
                 tvSettings.SelectedNode = Node(tvSettings, "Library", "Favourites");
                 Sandbox.Click(form, "tsmiPasteCategoryReference");
+                Sandbox.Click(form, "tsmiCopyCategoryReference");
+                tvSettings.SelectedNode = Node(tvSettings, "Library", "Props");
+                Sandbox.Click(form, "tsmiPasteCategoryReference");
             }
             Assert.Contains("<categoryreference referenceId=\"0\" name=\"Props\" />", Categories(settings));
+            Assert.DoesNotContain("name=\"Favourites\" />", Categories(settings));
             using (Form1 form = Open(false))
             {
                 Assert.NotNull(Node(Tree(form, "tvLibrary"), "Favourites", "Props"));
@@ -398,14 +424,13 @@ namespace Advanced_Library.Tests
             return null;
         }
 
-        [Fact]
-        public void ImportPoserRuntimesAddsTheirFoldersAsCategories()
+        /// <summary>
+        /// Import Poser Runtimes on the library root: list lists the runtimes in the dialog, then Import
+        /// runs; other dialogs and message boxes are closed.
+        /// </summary>
+        static void Import(Form1 form, Action<RuntimeImport> list)
         {
-            string settings = Sandbox.NewSettings(), a, b;
-            Runtimes(settings, out a, out b);
-            Sandbox.File(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Poser 7"), "LibraryPrefs.xml",
-                "<LibraryPreferences><ContentFolder folder=\"" + a + "\"/></LibraryPreferences>");
-            using (Form1 form = Open(false))
+            bool started = false;
             using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer())
             {
                 timer.Interval = 100;
@@ -414,13 +439,13 @@ namespace Advanced_Library.Tests
                     foreach (Form f in Application.OpenForms)
                     {
                         RuntimeImport import = f as RuntimeImport;
-                        if (import != null && Sandbox.Get<CheckedListBox>(import, "clbRuntimes").Items.Count == 0)
+                        if (import != null && !started)
                         {
-                            Sandbox.Call(import, "btnAddPoser7Runtimes_Click", import, EventArgs.Empty);
-                            import.BeginInvoke(new MethodInvoker(delegate { Sandbox.Call(import, "btnImport_Click", import, EventArgs.Empty); import.Close(); }));
+                            started = true;
+                            import.BeginInvoke(new MethodInvoker(delegate { list(import); Sandbox.Call(import, "btnImport_Click", import, EventArgs.Empty); import.Close(); }));
                             return;
                         }
-                        else if (f.GetType().Name == "MessageBoxForm")
+                        else if (import == null && !(f is Form1))
                         {
                             f.Close();
                             return;
@@ -430,10 +455,40 @@ namespace Advanced_Library.Tests
                 timer.Start();
                 form.tvSettings.SelectedNode = form.tvSettings.Nodes[0];
                 Sandbox.Click(form, "importPoserRuntimesToolStripMenuItem");
-                timer.Stop();
+            }
+        }
+
+        [Fact]
+        public void ImportPoserRuntimesAddsTheirFoldersAsCategories()
+        {
+            string settings = Sandbox.NewSettings(), a, b;
+            Runtimes(settings, out a, out b);
+            Sandbox.File(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Poser 7"), "LibraryPrefs.xml",
+                "<LibraryPreferences><ContentFolder folder=\"" + a + "\"/></LibraryPreferences>");
+            using (Form1 form = Open(false))
+            {
+                Import(form, delegate(RuntimeImport import) { Sandbox.Call(import, "btnAddPoser7Runtimes_Click", import, EventArgs.Empty); });
                 Assert.Contains("<category name=\"" + a + "\"><category name=\"Props\"><reference path=\"" + a + "/props\"", Categories(settings));
                 Node(Tree(form, "tvUSLibrary"), a).Expand();
                 Assert.NotNull(Node(Tree(form, "tvUSLibrary"), a, "Props", "hats"));
+            }
+        }
+
+        [Fact]
+        public void BrowseListsAPoserFolderWithALowerCaseRuntime()
+        {
+            string settings = Sandbox.NewSettings(), poser = Sandbox.NewFolder(), libraries = poser + "/runtime/libraries";
+            Sandbox.File(libraries, "props/hats/red hat.pp2", "{}");
+            using (Form1 form = Open(false))
+            {
+                Import(form, delegate(RuntimeImport import)
+                {
+                    Sandbox.Get<FolderBrowserDialog>(import, "folderBrowserDialog1").SelectedPath = poser;
+                    Sandbox.Call(import, "button1_Click", import, EventArgs.Empty);
+                });
+                Assert.Contains("<category name=\"" + libraries + "\"><category name=\"Props\"><reference path=\"" + libraries + "/props\"", Categories(settings));
+                Node(Tree(form, "tvUSLibrary"), libraries).Expand();
+                Assert.NotNull(Node(Tree(form, "tvUSLibrary"), libraries, "Props", "hats"));
             }
         }
 
