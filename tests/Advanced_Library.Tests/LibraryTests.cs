@@ -426,7 +426,7 @@ namespace Advanced_Library.Tests
 
         /// <summary>
         /// Import Poser Runtimes on the library root: list lists the runtimes in the dialog, then Import
-        /// runs; other dialogs and message boxes are closed.
+        /// runs; other modal dialogs and message boxes are closed (forms left over from other tests are not).
         /// </summary>
         static void Import(Form1 form, Action<RuntimeImport> list)
         {
@@ -442,10 +442,14 @@ namespace Advanced_Library.Tests
                         if (import != null && !started)
                         {
                             started = true;
-                            import.BeginInvoke(new MethodInvoker(delegate { list(import); Sandbox.Call(import, "btnImport_Click", import, EventArgs.Empty); import.Close(); }));
+                            import.BeginInvoke(new MethodInvoker(delegate
+                            {
+                                try { list(import); Sandbox.Call(import, "btnImport_Click", import, EventArgs.Empty); }
+                                finally { import.Close(); }
+                            }));
                             return;
                         }
-                        else if (import == null && !(f is Form1))
+                        else if (import == null && f.Modal)
                         {
                             f.Close();
                             return;
