@@ -97,8 +97,8 @@ namespace Advanced_Library.Tests
         public void ChangedFolderIsRememberedByTheNextHelper()
         {
             // a new helper process on a fresh settings folder has read no setting yet
-            foreach (string config in Directory.GetFiles(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "user.config", SearchOption.AllDirectories))
-                File.Delete(config);
+            foreach (FileInfo config in Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData)).GetFiles("user.config", SearchOption.AllDirectories))
+                config.Delete();
             Settings.Default.Reload();
             Start();
             ChangeFolder(pack);
