@@ -138,8 +138,8 @@ namespace  Advanced_Library
 					DirectoryInfo di = new DirectoryInfo (e.FullPath);
 					// Both timestamps must match the deleted entry's stored strings, in this exact
 					// format, before the folder is moved in the index instead of re-added.
-					if (di.CreationTimeUtc.ToString ("yyyyMMddhhmmss").Equals (fifDeleted.CreationTime)
-						&& di.LastWriteTimeUtc.ToString ("yyyyMMddhhmmss").Equals (fifDeleted.ChangeTime))
+					if (di.CreationTimeUtc.ToString ("yyyyMMddHHmmss").Equals (fifDeleted.CreationTime)
+						&& di.LastWriteTimeUtc.ToString ("yyyyMMddHHmmss").Equals (fifDeleted.ChangeTime))
 					{
 						// move it, so we have not to reindex
 						FI.MoveFolder (fifDeleted.Path, e.FullPath);
@@ -186,7 +186,7 @@ namespace  Advanced_Library
 			{
 				// rename lnk-file
 				FileInfo fi = new FileInfo (ev.FullPath);
-				FI.CheckIndexDirectories (fi.Directory, true);
+				FI.CheckIndexDirectory (fi.Directory, true);
 				SaveIndex ();
 			}
 		}

@@ -45,7 +45,7 @@ namespace Advanced_Library {
             path = path.ToLower();
 
             String possiblePath = path + Path.DirectorySeparatorChar + "runtime" + Path.DirectorySeparatorChar + "libraries";
-            if (Directory.Exists(possiblePath) && !Watchpaths.Contains(possiblePath))
+            if (Directory.Exists(possiblePath))
                 Add(possiblePath);
             else if (Directory.Exists(path) && !Watchpaths.Contains(path.ToLower()))
                 Watchpaths.Add(path);

@@ -251,7 +251,11 @@ namespace Advanced_Library
         /// </summary>
         public void CheckIndexDirectory(DirectoryInfo di, bool OnlyThisDirectory)
         {
-            
+            // The background indexer keeps one index for all its checks, so each check is a session
+            // of its own.
+            if (WorkAsBackgroundIndexer)
+                foreach (FileIndexFolder fif in htFileIndexFolders.Values)
+                    fif.Updated = false;
             CheckIndexDirectories(di, OnlyThisDirectory);
             // neue Namen in index eintragen
 
@@ -329,13 +333,11 @@ namespace Advanced_Library
                 }
                 // A folder already scanned in this session is skipped, which also stops shortcut
                 // cycles.
-                if (foldOld.Updated && !WorkAsBackgroundIndexer)
+                if (foldOld.Updated)
                     return;
                 FileShortcut shortcut;
                 Hashtable htTagFiles = new Hashtable(1000);
-                // "hh" is a 12-hour field, so times 12 hours apart format the same; 01:00 and
-                // 13:00 both give "01".
-                if (!di.LastWriteTimeUtc.ToString("yyyyMMddhhmmss").Equals(foldOld.ChangeTime)
+                if (!di.LastWriteTimeUtc.ToString("yyyyMMddHHmmss").Equals(foldOld.ChangeTime)
                     || WorkAsBackgroundIndexer)
                 {
                     // get all existing files
@@ -407,7 +409,7 @@ namespace Advanced_Library
                     }
                 }
                 // schreibe Aenderungszeit des Ordners ins Objekt
-                foldOld.ChangeTime = di.LastWriteTimeUtc.ToString("yyyyMMddhhmmss");
+                foldOld.ChangeTime = di.LastWriteTimeUtc.ToString("yyyyMMddHHmmss");
                 
                 foldOld.Updated = true;
 

@@ -186,6 +186,19 @@ namespace Advanced_Library.Tests
         }
 
         [Fact]
+        public void MovedInFolderWithALinkToItsParentIsIndexedAndRescanned()
+        {
+            Show();
+            string props = Path.Combine(content1, "props"), sub = Path.Combine(props, "tree", "sub");
+            Sandbox.File(content2, "tree/sub/chair.pp2", "");
+            Util.CreateShortcut(new Shell32.ShellClass(), Path.Combine(content2, "tree", "sub"), "up", props, "");
+            Directory.Move(Path.Combine(content2, "tree"), Path.Combine(props, "tree"));
+            Assert.True(Until(() => Index.Contains("chair.pp2") && Lists(props, "tree")));
+            File.WriteAllText(Path.Combine(sub, "cap.hr2"), "");
+            Assert.True(Until(() => Index.Contains("cap.hr2")));
+        }
+
+        [Fact]
         public void FolderMovedToAnotherParentIsListedUnderTheNewParentOnly()
         {
             Show();
