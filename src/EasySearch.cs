@@ -36,12 +36,12 @@ namespace Advanced_Library
 						{
 							// Steps back onto the sign so the Remove below also drops it.
 							at--;
-							MustContain.Add(Search.Substring(at + 1, at2 - at - 1));
+							MustContain.Add(Search.Substring(at + 2, at2 - at - 2));
 						}
 						else if ('-'.Equals(Search[at - 1]))
 						{
 							at--;
-							NotContain.Add(Search.Substring(at + 1, at2 - at - 1));
+							NotContain.Add(Search.Substring(at + 2, at2 - at - 2));
 						}
 						else
 						{
@@ -64,11 +64,13 @@ namespace Advanced_Library
 				// s is never empty here because empty entries are removed by the split.
 				if ('+'.Equals(s[0]))
 				{
-					MustContain.Add(s.Substring(1));
+					if (s.Length > 1)
+						MustContain.Add(s.Substring(1));
 				}
 				else if ('-'.Equals(s[0]))
 				{
-					NotContain.Add(s.Substring(1));
+					if (s.Length > 1)
+						NotContain.Add(s.Substring(1));
 				}
 				else
 				{
@@ -81,7 +83,7 @@ namespace Advanced_Library
 		{
 			// Only the text is lowercased, so search words must be lower case to match.
 			TextToSearchIn = TextToSearchIn.ToLowerInvariant();
-			bool RetVal = false;
+			bool RetVal = MustContain.Count == 0 && CanContain.Count == 0 && NotContain.Count > 0;
 			string ss;
 			foreach (string s in MustContain)
 			{
@@ -112,8 +114,8 @@ namespace Advanced_Library
 					return true;
 				}
 			}
-			// With "+car -red", "blue car" matches and "red car" does not. An empty search never
-			// matches.
+			// With "+car -red", "blue car" matches and "red car" does not. With "-red" alone, every
+			// text without "red" matches. An empty search never matches.
 			return RetVal;
 		}
 	}

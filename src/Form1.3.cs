@@ -593,7 +593,11 @@ namespace Advanced_Library {
 				}
 
 				try {
-					if( image.Height != iTreeImageSize || image.Width != iTreeImageSize ) image = image.GetThumbnailImage(iTreeImageSize, iTreeImageSize, null, new IntPtr(0));
+					if( image.Height != iTreeImageSize || image.Width != iTreeImageSize ) {
+						Image thumbnail = image.GetThumbnailImage(iTreeImageSize, iTreeImageSize, null, new IntPtr(0));
+						image.Dispose();
+						image = thumbnail;
+					}
 					image.Save(System.IO.Path.Combine(TargetPath, Name));
 					ilTrees.Images.Add(Name, image);
 				} catch { }

@@ -39,10 +39,10 @@ namespace Advanced_Library
                 for (int i = 0; i < selectedImages.Count; i++)
                 {
                     ContainerImage image = imageList[selectedImages[i]];
-                    // The key is the name plus a NUL and the display position, so two files both
-                    // named "hat" become "hat\00" and "hat\01" and do not throw on a duplicate
-                    // key.
-                    dicSort.Add(Path.GetFileNameWithoutExtension(image.PoserFileName) + '\0' + i, selectedImages[i]);
+                    // The key is the name plus a NUL and the display position in ten digits, so two
+                    // files both named "hat" become "hat\00000000000" and "hat\00000000001", keep
+                    // their order and do not throw on a duplicate key.
+                    dicSort.Add(Path.GetFileNameWithoutExtension(image.PoserFileName) + '\0' + i.ToString("D10"), selectedImages[i]);
                 }
 
                 // The dictionary compares ordinal and ignoring case, so Values come out in name
@@ -145,7 +145,7 @@ namespace Advanced_Library
             extensions.Add(extension);
 
             if (!update)
-                return currentPoserFileIndex;
+                return position;
 
             // Without update the selection is not refiltered; the caller has to call filter
             // through setFilter later.
@@ -182,7 +182,7 @@ namespace Advanced_Library
             extensions.Remove(extension);
 
             if (!update)
-                return currentPoserFileIndex;
+                return position;
 
             filter();
 

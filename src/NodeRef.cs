@@ -140,6 +140,7 @@ namespace Advanced_Library {
 
             referer.id = node.id;
             node.id = -1;
+            nodeRef.Reference = referer;
 
             if (nodeRef.Referers.Count == 0) {
                 refs.Remove(referer.id);

@@ -255,6 +255,10 @@ namespace Advanced_Library.Tests
                 Assert.Equal("red car.pz3", Shown(form));
                 Search(form, "\"hat.pp2\" blue");
                 Assert.Equal("blue man.cr2,red hat.pp2", Shown(form));
+                Search(form, "+\"red h\"");
+                Assert.Equal("red hat.pp2", Shown(form));
+                Search(form, "red -\"red h\"");
+                Assert.Equal("red car.pz3", Shown(form));
                 Sandbox.Get<Button>(form, "btSearchClear").PerformClick();
                 Assert.Equal("", Sandbox.Get<TextBox>(form, "tbSearch").Text);
             }

@@ -368,6 +368,41 @@ namespace Advanced_Library.Tests
         }
 
         [Fact]
+        public void DeletingACategoryWithTwoReferencesHandsItsContentToTheFirstAndTheOtherFollowsIt()
+        {
+            string settings = Sandbox.NewSettings(), a, b;
+            Runtimes(settings, out a, out b);
+            using (Form1 form = Open(false))
+            using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                TreeView tvSettings = form.tvSettings;
+                tvSettings.SelectedNode = Node(tvSettings, "Library", "Props");
+                Sandbox.Click(form, "tsmiCopyCategoryReference");
+                tvSettings.SelectedNode = Node(tvSettings, "Library", "Favourites");
+                Sandbox.Click(form, "tsmiPasteCategoryReference");
+                Sandbox.Click(form, "tsmiPasteCategoryReference");
+                // answers Yes: the first category reference takes over the content
+                timer.Tick += delegate
+                {
+                    foreach (Form f in Application.OpenForms)
+                        if (f.Modal) { f.DialogResult = DialogResult.Yes; return; }
+                };
+                timer.Start();
+                tvSettings.SelectedNode = Node(tvSettings, "Library", "Props");
+                Sandbox.Click(form, "tsmiDeleteCategory");
+                timer.Stop();
+
+                TreeNode favourites = Node(Tree(form, "tvLibrary"), "Favourites");
+                Assert.Equal(new[] { a + "/props", b + "/props" }, ((MyLibraryTreeNode)favourites.Nodes[0]).Paths);
+                Assert.Equal(new[] { a + "/props", b + "/props" }, ((MyLibraryTreeNode)favourites.Nodes[1]).Paths);
+
+                tvSettings.SelectedNode = Node(tvSettings, "Library", "Favourites").Nodes[1];
+                Sandbox.Click(form, "tsmiDeleteCategoryReference");
+                Assert.DoesNotContain("id=", Categories(settings));
+            }
+        }
+
+        [Fact]
         public void SettingsWatcherReloadsAnIndexWrittenByOthersAndTheTags()
         {
             string settings = Sandbox.NewSettings(), a, b;
