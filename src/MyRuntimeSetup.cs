@@ -208,8 +208,8 @@ namespace Advanced_Library
                 }
                 catch
                 {
-                    // A prefs file that cannot be read adds nothing at all, not even the chosen
-                    // folder itself.
+                    // A prefs file that cannot be read adds just the chosen folder itself.
+                    UpdateRuntimeList(new List<string>(new string[] { path }));
                     return;
                 }
                 XmlNodeList mysl = myxd.SelectNodes("/LibraryPreferences/ContentFolder");

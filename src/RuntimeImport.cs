@@ -206,7 +206,8 @@ namespace Advanced_Library
           Apps = Microsoft.Win32.Registry.LocalMachine;
           Apps = Apps.OpenSubKey("Software\\WOW6432node\\Smith Micro\\Poser\\Poser 7");
         }
-        poserpath = Apps.GetValue("InstallDir").ToString();
+        using (Apps)
+          poserpath = Apps.GetValue("InstallDir").ToString();
       }
       catch  { poserpath = null; }
 
@@ -229,7 +230,8 @@ namespace Advanced_Library
           Apps = Microsoft.Win32.Registry.LocalMachine;
           Apps = Apps.OpenSubKey("Software\\WOW6432node\\Smith Micro\\Poser\\Poser Pro");
         }
-        poserpath = Apps.GetValue("InstallDir").ToString();
+        using (Apps)
+          poserpath = Apps.GetValue("InstallDir").ToString();
       }
       catch { poserpath = null; }
 
@@ -253,7 +255,8 @@ namespace Advanced_Library
           Apps = Microsoft.Win32.Registry.LocalMachine;
           Apps = Apps.OpenSubKey("Software\\WOW6432node\\Smith Micro\\Poser\\Poser 8");
         }
-        poserpath = Apps.GetValue("InstallDir").ToString();
+        using (Apps)
+          poserpath = Apps.GetValue("InstallDir").ToString();
       }
       catch { poserpath = null; }
 
@@ -298,11 +301,12 @@ namespace Advanced_Library
 
               if (valueName.StartsWith("PoserDir"))
               {
-                // A DAZ Studio value may already end with the libraries folder; the suffix is
-                // appended only when it does not, so the path is not doubled. The suffix is
-                // written with a backslash, and the Windows separator is assumed.
-                if (!rp.Path.EndsWith("Runtime\\Libraries"))
-                  rp.Path += Path.DirectorySeparatorChar+"Runtime\\Libraries";
+                // A DAZ Studio value may already end with the libraries folder, in any letter case
+                // and with or without a trailing separator; the suffix is appended only when it
+                // does not, so the path is not doubled.
+                rp.Path = rp.Path.TrimEnd(Path.DirectorySeparatorChar);
+                if (!rp.Path.ToLower().EndsWith("runtime" + Path.DirectorySeparatorChar + "libraries"))
+                  rp.Path += Path.DirectorySeparatorChar + "runtime" + Path.DirectorySeparatorChar + "libraries";
                 rp.Type = RuntimePath.RuntimeType.Poser;
               }
               else if (valueName.StartsWith("ImportDir"))
@@ -313,6 +317,7 @@ namespace Advanced_Library
             }
           }
         }
+        Apps.Close();
       }
       catch { }
 

@@ -429,12 +429,18 @@ namespace Advanced_Library
             GZipStream zip = new GZipStream(fs, CompressionMode.Decompress);
             StringBuilder sb = new StringBuilder(1048576);
             int b;
-            while ((b = zip.ReadByte()) > 0)
+            try
             {
-                sb.Append((char)b);
+                while ((b = zip.ReadByte()) > 0)
+                {
+                    sb.Append((char)b);
+                }
             }
-            zip.Close();
-            fs.Close();
+            finally
+            {
+                zip.Close();
+                fs.Close();
+            }
             return sb.ToString();
         }
 
@@ -683,7 +689,8 @@ namespace Advanced_Library
 
         /// <summary>
         /// Reserved characters become "%" plus the lowercase hex code with no padding, e.g. ' '
-        /// gives "%20" and '/' gives "%2f". Other ASCII passes through unchanged.
+        /// gives "%20" and '/' gives "%2f". Other ASCII passes through unchanged; each UTF-8 byte
+        /// of any other character becomes "%" plus its hex code, e.g. U+00E9 gives "%c3%a9".
         /// </summary>
         public static string EncodeUtfUriComponent(string s)
         {
@@ -705,15 +712,24 @@ namespace Advanced_Library
                     // double-byte
                 else if (c > 0x7F && c < 0x800)
                 {
-                    result += (0xC0 | (c >> 6)).ToString();
-                    result += (0x80 | (c & 0x3F)).ToString();
+                    result += "%" + Convert.ToString(0xC0 | (c >> 6), 16);
+                    result += "%" + Convert.ToString(0x80 | (c & 0x3F), 16);
+                }
+                    // four-byte, from a surrogate pair
+                else if (char.IsHighSurrogate(c) && count + 1 < s.Length && char.IsLowSurrogate(s[count + 1]))
+                {
+                    int u = char.ConvertToUtf32(c, s[++count]);
+                    result += "%" + Convert.ToString(0xF0 | (u >> 18), 16);
+                    result += "%" + Convert.ToString(0x80 | ((u >> 12) & 0x3F), 16);
+                    result += "%" + Convert.ToString(0x80 | ((u >> 6) & 0x3F), 16);
+                    result += "%" + Convert.ToString(0x80 | (u & 0x3F), 16);
                 }
                     // triple-byte
                 else
                 {
-                    result += (0xE0 | (c >> 12)).ToString();
-                    result += (0x80 | ((c >> 6) & 0x3F)).ToString();
-                    result += (0x80 | (c & 0x3F)).ToString();
+                    result += "%" + Convert.ToString(0xE0 | (c >> 12), 16);
+                    result += "%" + Convert.ToString(0x80 | ((c >> 6) & 0x3F), 16);
+                    result += "%" + Convert.ToString(0x80 | (c & 0x3F), 16);
                 }
             }
 
@@ -772,9 +788,10 @@ namespace Advanced_Library
             // later calls skip this step.
             if (!bMedia && !(bFileExistsSoPng || bFileExistsAlPng || bFileExistsSrPng) && bConvertRSR && File.Exists(path + @".rsr"))
             {
+                FileStream br = null;
                 try
                 {
-                    FileStream br = new FileStream(path + @".rsr", FileMode.Open, FileAccess.Read);
+                    br = new FileStream(path + @".rsr", FileMode.Open, FileAccess.Read);
                     // The header starts with two big-endian 32-bit offsets; e.g. bytes 00 00 01 00
                     // read as 256.
                     int catalogOffset = ((br.ReadByte() * 256 + br.ReadByte()) * 256 + br.ReadByte()) * 256 + br.ReadByte();
@@ -842,6 +859,8 @@ namespace Advanced_Library
                     // call.
                     Trace.WriteLine("Problem with RSR conversion: " + path + ".rsr");
                     Trace.WriteLine(ex.ToString());
+                    if (br != null)
+                        br.Close();
                 }
              
             }
@@ -867,7 +886,8 @@ namespace Advanced_Library
                     // It appears that if an exception occurs in FromStream, the file remains locked, therefore clone it first.
                     try
                     {
-                        img = (Image)(Image.FromStream(fs, false, false).Clone());
+                        using (Image loaded = Image.FromStream(fs, false, false))
+                            img = (Image)(loaded.Clone());
                     }
                     catch { }
 
@@ -883,7 +903,9 @@ namespace Advanced_Library
                             {
                                 try
                                 {
+                                    Image full = img;
                                     img = img.GetThumbnailImage(dimension, dimension, null, IntPtr.Zero);
+                                    full.Dispose();
                                     if(bMedia)
                                     {
                                         if(!File.Exists(path + @".tnalpng"))
@@ -899,7 +921,9 @@ namespace Advanced_Library
                                 // Images smaller on both sides are enlarged to the square. One
                                 // side equal to dimension with the other smaller stays as loaded,
                                 // and so does everything when dimension is zero or less.
+                                Image small = img;
                                 img = img.GetThumbnailImage(dimension, dimension, null, IntPtr.Zero);
+                                small.Dispose();
                             }
                         }
                     }

@@ -90,6 +90,29 @@ namespace Advanced_Library.Tests
         }
 
         [Fact]
+        public void ExcludeListAddButtonAddsTheFolderChosenInItsDialog()
+        {
+            Sandbox.NewSettings();
+            string folder = Sandbox.NewFolder();
+            using (Form1 form = Open())
+            {
+                ShowSettings(form, "tpRuntime");
+                MyRuntimeSetup setup = Sandbox.Get<MyRuntimeSetup>(form, "myRuntimeSetup1");
+                FolderBrowserDialog fbd = Sandbox.Get<FolderBrowserDialog>(setup, "folderBrowserDialog1");
+                Button ok = Sandbox.Get<Button>(fbd, "okButton");
+                using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 })
+                {
+                    timer.Tick += (s, e) => { if (ok.Visible) { fbd.SelectedPath = folder; ok.PerformClick(); } };
+                    timer.Start();
+                    Sandbox.Get<Button>(setup, "btnExcludeAdd").PerformClick();
+                }
+                Assert.Equal(new[] { folder }, setup.GetExcludePaths());
+                Assert.Equal(new[] { folder }, Util.LoadXmlSettingsFlat("references_exclude.xml", "path"));
+            }
+            Settings.Default.Reset();
+        }
+
+        [Fact]
         public void LayoutRadiosMoveThePanels()
         {
             Sandbox.NewSettings();
