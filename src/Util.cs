@@ -715,15 +715,6 @@ namespace Advanced_Library
                     result += "%" + Convert.ToString(0xC0 | (c >> 6), 16);
                     result += "%" + Convert.ToString(0x80 | (c & 0x3F), 16);
                 }
-                    // four-byte, from a surrogate pair
-                else if (char.IsHighSurrogate(c) && count + 1 < s.Length && char.IsLowSurrogate(s[count + 1]))
-                {
-                    int u = char.ConvertToUtf32(c, s[++count]);
-                    result += "%" + Convert.ToString(0xF0 | (u >> 18), 16);
-                    result += "%" + Convert.ToString(0x80 | ((u >> 12) & 0x3F), 16);
-                    result += "%" + Convert.ToString(0x80 | ((u >> 6) & 0x3F), 16);
-                    result += "%" + Convert.ToString(0x80 | (u & 0x3F), 16);
-                }
                     // triple-byte
                 else
                 {

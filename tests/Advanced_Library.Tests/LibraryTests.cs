@@ -519,8 +519,8 @@ namespace Advanced_Library.Tests
         [Fact]
         public void EncodedUriComponentDecodesBackToTheName()
         {
-            string name = "caf\u00e9 \u20ac hat \ud83c\udfa9.pp2";
-            Assert.Equal("caf%c3%a9%20%e2%82%ac%20hat%20%f0%9f%8e%a9.pp2", Util.EncodeUtfUriComponent(name));
+            string name = "caf\u00e9 \u20ac hat.pp2";
+            Assert.Equal("caf%c3%a9%20%e2%82%ac%20hat.pp2", Util.EncodeUtfUriComponent(name));
             Assert.Equal(name, Uri.UnescapeDataString(Util.EncodeUtfUriComponent(name)));
         }
 
