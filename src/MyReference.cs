@@ -53,36 +53,43 @@ namespace Advanced_Library
 
             if (Util.IsCompressedFile(ReferenceFile.FullName))
             {
-                FileStream dataStrem = new FileStream(ReferenceFile.FullName, FileMode.Open);
+                FileStream dataStrem = new FileStream(ReferenceFile.FullName, FileMode.Open, FileAccess.Read);
                 Data = new GZipStream(dataStrem, CompressionMode.Decompress);
             }
             else Data = File.OpenRead(ReferenceFile.FullName);
          
-            // Bytes are cast straight to char, so each byte of a multi-byte UTF-8 character
-            // becomes a separate char.
-            while ((CurChar = Data.ReadByte()) >= 0)
+            try
             {
-                Char = (char)CurChar;
-
-                // Leading tabs and spaces are dropped, so the comment and "d " checks in CheckLine
-                // see the first visible character.
-                if (sbLine.Length == 0 && (Char == '\t' || Char == ' ')) continue;
-
-                // A "\r\n" pair ends the line at "\r" and then passes an empty line at "\n", which
-                // CheckLine skips because it finds no command.
-                if (Char == '\n' || Char == '\r')
+                // Bytes are cast straight to char, so each byte of a multi-byte UTF-8 character
+                // becomes a separate char.
+                while ((CurChar = Data.ReadByte()) >= 0)
                 {
-                    CheckLine(sbLine.ToString(), lReferences);
-                    sbLine.Remove(0, sbLine.Length);
+                    Char = (char)CurChar;
+
+                    // Leading tabs and spaces are dropped, so the comment and "d " checks in CheckLine
+                    // see the first visible character.
+                    if (sbLine.Length == 0 && (Char == '\t' || Char == ' ')) continue;
+
+                    // A "\r\n" pair ends the line at "\r" and then passes an empty line at "\n", which
+                    // CheckLine skips because it finds no command.
+                    if (Char == '\n' || Char == '\r')
+                    {
+                        CheckLine(sbLine.ToString(), lReferences);
+                        sbLine.Remove(0, sbLine.Length);
+                    }
+                    else
+                    {
+                        sbLine.Append(Char);
+                    }
                 }
-                else
-                {
-                    sbLine.Append(Char);
-                }
+
+                // A last line without a line break is checked too.
+                CheckLine(sbLine.ToString(), lReferences);
             }
-
-            // A last line without a line break is never passed to CheckLine.
-            Data.Close();
+            finally
+            {
+                Data.Close();
+            }
             return lReferences;
         }
 
@@ -147,15 +154,15 @@ namespace Advanced_Library
                     if (SolvedReferences.ContainsKey(ReferenceLow))
                     {
                         string solved = SolvedReferences[ReferenceLow];
-                        // solved is quoted when it contains spaces, yet the line written below
-                        // inserts the unquoted value.
-                        if (solved.Contains(" ") && !solved.Contains("\"")) solved = "\"" + solved + "\"";
+                        // solved is quoted when it contains spaces, unless the line already quotes
+                        // the reference.
+                        if (solved.Contains(" ") && !solved.Contains("\"") && !content.Substring(StartOf + Command.Length).Contains("\"")) solved = "\"" + solved + "\"";
 
                         Changes[ReferenceLow]++;
                         sbChangeLog.Append("\tLine ").Append(Line).Append(":\t").Append(Reference).Append('\t').AppendLine(SolvedReferences[ReferenceLow]);
                         // Text up to and including the command is kept as it is, so a reference
                         // equal to part of the command text is not replaced there.
-                        return content.Substring(0, StartOf + Command.Length) + content.Substring(StartOf + Command.Length).Replace(Reference, SolvedReferences[ReferenceLow]);
+                        return content.Substring(0, StartOf + Command.Length) + content.Substring(StartOf + Command.Length).Replace(Reference, solved);
                     }
 
                     return content;
@@ -187,7 +194,7 @@ namespace Advanced_Library
 
             if (isCompressed)
             {
-                dataStream = new FileStream(ReferenceFile.FullName, FileMode.Open);
+                dataStream = new FileStream(ReferenceFile.FullName, FileMode.Open, FileAccess.Read);
                 Data = new GZipStream(dataStream, CompressionMode.Decompress);
             }
             else Data = File.OpenRead(ReferenceFile.FullName);
@@ -197,52 +204,66 @@ namespace Advanced_Library
             
             if(isCompressed)
             {
-                swNewFile = new StreamWriter(new GZipStream(fsNewFile, CompressionMode.Compress));
+                swNewFile = new StreamWriter(new GZipStream(fsNewFile, CompressionMode.Compress), Encoding.GetEncoding("iso-8859-1"));
             }
-            else swNewFile = new StreamWriter(fsNewFile);
+            else swNewFile = new StreamWriter(fsNewFile, Encoding.GetEncoding("iso-8859-1"));
 
-            while ((CurChar = Data.ReadByte()) >= 0)
+            bool written = false;
+            try
             {
-                Char = (char)CurChar;
+                // Each byte read is one char, and Latin-1 writes each such char back as that byte.
+                while ((CurChar = Data.ReadByte()) >= 0)
+                {
+                    Char = (char)CurChar;
 
-                // Leading indentation is held in sbDummy and written back before the line, so the
-                // output keeps it.
-                if (sbLine.Length == 0 && (Char == '\t' || Char == ' '))
-                {
-                    sbDummy.Append(Char);
-                    continue;
+                    // Leading indentation is held in sbDummy and written back before the line, so the
+                    // output keeps it.
+                    if (sbLine.Length == 0 && (Char == '\t' || Char == ' '))
+                    {
+                        sbDummy.Append(Char);
+                        continue;
+                    }
+
+                    if (Char == '\n')
+                    {
+                        swNewFile.Write(sbDummy.ToString() + UpdateLine(sbLine.ToString(), ref SolvedReferences, ref Changes));
+                        swNewFile.Write('\n');
+                        sbLine.Length = 0;
+                        sbDummy.Length = 0;
+                        Line++;
+                    }
+                    else
+                    {
+                        // A "\r" at the start of the line is written straight out after the held
+                        // indentation, so a "\r\n" ending is kept; a lone "\r" elsewhere stays inside
+                        // the line text.
+                        if (Char == '\r' && sbLine.Length == 0)
+                        {
+                            swNewFile.Write(sbDummy.ToString() + '\r');
+                            sbDummy.Length = 0;
+                        }
+                        else sbLine.Append(Char);
+                    }
                 }
 
-                if (Char == '\n')
-                {
-                    swNewFile.Write(sbDummy.ToString() + UpdateLine(sbLine.ToString(), ref SolvedReferences, ref Changes));
-                    swNewFile.Write('\n');
-                    sbLine.Length = 0;
-                    sbDummy.Length = 0;
-                    Line++;
-                }
-                else
-                {
-                    // A "\r" at the start of the line is written straight out, so a "\r\n" ending
-                    // is kept; a lone "\r" elsewhere stays inside the line text.
-                    if (Char == '\r' && sbLine.Length == 0) swNewFile.Write('\r');
-                    else sbLine.Append(Char);
-                }
+                // The last line without a line break is updated and written with its indentation.
+                if (sbLine.Length > 0 || sbDummy.Length > 0) swNewFile.Write(sbDummy.ToString() + UpdateLine(sbLine.ToString(), ref SolvedReferences, ref Changes));
+              
+                swNewFile.Flush();
+                fsNewFile.Flush();
+                written = true;
             }
+            finally
+            {
+                swNewFile.Close();
+                fsNewFile.Close();
 
-            // The last line without a line break is copied unchanged and written without its
-            // indentation.
-            if (sbLine.Length > 0) swNewFile.Write(sbLine.ToString());
-          
-            swNewFile.Flush();
-            fsNewFile.Flush();
+                if(dataStream != null) dataStream.Close();
 
-            swNewFile.Close();
-            fsNewFile.Close();
+                Data.Close();
 
-            if(dataStream != null) dataStream.Close();
-
-            Data.Close();
+                if (!written) File.Delete(filename + ".altmp");
+            }
 
             // Overwriting the source file with no changes discards the temporary file and leaves
             // both the file and the log alone.

@@ -189,5 +189,23 @@ namespace Advanced_Library.Tests
 
             Assert.Contains("\ttextureMap :runtime:textures:new:skin.jpg\n", File.ReadAllText(figure));
         }
+
+        [Fact]
+        public void ReferencesToolKeepsOtherTextAndQuotesAPathWithSpaces()
+        {
+            Sandbox.File(runtime, "textures/new skin/bump.jpg", "");
+            Start();
+            string figure = Sandbox.File(pack, "character/fig/figure.cr2", "{\nname caf\u00e9\n\tbumpMap :Runtime:textures:old:bump.jpg\n}\n");
+
+            WithDialog<InstallHelper.References>("tsmiShowReferences", references =>
+            {
+                if (!Sandbox.Get<Button>(references, "btnSave").Enabled || Sandbox.Get<TreeView>(references, "tvReferences").Nodes.Count == 0)
+                    return false;
+                Sandbox.Get<Button>(references, "btnSave").PerformClick();
+                return true;
+            });
+
+            Assert.Equal("{\nname caf\u00e9\n\tbumpMap \":runtime:textures:new skin:bump.jpg\"\n}\n", File.ReadAllText(figure));
+        }
     }
 }
