@@ -58,38 +58,32 @@ namespace Advanced_Library
             }
             else Data = File.OpenRead(ReferenceFile.FullName);
          
-            try
+            // Bytes are cast straight to char, so each byte of a multi-byte UTF-8 character
+            // becomes a separate char.
+            while ((CurChar = Data.ReadByte()) >= 0)
             {
-                // Bytes are cast straight to char, so each byte of a multi-byte UTF-8 character
-                // becomes a separate char.
-                while ((CurChar = Data.ReadByte()) >= 0)
+                Char = (char)CurChar;
+
+                // Leading tabs and spaces are dropped, so the comment and "d " checks in CheckLine
+                // see the first visible character.
+                if (sbLine.Length == 0 && (Char == '\t' || Char == ' ')) continue;
+
+                // A "\r\n" pair ends the line at "\r" and then passes an empty line at "\n", which
+                // CheckLine skips because it finds no command.
+                if (Char == '\n' || Char == '\r')
                 {
-                    Char = (char)CurChar;
-
-                    // Leading tabs and spaces are dropped, so the comment and "d " checks in CheckLine
-                    // see the first visible character.
-                    if (sbLine.Length == 0 && (Char == '\t' || Char == ' ')) continue;
-
-                    // A "\r\n" pair ends the line at "\r" and then passes an empty line at "\n", which
-                    // CheckLine skips because it finds no command.
-                    if (Char == '\n' || Char == '\r')
-                    {
-                        CheckLine(sbLine.ToString(), lReferences);
-                        sbLine.Remove(0, sbLine.Length);
-                    }
-                    else
-                    {
-                        sbLine.Append(Char);
-                    }
+                    CheckLine(sbLine.ToString(), lReferences);
+                    sbLine.Remove(0, sbLine.Length);
                 }
+                else
+                {
+                    sbLine.Append(Char);
+                }
+            }
 
-                // A last line without a line break is checked too.
-                CheckLine(sbLine.ToString(), lReferences);
-            }
-            finally
-            {
-                Data.Close();
-            }
+            // A last line without a line break is checked too.
+            CheckLine(sbLine.ToString(), lReferences);
+            Data.Close();
             return lReferences;
         }
 
@@ -208,62 +202,53 @@ namespace Advanced_Library
             }
             else swNewFile = new StreamWriter(fsNewFile, Encoding.GetEncoding("iso-8859-1"));
 
-            bool written = false;
-            try
+            // Each byte read is one char, and Latin-1 writes each such char back as that byte.
+            while ((CurChar = Data.ReadByte()) >= 0)
             {
-                // Each byte read is one char, and Latin-1 writes each such char back as that byte.
-                while ((CurChar = Data.ReadByte()) >= 0)
+                Char = (char)CurChar;
+
+                // Leading indentation is held in sbDummy and written back before the line, so the
+                // output keeps it.
+                if (sbLine.Length == 0 && (Char == '\t' || Char == ' '))
                 {
-                    Char = (char)CurChar;
-
-                    // Leading indentation is held in sbDummy and written back before the line, so the
-                    // output keeps it.
-                    if (sbLine.Length == 0 && (Char == '\t' || Char == ' '))
-                    {
-                        sbDummy.Append(Char);
-                        continue;
-                    }
-
-                    if (Char == '\n')
-                    {
-                        swNewFile.Write(sbDummy.ToString() + UpdateLine(sbLine.ToString(), ref SolvedReferences, ref Changes));
-                        swNewFile.Write('\n');
-                        sbLine.Length = 0;
-                        sbDummy.Length = 0;
-                        Line++;
-                    }
-                    else
-                    {
-                        // A "\r" at the start of the line is written straight out after the held
-                        // indentation, so a "\r\n" ending is kept; a lone "\r" elsewhere stays inside
-                        // the line text.
-                        if (Char == '\r' && sbLine.Length == 0)
-                        {
-                            swNewFile.Write(sbDummy.ToString() + '\r');
-                            sbDummy.Length = 0;
-                        }
-                        else sbLine.Append(Char);
-                    }
+                    sbDummy.Append(Char);
+                    continue;
                 }
 
-                // The last line without a line break is updated and written with its indentation.
-                if (sbLine.Length > 0 || sbDummy.Length > 0) swNewFile.Write(sbDummy.ToString() + UpdateLine(sbLine.ToString(), ref SolvedReferences, ref Changes));
-              
-                swNewFile.Flush();
-                fsNewFile.Flush();
-                written = true;
+                if (Char == '\n')
+                {
+                    swNewFile.Write(sbDummy.ToString() + UpdateLine(sbLine.ToString(), ref SolvedReferences, ref Changes));
+                    swNewFile.Write('\n');
+                    sbLine.Length = 0;
+                    sbDummy.Length = 0;
+                    Line++;
+                }
+                else
+                {
+                    // A "\r" at the start of the line is written straight out after the held
+                    // indentation, so a "\r\n" ending is kept; a lone "\r" elsewhere stays inside
+                    // the line text.
+                    if (Char == '\r' && sbLine.Length == 0)
+                    {
+                        swNewFile.Write(sbDummy.ToString() + '\r');
+                        sbDummy.Length = 0;
+                    }
+                    else sbLine.Append(Char);
+                }
             }
-            finally
-            {
-                swNewFile.Close();
-                fsNewFile.Close();
 
-                if(dataStream != null) dataStream.Close();
+            // The last line without a line break is updated and written with its indentation.
+            if (sbLine.Length > 0 || sbDummy.Length > 0) swNewFile.Write(sbDummy.ToString() + UpdateLine(sbLine.ToString(), ref SolvedReferences, ref Changes));
+          
+            swNewFile.Flush();
+            fsNewFile.Flush();
 
-                Data.Close();
+            swNewFile.Close();
+            fsNewFile.Close();
 
-                if (!written) File.Delete(filename + ".altmp");
-            }
+            if(dataStream != null) dataStream.Close();
+
+            Data.Close();
 
             // Overwriting the source file with no changes discards the temporary file and leaves
             // both the file and the log alone.
