@@ -53,7 +53,7 @@ namespace Advanced_Library
 
             if (Util.IsCompressedFile(ReferenceFile.FullName))
             {
-                FileStream dataStrem = new FileStream(ReferenceFile.FullName, FileMode.Open);
+                FileStream dataStrem = new FileStream(ReferenceFile.FullName, FileMode.Open, FileAccess.Read);
                 Data = new GZipStream(dataStrem, CompressionMode.Decompress);
             }
             else Data = File.OpenRead(ReferenceFile.FullName);
@@ -81,7 +81,8 @@ namespace Advanced_Library
                 }
             }
 
-            // A last line without a line break is never passed to CheckLine.
+            // A last line without a line break is checked too.
+            CheckLine(sbLine.ToString(), lReferences);
             Data.Close();
             return lReferences;
         }
@@ -147,15 +148,15 @@ namespace Advanced_Library
                     if (SolvedReferences.ContainsKey(ReferenceLow))
                     {
                         string solved = SolvedReferences[ReferenceLow];
-                        // solved is quoted when it contains spaces, yet the line written below
-                        // inserts the unquoted value.
-                        if (solved.Contains(" ") && !solved.Contains("\"")) solved = "\"" + solved + "\"";
+                        // solved is quoted when it contains spaces, unless the line already quotes
+                        // the reference.
+                        if (solved.Contains(" ") && !solved.Contains("\"") && !content.Substring(StartOf + Command.Length).Contains("\"")) solved = "\"" + solved + "\"";
 
                         Changes[ReferenceLow]++;
                         sbChangeLog.Append("\tLine ").Append(Line).Append(":\t").Append(Reference).Append('\t').AppendLine(SolvedReferences[ReferenceLow]);
                         // Text up to and including the command is kept as it is, so a reference
                         // equal to part of the command text is not replaced there.
-                        return content.Substring(0, StartOf + Command.Length) + content.Substring(StartOf + Command.Length).Replace(Reference, SolvedReferences[ReferenceLow]);
+                        return content.Substring(0, StartOf + Command.Length) + content.Substring(StartOf + Command.Length).Replace(Reference, solved);
                     }
 
                     return content;
@@ -187,7 +188,7 @@ namespace Advanced_Library
 
             if (isCompressed)
             {
-                dataStream = new FileStream(ReferenceFile.FullName, FileMode.Open);
+                dataStream = new FileStream(ReferenceFile.FullName, FileMode.Open, FileAccess.Read);
                 Data = new GZipStream(dataStream, CompressionMode.Decompress);
             }
             else Data = File.OpenRead(ReferenceFile.FullName);
@@ -197,10 +198,11 @@ namespace Advanced_Library
             
             if(isCompressed)
             {
-                swNewFile = new StreamWriter(new GZipStream(fsNewFile, CompressionMode.Compress));
+                swNewFile = new StreamWriter(new GZipStream(fsNewFile, CompressionMode.Compress), Encoding.GetEncoding("iso-8859-1"));
             }
-            else swNewFile = new StreamWriter(fsNewFile);
+            else swNewFile = new StreamWriter(fsNewFile, Encoding.GetEncoding("iso-8859-1"));
 
+            // Each byte read is one char, and Latin-1 writes each such char back as that byte.
             while ((CurChar = Data.ReadByte()) >= 0)
             {
                 Char = (char)CurChar;
@@ -223,16 +225,20 @@ namespace Advanced_Library
                 }
                 else
                 {
-                    // A "\r" at the start of the line is written straight out, so a "\r\n" ending
-                    // is kept; a lone "\r" elsewhere stays inside the line text.
-                    if (Char == '\r' && sbLine.Length == 0) swNewFile.Write('\r');
+                    // A "\r" at the start of the line is written straight out after the held
+                    // indentation, so a "\r\n" ending is kept; a lone "\r" elsewhere stays inside
+                    // the line text.
+                    if (Char == '\r' && sbLine.Length == 0)
+                    {
+                        swNewFile.Write(sbDummy.ToString() + '\r');
+                        sbDummy.Length = 0;
+                    }
                     else sbLine.Append(Char);
                 }
             }
 
-            // The last line without a line break is copied unchanged and written without its
-            // indentation.
-            if (sbLine.Length > 0) swNewFile.Write(sbLine.ToString());
+            // The last line without a line break is updated and written with its indentation.
+            if (sbLine.Length > 0 || sbDummy.Length > 0) swNewFile.Write(sbDummy.ToString() + UpdateLine(sbLine.ToString(), ref SolvedReferences, ref Changes));
           
             swNewFile.Flush();
             fsNewFile.Flush();
