@@ -214,7 +214,7 @@ namespace Advanced_Library
                     // Rescale only when the size differs. The scaled copy is saved into the size
                     // folder, so the next start finds it directly.
                     if( im.Height != iTreeImageSize || im.Width != iTreeImageSize )
-                        im = im.GetThumbnailImage(iTreeImageSize, iTreeImageSize, null, new IntPtr());
+                        using (Image original = im) im = original.GetThumbnailImage(iTreeImageSize, iTreeImageSize, null, new IntPtr());
                     im.Save(Path.Combine(TargetPath, Name));
                     ilTrees.Images.Add(im);
                 }

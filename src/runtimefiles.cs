@@ -143,9 +143,9 @@ namespace Advanced_Library
               test += "/d[@n='" + Util.EncodeForXpath(part) + "']";
             }
 
-            // The query is absolute from /root, not relative to xnToCheckAgainst, so it follows
-            // the first top-level d whose child chain matches the parts.
-            XmlNode xn2 = xnToCheckAgainst.SelectSingleNode("/root/d" + test);
+            // The query is relative to xnToCheckAgainst, so it follows the outer root's own child
+            // chain.
+            XmlNode xn2 = xnToCheckAgainst.SelectSingleNode("." + test);
             if (xn2 != null)
             {
               // Moving children one at a time by FirstChild, because appending a node to another
@@ -285,7 +285,7 @@ namespace Advanced_Library
       {
         try
         {
-          PathAndFileNameTemp.Add(new PathAndFilename(di.Parent.FullName, "(directory inside causes too long path"));
+          PathAndFileNameTemp.Add(new PathAndFilename(di.FullName, "(directory inside causes too long path"));
         }
         catch (PathTooLongException)
         {

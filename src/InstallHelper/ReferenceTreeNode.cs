@@ -356,7 +356,7 @@ namespace Advanced_Library.InstallHelper
 			}
 			// The TreeNode is detached or reattached to mirror _Visible, so hidden nodes keep
 			// their state and can reappear when the Show flags change.
-			if (!_Visible && _TreeNode.Parent != null)
+			if (!_Visible && _TreeNode.TreeView != null)
 				_TreeNode.Remove();
 			else if (_Visible && _TreeNode.Parent == null
 			&& !_Parent.TreeNodes.Contains(_TreeNode))
@@ -535,9 +535,9 @@ namespace Advanced_Library.InstallHelper
 				return;
 			foreach (ReferenceTreeNode rtn in Nodes)
 			{
-				// Only the first child that was not originally correct is considered. If it has no
+				// Only the first child that was originally correct is considered. If it has no
 				// runtime reference, nothing is set.
-				if (!rtn.WasCorrectReference)
+				if (rtn.WasCorrectReference)
 				{
 					if (rtn.RR != null)
 					{

@@ -174,6 +174,32 @@ namespace Advanced_Library.Tests
         }
 
         [Fact]
+        public void BestReferenceIsTheFirstCorrectVariant()
+        {
+            RuntimeFiles rf = new RuntimeFiles();
+            rf.GetFiles(new System.Collections.Generic.List<RuntimeFiles.PathAndFilename>());
+            InstallHelper.ReferenceTreeNode root = new InstallHelper.ReferenceTreeNode(new TreeView(), rf);
+            InstallHelper.ReferenceTreeNode name = root.AddNode("figure.cr2", InstallHelper.ReferenceTreeNode.ReferenceType.File)
+                .AddNode(":runtime:textures:old:skin.jpg", InstallHelper.ReferenceTreeNode.ReferenceType.ReferenceName);
+            foreach (string reference in new[] { ":runtime:textures:old:skin.jpg", ":runtime:textures:new:skin.jpg" })
+                name.AddNode(reference, InstallHelper.ReferenceTreeNode.ReferenceType.UncheckedReference).CheckReference();
+            name.SetBestReference();
+            Assert.Equal(":runtime:textures:new:skin.jpg", name.CorrectedReference);
+        }
+
+        [Fact]
+        public void RuntimeInsideAnotherKeepsItsOwnFiles()
+        {
+            string root = Sandbox.NewFolder(), a = Path.Combine(root, "a"), b = Path.Combine(root, "b");
+            Sandbox.File(a, "sub/afile.txt", "");
+            Sandbox.File(b, "sub/bfile.txt", "");
+            Sandbox.File(Util.SettingsPath, "RuntimeSettings.xml", "<root><path>" + a + "</path><path>" + b + "</path><path>" + Path.Combine(b, "sub") + "</path></root>");
+            RuntimeFiles rf = new RuntimeFiles();
+            rf.GetFiles(new System.Collections.Generic.List<RuntimeFiles.PathAndFilename>());
+            Assert.Equal("bfile", rf.Doc.SelectSingleNode("/root/d[@n='" + Path.Combine(b, "sub") + "']/f/@n").Value);
+        }
+
+        [Fact]
         public void ReferencesToolCorrectsWrongTexturePath()
         {
             Start();
