@@ -190,7 +190,7 @@ namespace Advanced_Library
     public bool GetTempFiles(List<string> TempPaths, List<PathAndFilename> EmptyList)
     {
       ExcludePaths = new List<string>();
-      foreach (XmlNode xn in Doc.SelectNodes("/root/d[@temp]"))
+      foreach (XmlNode xn in Doc.SelectNodes("/root/d[@temp]").Cast<XmlNode>().ToList())
         xn.ParentNode.RemoveChild(xn);
 
       PathAndFileNameTemp = EmptyList;
