@@ -454,9 +454,10 @@ namespace Advanced_Library
         {
             foreach (ToolStripItem tsi in Items)
             {
-                // Only items recorded in Original with the value false get a node. That means
-                // items present and available at Init.
-                if (!Original.ContainsKey(tsi.Name) || Original[tsi.Name])
+                // Only items recorded in Original with the value false get a node, and items made
+                // in this tree (their names start with "tsmiUser"). That means items present and
+                // available at Init, and added categories and separators.
+                if (Original.ContainsKey(tsi.Name) ? Original[tsi.Name] : !tsi.Name.StartsWith("tsmiUser"))
                     continue;
 
                 MenuEditNode node = new MenuEditNode();
@@ -549,7 +550,7 @@ namespace Advanced_Library
         private void Tree_BeforeLabelEdit(object sender, NodeLabelEditEventArgs e)
         {
             // Separators have fixed text and cannot be renamed.
-            if (((MenuEditNode)Tree.SelectedNode).IsSeparator)
+            if (((MenuEditNode)e.Node).IsSeparator)
                 e.CancelEdit = true;
         }
 
@@ -610,7 +611,7 @@ namespace Advanced_Library
 
         private void Tree_DragDrop(object sender, DragEventArgs e)
         {
-            // Any exception while moving the node is swallowed, leaving the tree as it is.
+            // Any exception while moving the node is shown to the user.
             try
             {
                 TreeNode NodeOver = Tree.GetNodeAt(Tree.PointToClient(new Point(e.X, e.Y)));
@@ -623,6 +624,8 @@ namespace Advanced_Library
                 if (e.AllowedEffect == DragDropEffects.Move)
                 {
                     if (DragNode == null) return;
+                    for (TreeNode p = NodeOver; p != null; p = p.Parent)
+                        if (p == DragNode) return;  // not into its own branch
 
                     // A node cannot have two parents, so it is detached first. The dropped node
                     // becomes the last child of the target.
@@ -632,8 +635,9 @@ namespace Advanced_Library
                     DragNode = null;
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show("Error moving the context menu item: " + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
 
@@ -664,10 +668,7 @@ namespace Advanced_Library
 
             MenuEditNode node = (MenuEditNode)Tree.SelectedNode;
             if (node == null)
-            {
-                Tree.ContextMenuStrip = null;
                 return;
-            }
             Tree.SelectedNode = node;
             Tree.ContextMenuStrip = cmSettings;
 
@@ -823,6 +824,10 @@ namespace Advanced_Library
             if (n == null)
                 return;
             n.Remove();
+            // An added item already applied to the menu leaves the menu too.
+            ToolStripItem tsi;
+            if (Dic.TryGetValue(n.ToolStripName, out tsi) && tsi.Owner != null)
+                tsi.Owner.Items.Remove(tsi);
         }
 
         private void tsmiRenameCategory_Click(object sender, EventArgs e)

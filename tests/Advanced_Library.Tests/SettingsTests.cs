@@ -258,6 +258,74 @@ namespace Advanced_Library.Tests
             return null;
         }
 
+        static TreeView ContextMenuTree(Form1 form, out MenuEditTree editor)
+        {
+            ShowSettings(form, "tpLayout");
+            Sandbox.Get<TabControl>(form, "tcLayout").SelectedTab = Sandbox.Get<TabPage>(form, "tpContextMenus");
+            Application.DoEvents();
+            editor = Sandbox.Get<MenuEditTree>(form, "metContent");
+            return Sandbox.Get<TreeView>(editor, "Tree");
+        }
+
+        [Fact]
+        public void AddedContextMenuEntriesStayAfterApplyAndARestartUntilDeleted()
+        {
+            Sandbox.NewSettings();
+            MenuEditTree editor;
+            string added;
+            using (Form1 form = Open())
+            {
+                TreeView tree = ContextMenuTree(form, out editor);
+                tree.SelectedNode = Node(tree.Nodes, "tsmiMore");
+                Sandbox.Click(editor, "tsmiAddSeparator");
+                tree.SelectedNode = Node(tree.Nodes, "tsmiMore");
+                Sandbox.Click(editor, "tsmiAddCategory");
+                Sandbox.Get<Button>(editor, "btApply").PerformClick();
+                TreeNodeCollection more = Node(tree.Nodes, "tsmiMore").Nodes;
+                Assert.True(((MenuEditNode)more[more.Count - 2]).IsSeparator);
+                Assert.Equal("new Category", more[more.Count - 1].Text);
+                added = ((MenuEditNode)more[more.Count - 1]).ToolStripName;
+            }
+            using (Form1 form = Open())
+            {
+                ToolStripItemCollection items = Sandbox.Get<ToolStripMenuItem>(form, "tsmiMore").DropDownItems;
+                Assert.Equal("new Category", items[added].Text);
+                TreeView tree = ContextMenuTree(form, out editor);
+                tree.SelectedNode = Node(tree.Nodes, added);
+                Sandbox.Call(editor, "cmSettings_Opening", editor, new System.ComponentModel.CancelEventArgs());
+                Assert.True(Sandbox.Get<ToolStripMenuItem>(editor, "tsmiDeleteCategory").Enabled);
+                Sandbox.Click(editor, "tsmiDeleteCategory");
+                Sandbox.Get<Button>(editor, "btApply").PerformClick();
+                Assert.False(items.ContainsKey(added));
+                Assert.Null(Node(tree.Nodes, added));
+            }
+        }
+
+        [Fact]
+        public void ContextMenuEntryDroppedOnItsOwnChildAndARightClickOnEmptySpaceChangeNothing()
+        {
+            Sandbox.NewSettings();
+            using (Form1 form = Open())
+            {
+                MenuEditTree editor;
+                TreeView tree = ContextMenuTree(form, out editor);
+                TreeNode more = Node(tree.Nodes, "tsmiMore"), child = Node(tree.Nodes, "tsmiShowUntagged");
+                editor.GetType().GetField("DragNode", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(editor, more);
+                child.EnsureVisible();
+                Point drop = tree.PointToScreen(new Point(child.Bounds.X + 2, child.Bounds.Y + 2));
+                Sandbox.Call(editor, "Tree_DragDrop", tree, new DragEventArgs(null, 0, drop.X, drop.Y, DragDropEffects.Move, DragDropEffects.Move));
+                Assert.Same(tree.Nodes[0], more.Parent);
+                Assert.Same(more, child.Parent);
+
+                tree.Nodes[0].Collapse();
+                Sandbox.Call(editor, "Tree_MouseDown", tree, new MouseEventArgs(MouseButtons.Right, 1, 2, tree.Height - 2, 0));
+                System.ComponentModel.CancelEventArgs opening = new System.ComponentModel.CancelEventArgs();
+                Sandbox.Call(editor, "cmSettings_Opening", editor, opening);
+                Assert.True(opening.Cancel);
+                Assert.Same(Sandbox.Get<ContextMenuStrip>(editor, "cmSettings"), tree.ContextMenuStrip);
+            }
+        }
+
         [Fact]
         public void StartButtonsStartThisProgramWithTheirSwitch()
         {
