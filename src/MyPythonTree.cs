@@ -53,15 +53,14 @@ namespace Advanced_Library {
             lblPythonShortcutAlreadyAppliedTo.Text = "";
         }
         /// <summary>
-        /// With a null XmlFilename nothing is loaded or saved and sks stays null; applying a
-        /// shortcut then calls a null delegate.
+        /// With a null XmlFilename nothing is loaded or saved.
         /// </summary>
         public void Init(ref Hashtable PythonShortcuts, RunPythonScript method, string XmlFilename, SaveKeyboardShortcuts sks) {
             htPythonShortcuts = PythonShortcuts;
             this.rps = method;
+            this.sks = sks;
             if (XmlFilename == null) return;
             this.fiSettingsFile = new FileInfo(XmlFilename);
-            this.sks = sks;
             LoadXml();
         }
 
@@ -131,8 +130,9 @@ namespace Advanced_Library {
                 } else if (xNode.Name.Equals("File")) {
                     tnNode = new TreeNode(xNode.GetAttribute("name"));
                     // Doubled separators in a stored path are cut to one, e.g. "C:\\a\\b.py" read
-                    // as "C:\a\b.py".
-                    tnNode.Tag = xNode.GetAttribute("path").Replace("" + Path.DirectorySeparatorChar + Path.DirectorySeparatorChar, "" + Path.DirectorySeparatorChar);
+                    // as "C:\a\b.py"; the leading pair of a network path ("\\server\share") is kept.
+                    string path = xNode.GetAttribute("path"), sep = "" + Path.DirectorySeparatorChar;
+                    tnNode.Tag = (path.StartsWith(sep + sep) ? sep : "") + path.Replace(sep + sep, sep);
                     tnNode.ForeColor = Color.DarkBlue;
                     tn.Nodes.Add(tnNode);
                 }
@@ -171,8 +171,8 @@ namespace Advanced_Library {
         private void tsmiAddFolder_Click(object sender, EventArgs e) {
             TreeNode parentNode = tvPython.SelectedNode;
             if (parentNode.Tag != null) parentNode = parentNode.Parent;
-            // The new folder is not saved until a later change; its later label edit saves it.
             parentNode.Nodes.Add(new TreeNode("New Folder"));
+            SaveXml();
         }
 
         private void tsmiRunScript_Click(object sender, EventArgs e) {
@@ -355,6 +355,9 @@ namespace Advanced_Library {
                 int drop_index;
                 if (e.AllowedEffect == DragDropEffects.Move) {
                     if (dragNode == null || dragNode.TreeView != this.tvPython) return;
+                    for (TreeNode p = nodeOver; p != null; p = p.Parent) {
+                        if (p == dragNode) return; // not into its own branch
+                    }
                     // Removed before insertion so a drop within the same folder uses indexes taken
                     // after removal.
                     dragNode.Remove();
@@ -366,25 +369,23 @@ namespace Advanced_Library {
                     nodeOver.Nodes.Insert(drop_index, dragNode);
                     nodeOver.Expand();
                     dragNode = null;
-                    // This return skips SaveXml, so a moved node is not saved until a later
-                    // change.
+                    SaveXml();
                     return;
                 } else {
                     Array dragItems = (Array)e.Data.GetData(DataFormats.FileDrop);
                     if (dragItems != null) {
                         FileInfo fi;
+                        drop_index = 0;
                         foreach (string filename in dragItems) {
                             fi = new FileInfo(filename);
                             if (fi.Exists && fi.Extension.ToLower().Equals(".py")) {
-                                drop_index = 0;
                                 // After the first file, nodeOver is already the folder, so later
-                                // files from the same drop go to index 0 of it, each ahead of the
-                                // one before.
+                                // files from the same drop follow the one before.
                                 if (nodeOver.Tag != null) {
                                     drop_index = nodeOver.Index + 1;
                                     nodeOver = nodeOver.Parent;
                                 }
-                                nodeOver.Nodes.Insert(drop_index, GetPythonTreeNode(fi));
+                                nodeOver.Nodes.Insert(drop_index++, GetPythonTreeNode(fi));
                             }
                         }
                     }
@@ -411,6 +412,8 @@ namespace Advanced_Library {
         }
 
         private void tvPython_AfterLabelEdit(object sender, NodeLabelEditEventArgs e) {
+            // The tree sets the new text only after this event, so it is set here for the save.
+            if (e.Label != null) e.Node.Text = e.Label;
             SaveXml();
         }
 

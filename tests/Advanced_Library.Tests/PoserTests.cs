@@ -160,6 +160,93 @@ namespace Advanced_Library.Tests
             }
         }
 
+        static MyPythonTree PythonTab(Form1 form)
+        {
+            Sandbox.Set(form, "bUsePythonTab", true);
+            Sandbox.Get<TabControl>(form, "tabLists").SelectedTab = Sandbox.Get<TabPage>(form, "tpPython");
+            Application.DoEvents();
+            return Sandbox.Get<MyPythonTree>(form, "myPythonTree");
+        }
+
+        /// <summary>Drags a node of the Python tree and drops it on another, as the mouse does.</summary>
+        static void Drop(MyPythonTree python, TreeNode node, TreeNode on)
+        {
+            python.GetType().GetField("dragNode", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(python, node);
+            System.Drawing.Point p = python.tvPython.PointToScreen(new System.Drawing.Point(on.Bounds.X + 2, on.Bounds.Y + 2));
+            Sandbox.Call(python, "tvPython_DragDrop", python.tvPython, new DragEventArgs(null, 0, p.X, p.Y, DragDropEffects.Move, DragDropEffects.Move));
+        }
+
+        /// <summary>A Python tree read from the settings file, as the next start reads it.</summary>
+        static MyPythonTree LoadPythonTree(string file, MyPythonTree.RunPythonScript run)
+        {
+            System.Collections.Hashtable shortcuts = new System.Collections.Hashtable();
+            MyPythonTree python = new MyPythonTree();
+            python.Init(ref shortcuts, run, file, null);
+            return python;
+        }
+
+        [Fact]
+        public void PythonTreeSavesRenamesAndMovesAndRefusesAFolderDroppedInItself()
+        {
+            string script = Sandbox.File(Sandbox.NewFolder(), "lights.py", "import poser");
+            using (Rpcd rpcd = new Rpcd())
+            using (Form1 form = Open(rpcd))
+            {
+                MyPythonTree python = PythonTab(form);
+                TreeNode root = python.tvPython.Nodes[0], folder = new TreeNode("New Folder"), sub = new TreeNode("sub"), file = new TreeNode("lights") { Tag = script };
+                root.Nodes.Add(folder);
+                folder.Nodes.Add(sub);
+                root.Nodes.Add(file);
+                python.tvPython.ExpandAll();
+                Sandbox.Call(python, "tvPython_AfterLabelEdit", python.tvPython, new NodeLabelEditEventArgs(folder, "tools"));
+                Drop(python, folder, sub);
+                Assert.Same(root, folder.Parent);
+                Assert.Same(folder, sub.Parent);
+                Drop(python, file, sub);
+            }
+            using (MyPythonTree python = LoadPythonTree(Util.SettingsPath + "python_scripts.xml", null))
+            {
+                TreeNode root = python.tvPython.Nodes[0];
+                Assert.Equal(1, root.Nodes.Count);
+                Assert.Equal("tools", root.Nodes[0].Text);
+                Assert.Equal(script, root.Nodes[0].Nodes[0].Nodes[0].Tag);
+            }
+        }
+
+        [Fact]
+        public void PythonScriptOnANetworkShareRunsWithItsPath()
+        {
+            const string script = "//server/share/lights.py";
+            string file = Sandbox.File(Sandbox.NewFolder(), "python_scripts.xml", "<root name=\"Python Scripts\" version=\"1.0\"><File name=\"lights\" path=\"" + script + "\" /></root>");
+            string ran = null;
+            using (MyPythonTree python = LoadPythonTree(file, f => ran = f))
+            {
+                python.tvPython.SelectedNode = python.tvPython.Nodes[0].Nodes[0];
+                Sandbox.Call(python, "tvPython_DoubleClick", python, EventArgs.Empty);
+                Assert.Equal(script, ran);
+            }
+        }
+
+        [Fact]
+        public void PythonShortcutAppliedWithoutASettingsFileIsHandedOnForSaving()
+        {
+            int saved = 0;
+            System.Collections.Hashtable shortcuts = new System.Collections.Hashtable();
+            using (Rpcd rpcd = new Rpcd())
+            using (Form1 form = Open(rpcd))
+            {
+                MyPythonTree python = PythonTab(form);
+                python.Init(ref shortcuts, null, null, () => saved++);
+                TreeNode node = new TreeNode("lights") { Tag = "/scripts/lights.py" };
+                python.tvPython.Nodes[0].Nodes.Add(node);
+                python.tvPython.SelectedNode = node;
+                Sandbox.Call(python, "txtNewShortcut_KeyDown", python, new KeyEventArgs(Keys.L));
+                Sandbox.Call(python, "btnPythonShortCutApply_Click", python, EventArgs.Empty);
+                Assert.Equal("/scripts/lights.py", shortcuts[Keys.L]);
+                Assert.Equal(1, saved);
+            }
+        }
+
         [Fact]
         public void LoadAllDisplayedQueuesTheItemsForPoser8InOrder()
         {
