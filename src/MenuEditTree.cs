@@ -648,7 +648,9 @@ namespace Advanced_Library
 
             // Mouse coordinates are already client-relative here. A right click selects the node
             // under the pointer, so the context menu acts on that node. Clicking empty space
-            // selects nothing.
+            // selects nothing. The menu is attached again first, since Opening takes it away when
+            // nothing is selected.
+            Tree.ContextMenuStrip = cmSettings;
             Tree.SelectedNode = Tree.GetNodeAt(new Point(e.X, e.Y));
         }
         #endregion
@@ -668,7 +670,10 @@ namespace Advanced_Library
 
             MenuEditNode node = (MenuEditNode)Tree.SelectedNode;
             if (node == null)
+            {
+                Tree.ContextMenuStrip = null;
                 return;
+            }
             Tree.SelectedNode = node;
             Tree.ContextMenuStrip = cmSettings;
 

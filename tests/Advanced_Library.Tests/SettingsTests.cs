@@ -322,6 +322,7 @@ namespace Advanced_Library.Tests
                 System.ComponentModel.CancelEventArgs opening = new System.ComponentModel.CancelEventArgs();
                 Sandbox.Call(editor, "cmSettings_Opening", editor, opening);
                 Assert.True(opening.Cancel);
+                Sandbox.Call(editor, "Tree_MouseDown", tree, new MouseEventArgs(MouseButtons.Right, 1, more.Bounds.X + 2, more.Bounds.Y + 2, 0));
                 Assert.Same(Sandbox.Get<ContextMenuStrip>(editor, "cmSettings"), tree.ContextMenuStrip);
             }
         }
