@@ -212,7 +212,7 @@ namespace Advanced_Library
 		private void RebuildTreeNodes(TreeNode tn, XmlElement xRoot)
 		{
 			TreeNode tn2;
-			foreach (XmlElement xe in xRoot.ChildNodes)
+			foreach (XmlElement xe in xRoot.SelectNodes("*"))
 			{
 				if (xe.Name.Equals("TagGroup"))
 				{

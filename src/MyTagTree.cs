@@ -237,14 +237,14 @@ namespace Advanced_Library
         private string versionXml = "1.0";
         /// <summary>
         /// The shortcut table is shared by reference with the caller; a null filename leaves saving
-        /// and loading off, and sks stays unset.
+        /// and loading off.
         /// </summary>
         public void Init(ref Hashtable TagShortcuts,string XmlFilename, SaveKeyboardShortcuts sks)
         {
             this.htTagShortcuts = TagShortcuts;
+            this.sks = sks;
             if (XmlFilename == null) return;
             this.fiSettingsFile = new FileInfo(XmlFilename);
-            this.sks = sks;
             LoadXml();
         }
 
@@ -320,7 +320,9 @@ namespace Advanced_Library
             }
             catch
             {
-                // An unreadable file is ignored and the default "Tags" root stays in place.
+                // An unreadable file is ignored and the default "Tags" root stays in place; saving
+                // is left off so that root is not written over the file.
+                this.fiSettingsFile = null;
                 return;
             }
             
@@ -341,8 +343,7 @@ namespace Advanced_Library
         private void LoadXmlNodes(TreeNode tn, XmlElement xRoot)
         {
             TreeNode newTN;
-            // Casting each child to XmlElement throws on comments or text nodes in the file.
-            foreach (XmlElement xNode in xRoot.ChildNodes)
+            foreach (XmlElement xNode in xRoot.SelectNodes("*"))
             {
                 if (xNode.Name.Equals("TagGroup"))
                 {
@@ -414,7 +415,7 @@ namespace Advanced_Library
 
         private void tsmiMergeWithParent_Click(object sender, EventArgs e)
         {
-            if (tvTag.SelectedNode.Level == 0) return;
+            if (tvTag.SelectedNode.Level == 0 || tvTag.SelectedNode.Tag == null) return;
             TreeNode toMerge = tvTag.SelectedNode;
             TreeNode parent = toMerge.Parent;
             // Always takes the first child, because removing it shifts the rest down; this keeps
@@ -459,6 +460,8 @@ namespace Advanced_Library
                 {
                     // Move node
                     if(dragNode == null || dragNode.TreeView != tvTag)return;
+                    // A drop onto the dragged node or one of its descendants is refused.
+                    for (TreeNode tn = targetNode; tn != null; tn = tn.Parent) if (tn == dragNode) return;
                     dragNode.Remove();
                     int index = 0;
                     // Dropping onto a tag inserts after that tag among its siblings; dropping
@@ -636,7 +639,6 @@ namespace Advanced_Library
 
             this.btnTagShortCutApply.Enabled = false;
 
-            // sks is set only when Init got a filename; otherwise this call throws.
             sks();
 
 

@@ -112,6 +112,21 @@ namespace Advanced_Library.Tests
                 Node(tags.Nodes, "animal").Checked = true;
                 Assert.True(Node(tags.Nodes, "oldtag").Checked);
                 Assert.Equal("other", Node(tags.Nodes, "oldtag").Parent.Text);
+                Node(tags.Nodes, "other").Checked = true;
+                Assert.Equal("|red|oldtag|animal|", Panel(form).Tags);
+            }
+        }
+
+        [Fact]
+        public void TagFileWithCommentsFillsTheTagsPageAndTheTagPanel()
+        {
+            string settings = Sandbox.NewSettings();
+            string content = Content(settings);
+            Sandbox.File(settings, "tags.xml", "<root name=\"Tags\" version=\"1.0\"><!-- mine --><TagGroup name=\"style\"><!-- colours --><Tag name=\"red\"/></TagGroup></root>");
+            using (Form1 form = Open(content))
+            {
+                Assert.NotNull(Node(Sandbox.Get<TreeView>(Sandbox.Get<MyTagTree>(form, "myTagTree"), "tvTag").Nodes, "red"));
+                Assert.NotNull(Node(Sandbox.Get<TreeView>(Panel(form), "tvTags").Nodes, "red"));
             }
         }
 
@@ -212,7 +227,51 @@ namespace Advanced_Library.Tests
                 Point at = tree.PointToScreen(new Point(red.X + 2, red.Y + red.Height / 2));
                 Sandbox.Call(page, "tvTag_DragDrop", tree, new DragEventArgs(null, 0, at.X, at.Y, DragDropEffects.Move, DragDropEffects.Move));
                 Assert.Contains("<Tag name=\"red\" /><Tag name=\"animal\" /></TagGroup>", File.ReadAllText(file).Replace("\r", "").Replace("\n", "").Replace("  ", ""));
+
+                TreeNode style = Node(tree.Nodes, "style");
+                Drop(page, style, Node(tree.Nodes, "red"));
+                Assert.Same(tree.Nodes[0], style.Parent);
+                Assert.Equal(2, style.Nodes.Count);
+                Drop(page, Node(tree.Nodes, "New Tag"), tree.Nodes[0]);
+                Assert.Contains("version=\"1.0\"><Tag name=\"New Tag\" /><TagGroup name=\"style\"><Tag name=\"red\" /><Tag name=\"animal\" /></TagGroup></root>", File.ReadAllText(file).Replace("\r", "").Replace("\n", "").Replace("  ", ""));
             }
+        }
+
+        /// <summary>Drops a node of the tags page onto the middle of another one.</summary>
+        static void Drop(MyTagTree page, TreeNode node, TreeNode onto)
+        {
+            typeof(MyTagTree).GetField("dragNode", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(page, node);
+            Point at = onto.TreeView.PointToScreen(new Point(onto.Bounds.X + 2, onto.Bounds.Y + onto.Bounds.Height / 2));
+            Sandbox.Call(page, "tvTag_DragDrop", onto.TreeView, new DragEventArgs(null, 0, at.X, at.Y, DragDropEffects.Move, DragDropEffects.Move));
+        }
+
+        [Fact]
+        public void TagPageWritesNothingOverAnUnreadableFileAndAppliesShortcutsWithoutAFile()
+        {
+            string file = Path.Combine(Sandbox.NewFolder(), "tags.xml");
+            File.WriteAllText(file, "<root name=\"Tags\" version=\"1.0\"><Tag name=\"red\"/>");
+            foreach (string name in new string[] { file, null })
+            {
+                Hashtable shortcuts = new Hashtable();
+                bool saved = false;
+                using (Form host = new Form())
+                {
+                    MyTagTree page = new MyTagTree();
+                    host.Controls.Add(page);
+                    host.Show();
+                    page.Init(ref shortcuts, name, delegate { saved = true; });
+                    TreeView tree = Sandbox.Get<TreeView>(page, "tvTag");
+                    tree.SelectedNode = null;
+                    Sandbox.Call(page, "tsmiAddTags_Click", page, System.EventArgs.Empty);
+                    Sandbox.Call(page, "tvTag_AfterLabelEdit", tree, new NodeLabelEditEventArgs(Node(tree.Nodes, "New Tag"), null));
+                    tree.SelectedNode = Node(tree.Nodes, "New Tag");
+                    Sandbox.Call(page, "txtNewShortcut_KeyDown", Sandbox.Get<TextBox>(page, "txtNewShortcut"), new KeyEventArgs(Keys.A));
+                    Sandbox.Call(page, "btnTagShortCutApply_Click", page, System.EventArgs.Empty);
+                    Assert.True(saved);
+                    Assert.Equal("New Tag", shortcuts[Keys.A]);
+                }
+            }
+            Assert.Equal("<root name=\"Tags\" version=\"1.0\"><Tag name=\"red\"/>", File.ReadAllText(file));
         }
 
         /// <summary>A content file in runtime/libraries/character referring to a texture and a geometry.</summary>
