@@ -101,13 +101,15 @@ namespace Advanced_Library {
 
         void LoadXml() {
             // A missing or unreadable settings file leaves the tree as built by the constructor,
-            // holding only the default root.
+            // holding only the default root; an unreadable one also leaves saving off, so that
+            // root is not written over the file.
             if (fiSettingsFile == null || !fiSettingsFile.Exists) return;
             XmlDocument xd = new XmlDocument();
             xd.XmlResolver = null;
             try {
                 xd.Load(fiSettingsFile.FullName);
             } catch {
+                fiSettingsFile = null;
                 return;
             }
             // Only reached after the file parsed, so a bad file never clears the current tree.
@@ -122,7 +124,7 @@ namespace Advanced_Library {
         }
         void LoadXmlNodes(TreeNode tn, XmlElement xRoot) {
             TreeNode tnNode;
-            foreach (XmlElement xNode in xRoot.ChildNodes) {
+            foreach (XmlElement xNode in xRoot.SelectNodes("*")) {
                 if (xNode.Name.Equals("Folder")) {
                     tnNode = new TreeNode(xNode.GetAttribute("name"));
                     tn.Nodes.Add(tnNode);

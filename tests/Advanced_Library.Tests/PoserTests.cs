@@ -217,7 +217,7 @@ namespace Advanced_Library.Tests
         public void PythonScriptOnANetworkShareRunsWithItsPath()
         {
             const string script = "//server/share/lights.py";
-            string file = Sandbox.File(Sandbox.NewFolder(), "python_scripts.xml", "<root name=\"Python Scripts\" version=\"1.0\"><File name=\"lights\" path=\"" + script + "\" /></root>");
+            string file = Sandbox.File(Sandbox.NewFolder(), "python_scripts.xml", "<root name=\"Python Scripts\" version=\"1.0\"><!-- shared --><File name=\"lights\" path=\"" + script + "\" /></root>");
             string ran = null;
             using (MyPythonTree python = LoadPythonTree(file, f => ran = f))
             {
