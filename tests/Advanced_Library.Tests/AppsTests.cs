@@ -39,31 +39,14 @@ namespace Advanced_Library.Tests
         [Fact]
         public void DazStudioLoadReachesTheDrpcListenerOnItsPort()
         {
-            TcpListener free = new TcpListener(IPAddress.Loopback, 0);
-            free.Start();
-            int port = ((IPEndPoint)free.LocalEndpoint).Port;
-            free.Stop();
-            string log = Path.Combine(Sandbox.NewFolder(), "drpc.log");
-            Process rpcd = Process.Start(new ProcessStartInfo("python3", "\"" + Path.Combine(Stubs, "rpcd.py") + "\" " + port + " \"" + log + "\"") { UseShellExecute = false });
-            try
+            string item;
+            using (PoserTests.Rpcd rpcd = new PoserTests.Rpcd().Start())
+            using (Form1 form = OpenWithSelectedItem(out item))
             {
-                string item;
-                using (Form1 form = OpenWithSelectedItem(out item))
-                {
-                    Sandbox.Set(form, "iDrpcPort", (ushort)port);
-                    Sandbox.Set(form, "bEnableDRPC", true);
-                    // until the listener is up, a try ends at "connection refused"
-                    for (int i = 0; i < 50 && !File.Exists(log); i++)
-                    {
-                        Sandbox.Click(form, "tsmiLoadDAZ");
-                        Thread.Sleep(100);
-                    }
-                    Assert.Equal(item, File.ReadAllText(log).TrimEnd('\n'));
-                }
-            }
-            finally
-            {
-                rpcd.Kill();
+                Sandbox.Set(form, "iDrpcPort", (ushort)rpcd.Port);
+                Sandbox.Set(form, "bEnableDRPC", true);
+                Sandbox.Click(form, "tsmiLoadDAZ");
+                Assert.Equal(item, rpcd.Requests);
             }
         }
 

@@ -14,7 +14,7 @@ namespace Advanced_Library.Tests
         const string NotReached = "PRPC cannot be contacted (either because it is busy or not running).";
 
         /// <summary>The stand-in PRPC daemon (stubs/rpcd.py) on a free local port.</summary>
-        sealed class Rpcd : IDisposable
+        internal sealed class Rpcd : IDisposable
         {
             public readonly int Port;
             readonly string log = Path.Combine(Sandbox.NewFolder(), "rpcd.log");
@@ -207,7 +207,7 @@ namespace Advanced_Library.Tests
             using (MyPythonTree python = LoadPythonTree(Util.SettingsPath + "python_scripts.xml", null))
             {
                 TreeNode root = python.tvPython.Nodes[0];
-                Assert.Equal(1, root.Nodes.Count);
+                Assert.Single(root.Nodes);
                 Assert.Equal("tools", root.Nodes[0].Text);
                 Assert.Equal(script, root.Nodes[0].Nodes[0].Nodes[0].Tag);
             }
