@@ -202,26 +202,9 @@ namespace Advanced_Library.Tests
         [Fact]
         public void ReferencesToolCorrectsWrongTexturePath()
         {
-            Start();
-            string figure = Sandbox.File(pack, "character/fig/figure.cr2", "{\nfigure\n\ttextureMap :Runtime:textures:old:skin.jpg\n}\n");
-
-            WithDialog<InstallHelper.References>("tsmiShowReferences", references =>
-            {
-                if (!Sandbox.Get<Button>(references, "btnSave").Enabled || Sandbox.Get<TreeView>(references, "tvReferences").Nodes.Count == 0)
-                    return false;
-                Sandbox.Get<Button>(references, "btnSave").PerformClick();
-                return true;
-            });
-
-            Assert.Contains("\ttextureMap :runtime:textures:new:skin.jpg\n", File.ReadAllText(figure));
-        }
-
-        [Fact]
-        public void ReferencesToolKeepsOtherTextAndQuotesAPathWithSpaces()
-        {
             Sandbox.File(runtime, "textures/new skin/bump.jpg", "");
             Start();
-            string figure = Sandbox.File(pack, "character/fig/figure.cr2", "{\nname caf\u00e9\n\tbumpMap :Runtime:textures:old:bump.jpg\n}\n");
+            string figure = Sandbox.File(pack, "character/fig/figure.cr2", "{\nfigure caf\u00e9\n\ttextureMap :Runtime:textures:old:skin.jpg\n\tbumpMap :Runtime:textures:old:bump.jpg\n}\n");
 
             WithDialog<InstallHelper.References>("tsmiShowReferences", references =>
             {
@@ -231,7 +214,8 @@ namespace Advanced_Library.Tests
                 return true;
             });
 
-            Assert.Equal("{\nname caf\u00e9\n\tbumpMap \":runtime:textures:new skin:bump.jpg\"\n}\n", File.ReadAllText(figure));
+            // other bytes stay as they were, and a path with spaces is quoted
+            Assert.Equal("{\nfigure caf\u00e9\n\ttextureMap :runtime:textures:new:skin.jpg\n\tbumpMap \":runtime:textures:new skin:bump.jpg\"\n}\n", File.ReadAllText(figure));
         }
     }
 }
