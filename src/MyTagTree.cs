@@ -13,7 +13,7 @@ namespace Advanced_Library
     {
         private TreeView tvTag;
         private ContextMenuStrip cmsTag;
-        private ToolStripMenuItem tsmiAddScripts;
+        private ToolStripMenuItem tsmiAddTag;
         private ToolStripMenuItem tsmiAddFolder;
         private ToolStripSeparator toolStripSeparator2;
         private ToolStripMenuItem tsmiRemove;
@@ -50,7 +50,7 @@ namespace Advanced_Library
       this.components = new System.ComponentModel.Container();
       this.tvTag = new System.Windows.Forms.TreeView();
       this.cmsTag = new System.Windows.Forms.ContextMenuStrip(this.components);
-      this.tsmiAddScripts = new System.Windows.Forms.ToolStripMenuItem();
+      this.tsmiAddTag = new System.Windows.Forms.ToolStripMenuItem();
       this.tsmiAddFolder = new System.Windows.Forms.ToolStripMenuItem();
       this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
       this.tsmiRemove = new System.Windows.Forms.ToolStripMenuItem();
@@ -88,7 +88,7 @@ namespace Advanced_Library
       // cmsTag
       // 
       this.cmsTag.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.tsmiAddScripts,
+            this.tsmiAddTag,
             this.tsmiAddFolder,
             this.toolStripSeparator2,
             this.tsmiRemove,
@@ -97,12 +97,12 @@ namespace Advanced_Library
       this.cmsTag.Size = new System.Drawing.Size(195, 120);
       this.cmsTag.Opening += new System.ComponentModel.CancelEventHandler(this.cmsTag_Opening);
       // 
-      // tsmiAddScripts
+      // tsmiAddTag
       // 
-      this.tsmiAddScripts.Name = "tsmiAddScripts";
-      this.tsmiAddScripts.Size = new System.Drawing.Size(194, 22);
-      this.tsmiAddScripts.Text = "Add Tag";
-      this.tsmiAddScripts.Click += new System.EventHandler(this.tsmiAddTags_Click);
+      this.tsmiAddTag.Name = "tsmiAddTag";
+      this.tsmiAddTag.Size = new System.Drawing.Size(194, 22);
+      this.tsmiAddTag.Text = "Add Tag";
+      this.tsmiAddTag.Click += new System.EventHandler(this.tsmiAddTags_Click);
       // 
       // tsmiAddFolder
       // 
