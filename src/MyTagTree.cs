@@ -14,7 +14,7 @@ namespace Advanced_Library
         private TreeView tvTag;
         private ContextMenuStrip cmsTag;
         private ToolStripMenuItem tsmiAddTag;
-        private ToolStripMenuItem tsmiAddFolder;
+        private ToolStripMenuItem tsmiAddGroup;
         private ToolStripSeparator toolStripSeparator2;
         private ToolStripMenuItem tsmiRemove;
         private ToolStripMenuItem tsmiMergeWithParent;
@@ -51,7 +51,7 @@ namespace Advanced_Library
       this.tvTag = new System.Windows.Forms.TreeView();
       this.cmsTag = new System.Windows.Forms.ContextMenuStrip(this.components);
       this.tsmiAddTag = new System.Windows.Forms.ToolStripMenuItem();
-      this.tsmiAddFolder = new System.Windows.Forms.ToolStripMenuItem();
+      this.tsmiAddGroup = new System.Windows.Forms.ToolStripMenuItem();
       this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
       this.tsmiRemove = new System.Windows.Forms.ToolStripMenuItem();
       this.tsmiMergeWithParent = new System.Windows.Forms.ToolStripMenuItem();
@@ -89,7 +89,7 @@ namespace Advanced_Library
       // 
       this.cmsTag.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.tsmiAddTag,
-            this.tsmiAddFolder,
+            this.tsmiAddGroup,
             this.toolStripSeparator2,
             this.tsmiRemove,
             this.tsmiMergeWithParent});
@@ -104,12 +104,12 @@ namespace Advanced_Library
       this.tsmiAddTag.Text = "Add Tag";
       this.tsmiAddTag.Click += new System.EventHandler(this.tsmiAddTags_Click);
       // 
-      // tsmiAddFolder
+      // tsmiAddGroup
       // 
-      this.tsmiAddFolder.Name = "tsmiAddFolder";
-      this.tsmiAddFolder.Size = new System.Drawing.Size(194, 22);
-      this.tsmiAddFolder.Text = "Add Tag Group";
-      this.tsmiAddFolder.Click += new System.EventHandler(this.tsmiAddGroup_Click);
+      this.tsmiAddGroup.Name = "tsmiAddGroup";
+      this.tsmiAddGroup.Size = new System.Drawing.Size(194, 22);
+      this.tsmiAddGroup.Text = "Add Tag Group";
+      this.tsmiAddGroup.Click += new System.EventHandler(this.tsmiAddGroup_Click);
       // 
       // toolStripSeparator2
       // 
