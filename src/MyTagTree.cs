@@ -600,12 +600,12 @@ namespace Advanced_Library
                 txtNewShortcut.Text = "" + (char)e.KeyValue;
                 this.lastKey = e.KeyCode;
 
-                string curPlaylist = (string)htTagShortcuts[lastKey];
+                string usedBy = (string)htTagShortcuts[lastKey];
                 // Warns when the key already belongs to another tag; applying it still reassigns
                 // it.
-                if (curPlaylist != null && curPlaylist!=tagname)
+                if (usedBy != null && usedBy!=tagname)
                 { 
-                    lblTagShortcutAlreadyAppliedTo.Text ="Used by: " +  curPlaylist;
+                    lblTagShortcutAlreadyAppliedTo.Text ="Used by: " +  usedBy;
                 }
                 else
                     lblTagShortcutAlreadyAppliedTo.Text = "";
