@@ -250,13 +250,11 @@ namespace Advanced_Library
 
 			// make others entry if needed
 			string[] strarr = setTags.Split(new char[] { '|' }, StringSplitOptions.RemoveEmptyEntries);
-			string t;
 			foreach (string s in strarr)
 			{
-				t = s;
 				// Tags that are in the string but not in the tree, each listed once.
-				if (!existingTreeTags.Contains(t) && !unexistingTreeTags.Contains(t))
-					unexistingTreeTags.Add(t);
+				if (!existingTreeTags.Contains(s) && !unexistingTreeTags.Contains(s))
+					unexistingTreeTags.Add(s);
 			}
 
 			// now plot unknown tags to others area			
@@ -269,8 +267,7 @@ namespace Advanced_Library
 				unexistingTreeTags.Sort();
 				foreach (string s in unexistingTreeTags)
 				{
-					t = s;
-					tn.Nodes.Add(t).Checked = true;
+					tn.Nodes.Add(s).Checked = true;
 				}
 				tn.Expand();
 			}
