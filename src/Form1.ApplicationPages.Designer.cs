@@ -11,7 +11,6 @@ namespace Advanced_Library
 		/// </summary>
 		void InitializeComponentPart3()
 		{
-			// Moved from InitializeComponent (too large method) into this method.
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Form1));
 			this.textBox11.Location = new System.Drawing.Point(6, 6);
 			this.textBox11.Multiline = true;
