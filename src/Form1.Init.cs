@@ -14,8 +14,8 @@ namespace Advanced_Library {
 			
 			bIsInitializing = true;
 			
-			metContent.Init(ref cmBrowser, System.IO.Path.Combine(Util.SettingsPath, "context_menu_setting_content.xml"), "Content Context Menu", new EventHandler(ProgramsForFileType_OnOpening));
-			metLibrary.Init(ref cmLibrary, System.IO.Path.Combine(Util.SettingsPath, "context_menu_setting_library.xml"), "Library Context Menu", null);
+			metContent.Init(ref cmBrowser, System.IO.Path.Combine(Util.SettingsPath, Util.CONTEXT_MENU_CONTENT_XML), "Content Context Menu", new EventHandler(ProgramsForFileType_OnOpening));
+			metLibrary.Init(ref cmLibrary, System.IO.Path.Combine(Util.SettingsPath, Util.CONTEXT_MENU_LIBRARY_XML), "Library Context Menu", null);
 			
 			tssMore.Visible = false;
 			tsmiInvisible.Visible = tsmiInvisibleLibrary.Visible = false;
