@@ -2825,8 +2825,7 @@ namespace Advanced_Library
             if (hWnd == IntPtr.Zero)
                 return;
             SetForegroundWindow(hWnd);
-            Keys keys = tsmiPRPCdScriptExecution.ShortcutKeys;
-            SendKeys.SendWait(SendKeysShortcut(keys));
+            SendKeys.SendWait(SendKeysShortcut(tsmiPRPCdScriptExecution.ShortcutKeys));
         }
 
         /// <summary>
