@@ -161,7 +161,7 @@ namespace Advanced_Library
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
 			this.ClientSize = new System.Drawing.Size(766, 551);
-			base.Controls.Add(this.splitContainer1);
+			this.Controls.Add(this.splitContainer1);
 			this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
 			this.MainMenuStrip = this.msSettingsMenu;
 			this.Name = "Form1";
