@@ -369,8 +369,8 @@ namespace Advanced_Library
             this.label15 = new System.Windows.Forms.Label();
             this.label14 = new System.Windows.Forms.Label();
             this.textBox8 = new System.Windows.Forms.TextBox();
-            this.btnKeyboadShortcutApply = new System.Windows.Forms.Button();
-            this.lblKeyboadShortcutAlreadyAssigned = new System.Windows.Forms.Label();
+            this.btnKeyboardShortcutApply = new System.Windows.Forms.Button();
+            this.lblKeyboardShortcutAlreadyAssigned = new System.Windows.Forms.Label();
             this.tvKeyboardShortcuts = new System.Windows.Forms.TreeView();
             this.tpMisc = new System.Windows.Forms.TabPage();
             this.groupBox10 = new System.Windows.Forms.GroupBox();

@@ -331,8 +331,8 @@ namespace Advanced_Library {
 			this.tpKeyboardShortcuts.Controls.Add(this.label15);
 			this.tpKeyboardShortcuts.Controls.Add(this.label14);
 			this.tpKeyboardShortcuts.Controls.Add(this.textBox8);
-			this.tpKeyboardShortcuts.Controls.Add(this.btnKeyboadShortcutApply);
-			this.tpKeyboardShortcuts.Controls.Add(this.lblKeyboadShortcutAlreadyAssigned);
+			this.tpKeyboardShortcuts.Controls.Add(this.btnKeyboardShortcutApply);
+			this.tpKeyboardShortcuts.Controls.Add(this.lblKeyboardShortcutAlreadyAssigned);
 			this.tpKeyboardShortcuts.Controls.Add(this.tvKeyboardShortcuts);
 			this.tpKeyboardShortcuts.Location = new Point(4, 22);
 			this.tpKeyboardShortcuts.Name = "tpKeyboardShortcuts";
@@ -395,21 +395,21 @@ namespace Advanced_Library {
 F1 to F12
 ENTER, WIN, UP, DOWN, LEFT, RIGHT, END, HOME, DELETE, PAUSE, SCROLL, INSERT, PAGEUP, PAGEDOWN, BACKSPACE, TAB, CAPSLOCK";
 
-			this.btnKeyboadShortcutApply.Enabled = false;
-			this.btnKeyboadShortcutApply.Location = new Point(227, 132);
-			this.btnKeyboadShortcutApply.Name = "btnKeyboadShortcutApply";
-			this.btnKeyboadShortcutApply.Size = new Size(75, 23);
-			this.btnKeyboadShortcutApply.TabIndex = 3;
-			this.btnKeyboadShortcutApply.Text = "Apply";
-			this.btnKeyboadShortcutApply.UseVisualStyleBackColor = true;
-			this.btnKeyboadShortcutApply.Click += new System.EventHandler(this.btnKeyboadShortcutApply_Click);
+			this.btnKeyboardShortcutApply.Enabled = false;
+			this.btnKeyboardShortcutApply.Location = new Point(227, 132);
+			this.btnKeyboardShortcutApply.Name = "btnKeyboardShortcutApply";
+			this.btnKeyboardShortcutApply.Size = new Size(75, 23);
+			this.btnKeyboardShortcutApply.TabIndex = 3;
+			this.btnKeyboardShortcutApply.Text = "Apply";
+			this.btnKeyboardShortcutApply.UseVisualStyleBackColor = true;
+			this.btnKeyboardShortcutApply.Click += new System.EventHandler(this.btnKeyboardShortcutApply_Click);
 
-			this.lblKeyboadShortcutAlreadyAssigned.AutoSize = true;
-			this.lblKeyboadShortcutAlreadyAssigned.Location = new Point(227, 102);
-			this.lblKeyboadShortcutAlreadyAssigned.Name = "lblKeyboadShortcutAlreadyAssigned";
-			this.lblKeyboadShortcutAlreadyAssigned.Size = new Size(177, 13);
-			this.lblKeyboadShortcutAlreadyAssigned.TabIndex = 9;
-			this.lblKeyboadShortcutAlreadyAssigned.Text = "lblKeyboadShortcutAlreadyAssigned";
+			this.lblKeyboardShortcutAlreadyAssigned.AutoSize = true;
+			this.lblKeyboardShortcutAlreadyAssigned.Location = new Point(227, 102);
+			this.lblKeyboardShortcutAlreadyAssigned.Name = "lblKeyboardShortcutAlreadyAssigned";
+			this.lblKeyboardShortcutAlreadyAssigned.Size = new Size(177, 13);
+			this.lblKeyboardShortcutAlreadyAssigned.TabIndex = 9;
+			this.lblKeyboardShortcutAlreadyAssigned.Text = "lblKeyboardShortcutAlreadyAssigned";
 
 			this.tvKeyboardShortcuts.Dock = DockStyle.Left;
 			this.tvKeyboardShortcuts.FullRowSelect = true;

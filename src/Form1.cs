@@ -353,10 +353,10 @@ namespace Advanced_Library
         private TreeView tvKeyboardShortcuts;
         private ShortcutTextbox sctbKeyboardShortcutCurrent;
         private ShortcutTextbox sctbKeyboardShortcutNew;
-        private Button btnKeyboadShortcutApply;
+        private Button btnKeyboardShortcutApply;
         private Label label15;
         private Label label14;
-        private Label lblKeyboadShortcutAlreadyAssigned;
+        private Label lblKeyboardShortcutAlreadyAssigned;
         private Button btnPRPCdScriptPath;
         private TextBox tbPRPCdScriptPath;
         private CheckBox cbPRPCdScriptExecution;
@@ -1726,7 +1726,7 @@ namespace Advanced_Library
                     tsmi.ShortcutKeys = (Keys)de.Key;
             }
             tvKeyboardShortcuts.Nodes.Clear();
-            lblKeyboadShortcutAlreadyAssigned.Text = "";
+            lblKeyboardShortcutAlreadyAssigned.Text = "";
             foreach (ContextMenuStrip cm in new ContextMenuStrip[] { cmBrowser, cmLibrary })
             {
                 TreeNode root = new TreeNode(cm == cmBrowser ? "Content Context Menu" : "Library Context Menu");
@@ -4194,7 +4194,7 @@ namespace Advanced_Library
             fntTrees = PickFont(fntTrees);
         }
 
-        private void btnKeyboadShortcutApply_Click(object sender, EventArgs e)
+        private void btnKeyboardShortcutApply_Click(object sender, EventArgs e)
         {
             MyShortcutTreeNode node = tvKeyboardShortcuts.SelectedNode as MyShortcutTreeNode;
             Keys key = sctbKeyboardShortcutNew.Keys;
@@ -4212,8 +4212,8 @@ namespace Advanced_Library
             node.tsmi.ShortcutKeys = node.Keys = key;
             sctbKeyboardShortcutCurrent.Keys = key;
             sctbKeyboardShortcutNew.Keys = Keys.None;
-            btnKeyboadShortcutApply.Enabled = false;
-            lblKeyboadShortcutAlreadyAssigned.Text = "";
+            btnKeyboardShortcutApply.Enabled = false;
+            lblKeyboardShortcutAlreadyAssigned.Text = "";
             SaveKeyboardShortcuts();
         }
 
@@ -4222,8 +4222,8 @@ namespace Advanced_Library
             Keys key = sctbKeyboardShortcutNew.Keys;
             ToolStripMenuItem owner = FindMenuItem((string)htKeyboardShortcuts[key]);
             object other = owner != null ? owner.Text : htPythonShortcuts[key] ?? htTagShortcuts[key];
-            lblKeyboadShortcutAlreadyAssigned.Text = other == null ? "" : "Already assigned to: " + other;
-            btnKeyboadShortcutApply.Enabled = key != Keys.None;
+            lblKeyboardShortcutAlreadyAssigned.Text = other == null ? "" : "Already assigned to: " + other;
+            btnKeyboardShortcutApply.Enabled = key != Keys.None;
         }
 
         private void tvKeyboardShortcuts_AfterSelect(object sender, TreeViewEventArgs e)
@@ -4233,8 +4233,8 @@ namespace Advanced_Library
             sctbKeyboardShortcutCurrent.Keys = bAssignable ? node.Keys : Keys.None;
             sctbKeyboardShortcutNew.Keys = Keys.None;
             sctbKeyboardShortcutNew.Enabled = bAssignable;
-            btnKeyboadShortcutApply.Enabled = false;
-            lblKeyboadShortcutAlreadyAssigned.Text = "";
+            btnKeyboardShortcutApply.Enabled = false;
+            lblKeyboardShortcutAlreadyAssigned.Text = "";
         }
 
         private void btnStartBackgroundIndexer_Click(object sender, EventArgs e)

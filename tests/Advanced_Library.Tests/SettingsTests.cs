@@ -189,7 +189,7 @@ namespace Advanced_Library.Tests
                 tree.SelectedNode = tree.Nodes.Find("msct" + "tsmiShowHoverImage", true)[0];
                 Sandbox.Get<ShortcutTextbox>(form, "sctbKeyboardShortcutNew").Keys = keys;
                 Sandbox.Call(form, "sctbKeyboardShortcutNew_OnTextChanged");
-                Sandbox.Get<Button>(form, "btnKeyboadShortcutApply").PerformClick();
+                Sandbox.Get<Button>(form, "btnKeyboardShortcutApply").PerformClick();
                 bool before = Sandbox.Get<bool>(form, "bShowHoverImage");
                 MyImageList browser = Sandbox.Get<MyImageList>(form, "milBrowser");
                 KeyDown(browser, keys);
