@@ -196,7 +196,7 @@ namespace Advanced_Library
             this.cbEnablePRPC = new System.Windows.Forms.CheckBox();
             this.plContainerDisplay = new System.Windows.Forms.Panel();
             this.tcSettings = new System.Windows.Forms.TabControl();
-            this.tbGeneral = new System.Windows.Forms.TabPage();
+            this.tpGeneral = new System.Windows.Forms.TabPage();
             this.groupBox7 = new System.Windows.Forms.GroupBox();
             this.tbConfigurationFiles = new System.Windows.Forms.TextBox();
             this.label13 = new System.Windows.Forms.Label();
@@ -441,7 +441,7 @@ namespace Advanced_Library
             this.tsSave.SuspendLayout();
             this.plContainerDisplay.SuspendLayout();
             this.tcSettings.SuspendLayout();
-            this.tbGeneral.SuspendLayout();
+            this.tpGeneral.SuspendLayout();
             this.groupBox7.SuspendLayout();
             this.groupBox13.SuspendLayout();
             this.gbIndexer.SuspendLayout();

@@ -1162,7 +1162,7 @@ namespace Advanced_Library
             // 
             // tcSettings
             // 
-            this.tcSettings.Controls.Add(this.tbGeneral);
+            this.tcSettings.Controls.Add(this.tpGeneral);
             this.tcSettings.Controls.Add(this.tpApplications);
             this.tcSettings.Controls.Add(this.tpLayout);
             this.tcSettings.Controls.Add(this.tpKeyboardShortcuts);
@@ -1178,18 +1178,18 @@ namespace Advanced_Library
             this.tcSettings.TabIndex = 4;
             this.tcSettings.Visible = false;
             // 
-            // tbGeneral
+            // tpGeneral
             // 
-            this.tbGeneral.AutoScroll = true;
-            this.tbGeneral.Controls.Add(this.groupBox7);
-            this.tbGeneral.Controls.Add(this.groupBox13);
-            this.tbGeneral.Controls.Add(this.gbIndexer);
-            this.tbGeneral.Location = new System.Drawing.Point(4, 22);
-            this.tbGeneral.Name = "tbGeneral";
-            this.tbGeneral.Size = new System.Drawing.Size(526, 450);
-            this.tbGeneral.TabIndex = 5;
-            this.tbGeneral.Text = "General";
-            this.tbGeneral.UseVisualStyleBackColor = true;
+            this.tpGeneral.AutoScroll = true;
+            this.tpGeneral.Controls.Add(this.groupBox7);
+            this.tpGeneral.Controls.Add(this.groupBox13);
+            this.tpGeneral.Controls.Add(this.gbIndexer);
+            this.tpGeneral.Location = new System.Drawing.Point(4, 22);
+            this.tpGeneral.Name = "tpGeneral";
+            this.tpGeneral.Size = new System.Drawing.Size(526, 450);
+            this.tpGeneral.TabIndex = 5;
+            this.tpGeneral.Text = "General";
+            this.tpGeneral.UseVisualStyleBackColor = true;
             // 
             // groupBox7
             // 

@@ -182,7 +182,7 @@ namespace Advanced_Library
 			this.tsSave.PerformLayout();
 			this.plContainerDisplay.ResumeLayout(false);
 			this.tcSettings.ResumeLayout(false);
-			this.tbGeneral.ResumeLayout(false);
+			this.tpGeneral.ResumeLayout(false);
 			this.groupBox7.ResumeLayout(false);
 			this.groupBox7.PerformLayout();
 			this.groupBox13.ResumeLayout(false);

@@ -444,7 +444,7 @@ namespace Advanced_Library
         private CheckBox cbFilterByTags;
         private CheckBox cbFilterInTags;
         private Label label18;
-        private TabPage tbGeneral;
+        private TabPage tpGeneral;
         private GroupBox gbLibraryTaglistLayout;
         private RadioButton rbLBTA;
         private RadioButton rbLATB;

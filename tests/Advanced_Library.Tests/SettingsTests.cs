@@ -356,7 +356,7 @@ namespace Advanced_Library.Tests
             Sandbox.NewSettings();
             using (Form1 form = Open())
             {
-                ShowSettings(form, "tbGeneral");
+                ShowSettings(form, "tpGeneral");
                 foreach (string[] start in new[] { new[] { "btnStartBackgroundIndexer", "-fileindexer" }, new[] { "btnStartInstallationHelper", "-installhelper" } })
                 {
                     // this program is the test host here; told so, the started copy waits for a debugger until the test ends it
