@@ -189,7 +189,7 @@ namespace Advanced_Library.Tests
                 tree.SelectedNode = tree.Nodes.Find("msct" + "tsmiShowHoverImage", true)[0];
                 Sandbox.Get<ShortcutTextbox>(form, "sctbKeyboardShortcutNew").Keys = keys;
                 Sandbox.Call(form, "sctbKeyboardShortcutNew_OnTextChanged");
-                Sandbox.Get<Button>(form, "btnKeyboadShortcutApply").PerformClick();
+                Sandbox.Get<Button>(form, "btnKeyboardShortcutApply").PerformClick();
                 bool before = Sandbox.Get<bool>(form, "bShowHoverImage");
                 MyImageList browser = Sandbox.Get<MyImageList>(form, "milBrowser");
                 KeyDown(browser, keys);
@@ -356,7 +356,7 @@ namespace Advanced_Library.Tests
             Sandbox.NewSettings();
             using (Form1 form = Open())
             {
-                ShowSettings(form, "tbGeneral");
+                ShowSettings(form, "tpGeneral");
                 foreach (string[] start in new[] { new[] { "btnStartBackgroundIndexer", "-fileindexer" }, new[] { "btnStartInstallationHelper", "-installhelper" } })
                 {
                     // this program is the test host here; told so, the started copy waits for a debugger until the test ends it

@@ -161,7 +161,7 @@ namespace Advanced_Library
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
 			this.ClientSize = new System.Drawing.Size(766, 551);
-			base.Controls.Add(this.splitContainer1);
+			this.Controls.Add(this.splitContainer1);
 			this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
 			this.MainMenuStrip = this.msSettingsMenu;
 			this.Name = "Form1";
@@ -182,7 +182,7 @@ namespace Advanced_Library
 			this.tsSave.PerformLayout();
 			this.plContainerDisplay.ResumeLayout(false);
 			this.tcSettings.ResumeLayout(false);
-			this.tbGeneral.ResumeLayout(false);
+			this.tpGeneral.ResumeLayout(false);
 			this.groupBox7.ResumeLayout(false);
 			this.groupBox7.PerformLayout();
 			this.groupBox13.ResumeLayout(false);
