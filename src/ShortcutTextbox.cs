@@ -15,7 +15,7 @@ namespace Advanced_Library {
         private Keys _Keys = Keys.None;
 
         public delegate void TextChanged();
-        TextChanged textChangedHandlers;
+        public event TextChanged OnTextChanged;
 		public bool Alt {
 			get { return (_Keys & (Keys)ALT) > 0; }
 			set { Keys = _Keys & ~((Keys)ALT) | (value ? (Keys)ALT : Keys.None); }
@@ -51,29 +51,6 @@ namespace Advanced_Library {
 			get { return _CheckAltControlShiftOnly; }
 			set { _CheckAltControlShiftOnly = value; }
 		}
-		public event TextChanged OnTextChanged {
-			add {
-				TextChanged priorHandler = this.textChangedHandlers;
-				TextChanged newHandler;
-				// Compare-and-swap loop: it retries until no other thread has changed the handler
-				// list between the read and the write.
-				do {
-					newHandler = priorHandler;
-					TextChanged changedHandler = (TextChanged)Delegate.Combine(newHandler, value);
-					priorHandler = System.Threading.Interlocked.CompareExchange(ref this.textChangedHandlers, changedHandler, newHandler);
-				} while (priorHandler != newHandler);
-			}
-			remove {
-				TextChanged priorHandler = this.textChangedHandlers;
-				TextChanged newHandler;
-				do {
-					newHandler = priorHandler;
-					TextChanged changedHandler = (TextChanged)Delegate.Remove(newHandler, value);
-					priorHandler = System.Threading.Interlocked.CompareExchange(ref this.textChangedHandlers, changedHandler, newHandler);
-				} while (priorHandler != newHandler);
-			}
-		}
-
 		private void SetKeys(Keys keys) {
 			var keyCodeOnly = keys & ~(Keys)(ALT | CTRL | SHIFT);
 			//this criteria are:
@@ -140,7 +117,7 @@ namespace Advanced_Library {
 		}
 		private void textbox_KeyUp(object sender, KeyEventArgs e) {
 			// Listeners are told on every key release, even when the shortcut did not change.
-			if(textChangedHandlers!=null) textChangedHandlers();
+			if(OnTextChanged!=null) OnTextChanged();
 		}
 	}
 }
