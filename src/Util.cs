@@ -995,7 +995,7 @@ namespace Advanced_Library
                         if ((content[si + x] & 0x80) == 0)
                         {
                             // Non RLE - but why do we have this?
-                            int runLength = ((byte)content[si + x]) + 1;
+                            int runLength = content[si + x] + 1;
                             x++;
                             for (int ik = 0; ik < runLength; ik++)
                                 values[offs++] = content[si + x++];
@@ -1051,7 +1051,7 @@ namespace Advanced_Library
             }
             else if (bitsperpixel == 16)
             {
-                int value = ((int)content[p]);
+                int value = content[p];
                 int offs = 0;
                 int length = 0;
                 // A 728-byte buffer holds one packed row, whose length here is a single byte.
@@ -1072,7 +1072,7 @@ namespace Advanced_Library
                         if ((_content[x] & 0x80) == 0)
                         {
                             // Non RLE - but why do we have this?
-                            int runLength = ((byte)_content[x]) + 1;
+                            int runLength = _content[x] + 1;
                             // Runs count 2-byte pixels: a literal run copies control+1 pixels, and
                             // a repeat run copies one pixel (control ^ 0xFF)+2 times.
                             int j = runLength * (16 / 8);
