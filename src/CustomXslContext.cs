@@ -86,8 +86,7 @@ public class CustomXslContext : XsltContext
                 XPathNodeIterator iterator = (XPathNodeIterator)arg;
                 if (iterator.MoveNext())
                 {
-                    XPathNavigator navigator = iterator.Current;
-                    result = navigator.ToString();
+                    result = iterator.Current.ToString();
                 }
                 else
                 {
@@ -113,8 +112,7 @@ public class CustomXslContext : XsltContext
             string second = GetStringFromInvokeArgument(args[1]);
             // Compares with the current culture, ignoring case, so the result can differ between
             // machine locales.
-            bool isEqual = string.Equals(first, second, StringComparison.CurrentCultureIgnoreCase);
-            return isEqual;
+            return string.Equals(first, second, StringComparison.CurrentCultureIgnoreCase);
         }
 
         public int Maxargs

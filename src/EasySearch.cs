@@ -84,11 +84,9 @@ namespace Advanced_Library
 			// Only the text is lowercased, so search words must be lower case to match.
 			TextToSearchIn = TextToSearchIn.ToLowerInvariant();
 			bool RetVal = MustContain.Count == 0 && CanContain.Count == 0 && NotContain.Count > 0;
-			string ss;
 			foreach (string s in MustContain)
 			{
-				ss = s;
-				if (!TextToSearchIn.Contains(ss))
+				if (!TextToSearchIn.Contains(s))
 				{
 					// we can directly return false and stop checking here
 					return false;
@@ -99,8 +97,7 @@ namespace Advanced_Library
 			// still here, let's check for the excluded ones
 			foreach (string s in NotContain)
 			{
-				ss = s;
-				if (TextToSearchIn.Contains(ss))
+				if (TextToSearchIn.Contains(s))
 				{
 					return false;
 				}
@@ -108,8 +105,7 @@ namespace Advanced_Library
 			// okay if not returned false so far, check if somewhat matches
 			foreach (string s in CanContain)
 			{
-				ss = s;
-				if (TextToSearchIn.Contains(ss))
+				if (TextToSearchIn.Contains(s))
 				{
 					return true;
 				}

@@ -43,8 +43,7 @@ namespace Advanced_Library
             // The dialog result is not checked; a cancel leaves the earlier or empty path, which
             // AddToRuntimeList drops when that folder does not exist.
             folderBrowserDialog1.ShowDialog();
-            string Path = folderBrowserDialog1.SelectedPath;
-            AddToRuntimeList(Path);
+            AddToRuntimeList(folderBrowserDialog1.SelectedPath);
             SaveSettings();
         }
 
