@@ -124,7 +124,7 @@ namespace Advanced_Library
 
         }
 
-        private void lvRuntime_DragDrop(object sender, DragEventArgs e)
+        private void lvRuntimes_DragDrop(object sender, DragEventArgs e)
         {
             Array dropped_files = (Array)e.Data.GetData(DataFormats.FileDrop);
             if (null != dropped_files)
@@ -415,7 +415,7 @@ namespace Advanced_Library
             this.lvRuntimes.TabIndex = 0;
             this.lvRuntimes.UseCompatibleStateImageBehavior = false;
             this.lvRuntimes.View = System.Windows.Forms.View.Details;
-            this.lvRuntimes.DragDrop += new System.Windows.Forms.DragEventHandler(this.lvRuntime_DragDrop);
+            this.lvRuntimes.DragDrop += new System.Windows.Forms.DragEventHandler(this.lvRuntimes_DragDrop);
             this.lvRuntimes.DragEnter += new System.Windows.Forms.DragEventHandler(this.lvRuntimes_DragEnter);
             // 
             // btnUp
