@@ -795,7 +795,7 @@ namespace Advanced_Library
                     int catalogEntries = br.ReadByte() * 256 + br.ReadByte();
                     string key = null;
                     int ccnt = 0;
-                    int bufLen = 0;
+                    int recordPosition = 0;
                     // Reads entries until the key "PICT" appears or catalogEntries+1 entries are
                     // read. Each entry has a 4-char key, 2 skipped bytes, and a 2-byte value that,
                     // added to rawCatalogOffset+catalogSize, gives that key's record position.
@@ -804,7 +804,7 @@ namespace Advanced_Library
                         key = new String((char)br.ReadByte(), 1) + new String((char)br.ReadByte(), 1) + new String((char)br.ReadByte(), 1) + new String((char)br.ReadByte(), 1);
                         br.Position = br.Position + 2;
                         // Skip together with length
-                        bufLen = br.ReadByte() * 256 + br.ReadByte() + rawCatalogOffset + catalogSize;
+                        recordPosition = br.ReadByte() * 256 + br.ReadByte() + rawCatalogOffset + catalogSize;
                         ccnt++;
                     }
                     int offset = 0;
@@ -813,7 +813,7 @@ namespace Advanced_Library
                     {
                         // Five bytes into the record is a 24-bit offset from catalogOffset, where
                         // a 32-bit length precedes the data.
-                        br.Position = bufLen;
+                        br.Position = recordPosition;
                         br.Position = br.Position + 5;
                         offset = (br.ReadByte() * 256 + br.ReadByte()) * 256 + br.ReadByte();
                         br.Position = catalogOffset + offset;
@@ -1055,8 +1055,8 @@ namespace Advanced_Library
                 int offs = 0;
                 int length = 0;
                 // A 728-byte buffer holds one packed row, whose length here is a single byte.
-                int _bytesperpixel = 4 * pwidth * 16 / 8;
-                byte[] _content = new byte[_bytesperpixel];
+                int rowBufferSize = 4 * pwidth * 16 / 8;
+                byte[] packedRow = new byte[rowBufferSize];
                 byte[] values = new byte[(pwidth + 1) * width * 16 / 8];
                 for (int y = 0; y < width; y++)
                 {
@@ -1065,31 +1065,31 @@ namespace Advanced_Library
                     length = content[p++];
                     for (int i = 0; i < length; i++)
                     {
-                        _content[i] = content[p++];
+                        packedRow[i] = content[p++];
                     }
                     for (int x = 0; x < length;)
                     {
-                        if ((_content[x] & 0x80) == 0)
+                        if ((packedRow[x] & 0x80) == 0)
                         {
                             // Non RLE - but why do we have this?
-                            int runLength = _content[x] + 1;
+                            int runLength = packedRow[x] + 1;
                             // Runs count 2-byte pixels: a literal run copies control+1 pixels, and
                             // a repeat run copies one pixel (control ^ 0xFF)+2 times.
                             int j = runLength * (16 / 8);
                             for (int ik = 0; ik < j; ik++)
-                                values[offs++] = _content[x + ik + 1];
+                                values[offs++] = packedRow[x + ik + 1];
                             offs3 = offs3 + j;
                             x = x + runLength * (16 / 8) + 1;
                         }
                         else
                         {
-                            int runLength = ((byte)(_content[x] ^ 0xFF)) + 2;
+                            int runLength = ((byte)(packedRow[x] ^ 0xFF)) + 2;
                             int j = 16 / 8;
                             for (int i = 0; i < runLength; i++)
                             {
                                 for (int ik = 0; ik < j; ik++)
                                 {
-                                    values[offs++] = _content[x + ik + 1];
+                                    values[offs++] = packedRow[x + ik + 1];
                                 }
                                 offs3 = offs3 + j;
                             }
