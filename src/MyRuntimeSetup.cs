@@ -261,13 +261,13 @@ namespace Advanced_Library
             foreach (ListViewItem lvi in lvRuntimes.Items)
                 l.Add(lvi.Text);
 
-            Util.SaveXmlSettingsFlat(l, "RuntimeSettings.xml", "path");
+            Util.SaveXmlSettingsFlat(l, Util.RUNTIMESETTINGS_XML, "path");
         }
 
         private void LoadSettings()
         {
             lvRuntimes.Items.Clear();
-            List<string> l = Util.LoadXmlSettingsFlat ("RuntimeSettings.xml", "path");
+            List<string> l = Util.LoadXmlSettingsFlat (Util.RUNTIMESETTINGS_XML, "path");
             foreach (string path in l)
             {
                 lvRuntimes.Items.Add(new ListViewItem (path));
@@ -277,12 +277,12 @@ namespace Advanced_Library
         #region overwrite exclude folders
         private void LoadExcludeSettings()
         {
-            UpdateExcludeList (Util.LoadXmlSettingsFlat ("references_exclude.xml", "path"));
+            UpdateExcludeList (Util.LoadXmlSettingsFlat (Util.REFERENCES_RUNTIME_EXCLUDE_FILENAME, "path"));
         }
 
         private void SaveExcludeSettings()
         {
-            Util.SaveXmlSettingsFlat(GetExcludePaths(), "references_exclude.xml", "path");
+            Util.SaveXmlSettingsFlat(GetExcludePaths(), Util.REFERENCES_RUNTIME_EXCLUDE_FILENAME, "path");
         }
 
 

@@ -76,7 +76,7 @@ namespace Advanced_Library
         public ImageMapper()
         {
 
-            FileInfo fiFile = new FileInfo(Path.Combine(Util.SettingsPath, "library_image_mapping.xml"));
+            FileInfo fiFile = new FileInfo(Path.Combine(Util.SettingsPath, Util.IMAGE_MAPPING_XML));
             xMapping = new System.Xml.XmlDocument();
             // With no saved file the mapping starts empty, and the file is only written when Save
             // is called.
@@ -92,7 +92,7 @@ namespace Advanced_Library
 
         public void Save()
         {
-            xMapping.Save(Path.Combine(Util.SettingsPath, "library_image_mapping.xml"));
+            xMapping.Save(Path.Combine(Util.SettingsPath, Util.IMAGE_MAPPING_XML));
         }
 
         public string GetImageName(string Path)
