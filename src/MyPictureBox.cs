@@ -13,8 +13,8 @@ namespace Advanced_Library
 			base.OnPaint(e);
 			// The border is drawn only when the repaint area is exactly 91 by 91; smaller partial
 			// repaints get no border.
-			if (e.ClipRectangle.Height != (91) ||
-				e.ClipRectangle.Width != (91))
+			if (e.ClipRectangle.Height != 91 ||
+				e.ClipRectangle.Width != 91)
 				return;
 			e.ClipRectangle.Inflate(8, 8);
 			ControlPaint.DrawBorder(e.Graphics, e.ClipRectangle, BorderColor, 2, ButtonBorderStyle.Solid, BorderColor, 2, ButtonBorderStyle.Solid, BorderColor, 2, ButtonBorderStyle.Solid, BorderColor, 2, ButtonBorderStyle.Solid);
