@@ -43,8 +43,7 @@ namespace Advanced_Library
             // The dialog result is not checked; a cancel leaves the earlier or empty path, which
             // AddToRuntimeList drops when that folder does not exist.
             folderBrowserDialog1.ShowDialog();
-            string Path = folderBrowserDialog1.SelectedPath;
-            AddToRuntimeList(Path);
+            AddToRuntimeList(folderBrowserDialog1.SelectedPath);
             SaveSettings();
         }
 
@@ -125,7 +124,7 @@ namespace Advanced_Library
 
         }
 
-        private void lvRuntime_DragDrop(object sender, DragEventArgs e)
+        private void lvRuntimes_DragDrop(object sender, DragEventArgs e)
         {
             Array dropped_files = (Array)e.Data.GetData(DataFormats.FileDrop);
             if (null != dropped_files)
@@ -262,13 +261,13 @@ namespace Advanced_Library
             foreach (ListViewItem lvi in lvRuntimes.Items)
                 l.Add(lvi.Text);
 
-            Util.SaveXmlSettingsFlat(l, "RuntimeSettings.xml", "path");
+            Util.SaveXmlSettingsFlat(l, Util.RUNTIMESETTINGS_XML, "path");
         }
 
         private void LoadSettings()
         {
             lvRuntimes.Items.Clear();
-            List<string> l = Util.LoadXmlSettingsFlat ("RuntimeSettings.xml", "path");
+            List<string> l = Util.LoadXmlSettingsFlat (Util.RUNTIMESETTINGS_XML, "path");
             foreach (string path in l)
             {
                 lvRuntimes.Items.Add(new ListViewItem (path));
@@ -278,12 +277,12 @@ namespace Advanced_Library
         #region overwrite exclude folders
         private void LoadExcludeSettings()
         {
-            UpdateExcludeList (Util.LoadXmlSettingsFlat ("references_exclude.xml", "path"));
+            UpdateExcludeList (Util.LoadXmlSettingsFlat (Util.REFERENCES_RUNTIME_EXCLUDE_FILENAME, "path"));
         }
 
         private void SaveExcludeSettings()
         {
-            Util.SaveXmlSettingsFlat(GetExcludePaths(), "references_exclude.xml", "path");
+            Util.SaveXmlSettingsFlat(GetExcludePaths(), Util.REFERENCES_RUNTIME_EXCLUDE_FILENAME, "path");
         }
 
 
@@ -416,7 +415,7 @@ namespace Advanced_Library
             this.lvRuntimes.TabIndex = 0;
             this.lvRuntimes.UseCompatibleStateImageBehavior = false;
             this.lvRuntimes.View = System.Windows.Forms.View.Details;
-            this.lvRuntimes.DragDrop += new System.Windows.Forms.DragEventHandler(this.lvRuntime_DragDrop);
+            this.lvRuntimes.DragDrop += new System.Windows.Forms.DragEventHandler(this.lvRuntimes_DragDrop);
             this.lvRuntimes.DragEnter += new System.Windows.Forms.DragEventHandler(this.lvRuntimes_DragEnter);
             // 
             // btnUp
