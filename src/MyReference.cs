@@ -53,8 +53,8 @@ namespace Advanced_Library
 
             if (Util.IsCompressedFile(ReferenceFile.FullName))
             {
-                FileStream dataStrem = new FileStream(ReferenceFile.FullName, FileMode.Open, FileAccess.Read);
-                Data = new GZipStream(dataStrem, CompressionMode.Decompress);
+                FileStream dataStream = new FileStream(ReferenceFile.FullName, FileMode.Open, FileAccess.Read);
+                Data = new GZipStream(dataStream, CompressionMode.Decompress);
             }
             else Data = File.OpenRead(ReferenceFile.FullName);
          
