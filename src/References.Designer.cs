@@ -112,7 +112,7 @@ namespace Advanced_Library
       this.tsmiCopyToClipboard.Name = "tsmiCopyToClipboard";
       this.tsmiCopyToClipboard.Size = new System.Drawing.Size(160, 22);
       this.tsmiCopyToClipboard.Text = "Copy to Clipboard";
-      this.tsmiCopyToClipboard.Click += new System.EventHandler(this.smiCopyToClipboard_Click);
+      this.tsmiCopyToClipboard.Click += new System.EventHandler(this.tsmiCopyToClipboard_Click);
       // 
       // tsmiPickNewFile
       // 

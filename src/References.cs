@@ -165,7 +165,7 @@ namespace Advanced_Library
       Clipboard.SetText(lvReferences.SelectedItems[0].Text);
     }
 
-    private void smiCopyToClipboard_Click(object sender, EventArgs e)
+    private void tsmiCopyToClipboard_Click(object sender, EventArgs e)
     {
       lvReferences_DoubleClick(sender, e);
     }
