@@ -43,7 +43,7 @@ namespace Advanced_Library
             this.cbIndexerEnabled.TabIndex = 1;
             this.cbIndexerEnabled.Text = "enable Indexer";
             this.cbIndexerEnabled.UseVisualStyleBackColor = true;
-            this.cbIndexerEnabled.CheckedChanged += new System.EventHandler(this.checkBox1_CheckedChanged);
+            this.cbIndexerEnabled.CheckedChanged += new System.EventHandler(this.cbIndexerEnabled_CheckedChanged);
             // 
             // btnRunIndexer
             // 

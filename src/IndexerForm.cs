@@ -18,7 +18,7 @@ namespace Advanced_Library
             cbIndexerEnabled.Checked = Properties.Settings.Default.bIndexerEnabled;
         }
 
-        private void checkBox1_CheckedChanged(object sender, System.EventArgs e)
+        private void cbIndexerEnabled_CheckedChanged(object sender, System.EventArgs e)
         {
             Properties.Settings.Default.bIndexerEnabled = cbIndexerEnabled.Checked;
             Properties.Settings.Default.Save();
