@@ -177,7 +177,7 @@ namespace Advanced_Library
             foreach (string key in SolvedReferences.Keys) Changes[key] = 0;
 
             StringBuilder sbLine = new StringBuilder(4096);
-            StringBuilder sbDummy = new StringBuilder(16);
+            StringBuilder sbIndent = new StringBuilder(16);
 
             int CurChar;
             char Char;
@@ -207,20 +207,20 @@ namespace Advanced_Library
             {
                 Char = (char)CurChar;
 
-                // Leading indentation is held in sbDummy and written back before the line, so the
+                // Leading indentation is held in sbIndent and written back before the line, so the
                 // output keeps it.
                 if (sbLine.Length == 0 && (Char == '\t' || Char == ' '))
                 {
-                    sbDummy.Append(Char);
+                    sbIndent.Append(Char);
                     continue;
                 }
 
                 if (Char == '\n')
                 {
-                    swNewFile.Write(sbDummy.ToString() + UpdateLine(sbLine.ToString(), ref SolvedReferences, ref Changes));
+                    swNewFile.Write(sbIndent.ToString() + UpdateLine(sbLine.ToString(), ref SolvedReferences, ref Changes));
                     swNewFile.Write('\n');
                     sbLine.Length = 0;
-                    sbDummy.Length = 0;
+                    sbIndent.Length = 0;
                     Line++;
                 }
                 else
@@ -230,15 +230,15 @@ namespace Advanced_Library
                     // the line text.
                     if (Char == '\r' && sbLine.Length == 0)
                     {
-                        swNewFile.Write(sbDummy.ToString() + '\r');
-                        sbDummy.Length = 0;
+                        swNewFile.Write(sbIndent.ToString() + '\r');
+                        sbIndent.Length = 0;
                     }
                     else sbLine.Append(Char);
                 }
             }
 
             // The last line without a line break is updated and written with its indentation.
-            if (sbLine.Length > 0 || sbDummy.Length > 0) swNewFile.Write(sbDummy.ToString() + UpdateLine(sbLine.ToString(), ref SolvedReferences, ref Changes));
+            if (sbLine.Length > 0 || sbIndent.Length > 0) swNewFile.Write(sbIndent.ToString() + UpdateLine(sbLine.ToString(), ref SolvedReferences, ref Changes));
           
             swNewFile.Flush();
             fsNewFile.Flush();
