@@ -128,15 +128,15 @@ namespace Advanced_Library
       }
       // Each contained root takes over the subtree that the outer root's scan built for it, so it
       // ends up listed with its own files at top level.
-      foreach (XmlNode xn1 in Doc.DocumentElement.SelectNodes("/root/d[@contained]"))
+      foreach (XmlNode xnContained in Doc.DocumentElement.SelectNodes("/root/d[@contained]"))
       {
         foreach (XmlNode xnToCheckAgainst in Doc.SelectNodes("/root/d[not(@contained)]"))
         {
-          if (xn1.Attributes["n"].Value.StartsWith(xnToCheckAgainst.Attributes["n"].Value))
+          if (xnContained.Attributes["n"].Value.StartsWith(xnToCheckAgainst.Attributes["n"].Value))
           {
             // The remainder of the path after the outer root, split into folder names; for "c:\a"
             // inside "c:\", parts is {"a"} and test becomes "/d[@n='a']".
-            string[] parts = xn1.Attributes["n"].Value.Substring(xnToCheckAgainst.Attributes["n"].Value.Length).Split(new char[] { Path.DirectorySeparatorChar }, StringSplitOptions.RemoveEmptyEntries);
+            string[] parts = xnContained.Attributes["n"].Value.Substring(xnToCheckAgainst.Attributes["n"].Value.Length).Split(new char[] { Path.DirectorySeparatorChar }, StringSplitOptions.RemoveEmptyEntries);
             string test = "";
             foreach (string part in parts)
             {
@@ -145,18 +145,18 @@ namespace Advanced_Library
 
             // The query is relative to xnToCheckAgainst, so it follows the outer root's own child
             // chain.
-            XmlNode xn2 = xnToCheckAgainst.SelectSingleNode("." + test);
-            if (xn2 != null)
+            XmlNode xnScanned = xnToCheckAgainst.SelectSingleNode("." + test);
+            if (xnScanned != null)
             {
               // Moving children one at a time by FirstChild, because appending a node to another
               // parent removes it from its old one.
-              while (xn2.HasChildNodes)
+              while (xnScanned.HasChildNodes)
               {
-                XmlNode xn4 = xn2.FirstChild;
-                xn2.RemoveChild(xn4);
-                xn1.AppendChild(xn4);
+                XmlNode xnChild = xnScanned.FirstChild;
+                xnScanned.RemoveChild(xnChild);
+                xnContained.AppendChild(xnChild);
               }
-              (xn1 as XmlElement).RemoveAttribute("contained");
+              (xnContained as XmlElement).RemoveAttribute("contained");
               break;
             }
           }
