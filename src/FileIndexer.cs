@@ -475,10 +475,9 @@ namespace Advanced_Library
                 {
                     foreach (String tag in SearchTags)
                     {
-                        String sTag = tag;
                         // Tags are stored as "|a|b|", so wrapping the tag in bars matches whole
                         // tags only; "|car|" does not match "|carpet|".
-                        if (ffoTemp.Tags.Contains("|" + sTag + "|"))
+                        if (ffoTemp.Tags.Contains("|" + tag + "|"))
                         {
                             bMatch = true;
                             break;
@@ -501,8 +500,7 @@ namespace Advanced_Library
                         {
                             foreach (String tag in SearchTags)
                             {
-                                String sTag = tag;
-                                if (kvp.Value.Contains("|" + sTag + "|"))
+                                if (kvp.Value.Contains("|" + tag + "|"))
                                 {
                                     bMatch = true;
                                     break;
@@ -568,8 +566,7 @@ namespace Advanced_Library
             {
                 foreach (String tag in FilterTags)
                 {
-                    String sTag = tag;
-                    if (ffoTemp.Tags.Contains("|" + sTag + "|"))
+                    if (ffoTemp.Tags.Contains("|" + tag + "|"))
                     {
                         bMatch = true;
                         break;
@@ -594,8 +591,7 @@ namespace Advanced_Library
                 {
                     foreach (String tag in FilterTags)
                     {
-                        String sTag = tag;
-                        if (sFileTags.Contains("|" + sTag + "|"))
+                        if (sFileTags.Contains("|" + tag + "|"))
                         {
                             bMatch = true;
                             break;
