@@ -419,7 +419,6 @@ namespace Advanced_Library.InstallHelper
 				}
 
 
-				string f;
 				XmlNodeList XNL = RF.Doc.SelectNodes(XPC.XPath.ToString(), RF.DocCtx);
 
 				// Crutch for 2 kinds of errors in all poser file versions:
@@ -438,7 +437,7 @@ namespace Advanced_Library.InstallHelper
 
 				if (XNL.Count == 0)     // This is where poser already things a file is missing
 				{
-					XNL = RF.Doc.SelectNodes(f = TryPoserAcceptableReferenceFromXPath(), RF.DocCtx);
+					XNL = RF.Doc.SelectNodes(TryPoserAcceptableReferenceFromXPath(), RF.DocCtx);
 					PoserStyleXpath = true;
 				}
 				if (XNL.Count == 0)
@@ -555,7 +554,6 @@ namespace Advanced_Library.InstallHelper
 		/// <returns></returns>
 		private int FileReferencedBefore(ReferenceTreeNode rtn)
 		{
-			string cur = rtn.Text;
 			string cur_filename = GetReferenceFileName(rtn.Text);
 			// Only earlier siblings are compared, case-insensitively by file name. The result is
 			// the first match found walking backwards, or -1.
@@ -649,9 +647,8 @@ namespace Advanced_Library.InstallHelper
 			// Without any separator the whole string is returned. "runtime:textures:a.jpg" gives
 			// "a.jpg".
 			int i = s.LastIndexOfAny(SplitChars);
-			int j = i;
-			if (i >= 0 && s.Length > j)
-				s = s.Substring(j + 1);
+			if (i >= 0 && s.Length > i)
+				s = s.Substring(i + 1);
 			return s;
 		}
 
