@@ -540,7 +540,7 @@ namespace Advanced_Library.InstallHelper
 				{
 					if (rtn.RR != null)
 					{
-						CorrectReference(rtn.RR.ReferencePath.ToString(), rtn.RR.RuntimePath.ToString());
+						CorrectReference(rtn.RR.ReferencePath, rtn.RR.RuntimePath);
 					}
 					break;
 				}
