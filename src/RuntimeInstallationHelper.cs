@@ -841,8 +841,7 @@ namespace Advanced_Library
                 // place for a retry.
                 foreach (TreeNode node in ltn)
                 {
-                    TreeNode inst = node;
-                    inst.Checked = false;
+                    node.Checked = false;
                 }
             }
         }
@@ -928,8 +927,7 @@ namespace Advanced_Library
             // uncheck nodes
             foreach (TreeNode node in ltn)
             {
-                TreeNode inst = node;
-                inst.Checked = false;
+                node.Checked = false;
             }
         }
 
