@@ -105,7 +105,7 @@ namespace Advanced_Library
                     // Empty values, placeholders and string-resource lookups are not file paths.
                     if (Reference.Length == 0 || ReferenceLow.Equals("no_map") || ReferenceLow.Equals("none") || ReferenceLow.StartsWith("getstringres(")) continue;
 
-                    bool FileExists = false;
+                    bool AlreadyListed = false;
 
                     // Duplicates are compared ignoring case, so the first spelling seen is the one
                     // kept.
@@ -113,12 +113,12 @@ namespace Advanced_Library
                     {
                         if (Ref.Equals(Reference, StringComparison.InvariantCultureIgnoreCase))
                         {
-                            FileExists = true;
+                            AlreadyListed = true;
                             break;
                         }
                     }
 
-                    if (!FileExists) lReferences.Add(Reference);
+                    if (!AlreadyListed) lReferences.Add(Reference);
                 }
             }
         }
