@@ -66,7 +66,7 @@ namespace Advanced_Library
 
                 // On a version mismatch the user is told to resynchronize, but the old data is
                 // still loaded.
-                if (xml_doc.DocumentElement != null && !"1.3".Equals(xml_doc.DocumentElement.GetAttribute("version")))
+                if (xml_doc.DocumentElement != null && !Util.VersionXmlIndex.Equals(xml_doc.DocumentElement.GetAttribute("version")))
                 {
                     MessageBox.Show("The version of the index file is not compatible with this version of AL." +
                         " Please resynchronize your library.", "Resynchronization needed", MessageBoxButtons.OK, MessageBoxIcon.Information);
