@@ -16,7 +16,7 @@ namespace Advanced_Library {
         /// comparisons ignore case.
         /// </summary>
         public List<String> Watchpaths;
-        public String SettingsFile = "RuntimeSettings.xml";
+        public String SettingsFile = Util.RUNTIMESETTINGS_XML;
 
         public BackgroundIndexerSettings() {
             Watchpaths = new List<string>();

@@ -56,7 +56,7 @@ namespace Advanced_Library
                 //Load index
 
                 XmlDocument xml_doc = new XmlDocument();
-                FileInfo fiXml = new FileInfo(Util.SettingsPath + "library_index.xml");
+                FileInfo fiXml = new FileInfo(Util.SettingsPath + Util.FileIndexFilename);
                 if (fiXml.Exists)
                 {
                     // When no index file exists, LastUpdated stays at the current time.
@@ -96,7 +96,7 @@ namespace Advanced_Library
         /// </summary>
         public bool IsIndexCurrent()
         {
-            FileInfo fiXml = new FileInfo(Util.SettingsPath + "library_index.xml");
+            FileInfo fiXml = new FileInfo(Util.SettingsPath + Util.FileIndexFilename);
             if (fiXml.Exists)
             {
                 if (LastUpdated.CompareTo(fiXml.LastWriteTimeUtc) >= 0)

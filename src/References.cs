@@ -71,7 +71,7 @@ namespace Advanced_Library
         else
           di = di.Parent;
       }
-      List<string> runtimes = Util.LoadXmlSettingsFlat("RuntimeSettings.xml", "path");
+      List<string> runtimes = Util.LoadXmlSettingsFlat(Util.RUNTIMESETTINGS_XML, "path");
 
       // Configured paths are compared as stored, while browsedRuntime is lowercased, so a
       // differently cased entry can show twice.

@@ -68,7 +68,7 @@ namespace Advanced_Library
             // below are never created in that case.
             try
             {
-                runtimepaths = Util.LoadXmlSettingsFlat("RuntimeSettings.xml", "path");
+                runtimepaths = Util.LoadXmlSettingsFlat(Util.RUNTIMESETTINGS_XML, "path");
             }
             catch 
             {

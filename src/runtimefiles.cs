@@ -60,14 +60,14 @@ namespace Advanced_Library
 
     public bool GetFiles(List<PathAndFilename> EmptyList)
     {
-      ExcludePaths = Util.LoadXmlSettingsFlat("references_exclude.xml", "path");
+      ExcludePaths = Util.LoadXmlSettingsFlat(Util.REFERENCES_RUNTIME_EXCLUDE_FILENAME, "path");
       for (int i = 0; i < ExcludePaths.Count; i++)
         ExcludePaths[i] = ExcludePaths[i].ToLower();
 
       Doc = Util.CreateEmptyXml();
 
       List<string> FirstLevelDir;
-      FirstLevelDir = Util.LoadXmlSettingsFlat("RuntimeSettings.xml", "path");
+      FirstLevelDir = Util.LoadXmlSettingsFlat(Util.RUNTIMESETTINGS_XML, "path");
       PathAndFileNameTemp = EmptyList;
 
       Progress = 0;
